@@ -1,0 +1,637 @@
+namespace DRGNational
+{
+    partial class fListSZ
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.dtpDataStop = new System.Windows.Forms.DateTimePicker();
+            this.dtpDataStart = new System.Windows.Forms.DateTimePicker();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.chkDoubleNFO = new System.Windows.Forms.CheckBox();
+            this.chkFinalizat = new System.Windows.Forms.CheckBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.cboSectie = new System.Windows.Forms.ComboBox();
+            this.cboSpital = new System.Windows.Forms.ComboBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtNFO = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.btnFaraFiltru = new System.Windows.Forms.Button();
+            this.btnFiltru = new System.Windows.Forms.Button();
+            this.txtPrenume = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtNume = new System.Windows.Forms.TextBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.mtxtCNP = new System.Windows.Forms.MaskedTextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.btnIesire = new System.Windows.Forms.Button();
+            this.btnModifica = new System.Windows.Forms.Button();
+            this.btnSterge = new System.Windows.Forms.Button();
+            this.btnAdauga = new System.Windows.Forms.Button();
+            this.grdInternariZ = new System.Windows.Forms.DataGridView();
+            this.colIdPersoana = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colIdPacientFisa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDenSpital = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colNume = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPrenume = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CNP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colNFO = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDenSectie = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDataDeschidereFisa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDataInchidereFisa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colConfirmare = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSelectieExport = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.lblTitlu = new System.Windows.Forms.Label();
+            this.lblNRecords = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdInternariZ)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.dtpDataStop);
+            this.groupBox1.Controls.Add(this.dtpDataStart);
+            this.groupBox1.Controls.Add(this.label7);
+            this.groupBox1.Controls.Add(this.label8);
+            this.groupBox1.Controls.Add(this.chkDoubleNFO);
+            this.groupBox1.Controls.Add(this.chkFinalizat);
+            this.groupBox1.Controls.Add(this.label6);
+            this.groupBox1.Controls.Add(this.cboSectie);
+            this.groupBox1.Controls.Add(this.cboSpital);
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.txtNFO);
+            this.groupBox1.Controls.Add(this.label4);
+            this.groupBox1.Controls.Add(this.btnFaraFiltru);
+            this.groupBox1.Controls.Add(this.btnFiltru);
+            this.groupBox1.Controls.Add(this.txtPrenume);
+            this.groupBox1.Controls.Add(this.label3);
+            this.groupBox1.Controls.Add(this.txtNume);
+            this.groupBox1.Controls.Add(this.label12);
+            this.groupBox1.Controls.Add(this.mtxtCNP);
+            this.groupBox1.Controls.Add(this.label2);
+            this.groupBox1.Location = new System.Drawing.Point(36, 56);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(753, 149);
+            this.groupBox1.TabIndex = 6;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Filtre";
+            // 
+            // dtpDataStop
+            // 
+            this.dtpDataStop.Checked = false;
+            this.dtpDataStop.CustomFormat = "dd/MM/yyyy";
+            this.dtpDataStop.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpDataStop.Location = new System.Drawing.Point(452, 116);
+            this.dtpDataStop.Name = "dtpDataStop";
+            this.dtpDataStop.ShowCheckBox = true;
+            this.dtpDataStop.Size = new System.Drawing.Size(119, 20);
+            this.dtpDataStop.TabIndex = 34;
+            // 
+            // dtpDataStart
+            // 
+            this.dtpDataStart.Checked = false;
+            this.dtpDataStart.CustomFormat = "dd/MM/yyyy";
+            this.dtpDataStart.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpDataStart.Location = new System.Drawing.Point(305, 116);
+            this.dtpDataStart.Name = "dtpDataStart";
+            this.dtpDataStart.ShowCheckBox = true;
+            this.dtpDataStart.Size = new System.Drawing.Size(124, 20);
+            this.dtpDataStart.TabIndex = 35;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label7.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.label7.Location = new System.Drawing.Point(272, 119);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(31, 17);
+            this.label7.TabIndex = 32;
+            this.label7.Text = "Ext:";
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label8.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.label8.Location = new System.Drawing.Point(435, 119);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(13, 17);
+            this.label8.TabIndex = 33;
+            this.label8.Text = "-";
+            // 
+            // chkDoubleNFO
+            // 
+            this.chkDoubleNFO.AutoSize = true;
+            this.chkDoubleNFO.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkDoubleNFO.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.chkDoubleNFO.Location = new System.Drawing.Point(129, 116);
+            this.chkDoubleNFO.Name = "chkDoubleNFO";
+            this.chkDoubleNFO.Size = new System.Drawing.Size(108, 21);
+            this.chkDoubleNFO.TabIndex = 31;
+            this.chkDoubleNFO.Text = "NFO Multiple";
+            this.chkDoubleNFO.UseVisualStyleBackColor = true;
+            // 
+            // chkFinalizat
+            // 
+            this.chkFinalizat.AutoSize = true;
+            this.chkFinalizat.Checked = true;
+            this.chkFinalizat.CheckState = System.Windows.Forms.CheckState.Indeterminate;
+            this.chkFinalizat.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkFinalizat.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.chkFinalizat.Location = new System.Drawing.Point(12, 116);
+            this.chkFinalizat.Name = "chkFinalizat";
+            this.chkFinalizat.Size = new System.Drawing.Size(87, 21);
+            this.chkFinalizat.TabIndex = 30;
+            this.chkFinalizat.Text = "Finalizata";
+            this.chkFinalizat.ThreeState = true;
+            this.chkFinalizat.UseVisualStyleBackColor = true;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.92F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label6.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.label6.Location = new System.Drawing.Point(269, 21);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(41, 15);
+            this.label6.TabIndex = 26;
+            this.label6.Text = "Sectie";
+            // 
+            // cboSectie
+            // 
+            this.cboSectie.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
+            this.cboSectie.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboSectie.DisplayMember = "DenNrSectie";
+            this.cboSectie.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboSectie.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboSectie.FormattingEnabled = true;
+            this.cboSectie.Location = new System.Drawing.Point(274, 39);
+            this.cboSectie.Name = "cboSectie";
+            this.cboSectie.Size = new System.Drawing.Size(320, 23);
+            this.cboSectie.TabIndex = 2;
+            this.cboSectie.ValueMember = "IdSectie";
+            // 
+            // cboSpital
+            // 
+            this.cboSpital.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
+            this.cboSpital.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboSpital.DisplayMember = "DenSpital";
+            this.cboSpital.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboSpital.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboSpital.FormattingEnabled = true;
+            this.cboSpital.Location = new System.Drawing.Point(12, 39);
+            this.cboSpital.Name = "cboSpital";
+            this.cboSpital.Size = new System.Drawing.Size(246, 23);
+            this.cboSpital.TabIndex = 1;
+            this.cboSpital.ValueMember = "IdSpital";
+            this.cboSpital.SelectedIndexChanged += new System.EventHandler(this.cboSpital_SelectedIndexChanged);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.92F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.label1.Location = new System.Drawing.Point(12, 21);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(41, 15);
+            this.label1.TabIndex = 24;
+            this.label1.Text = "Spital:";
+            // 
+            // txtNFO
+            // 
+            this.txtNFO.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtNFO.Location = new System.Drawing.Point(12, 81);
+            this.txtNFO.Name = "txtNFO";
+            this.txtNFO.Size = new System.Drawing.Size(99, 24);
+            this.txtNFO.TabIndex = 4;
+            this.txtNFO.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FilterOnEnter);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label4.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.label4.Location = new System.Drawing.Point(9, 65);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(37, 17);
+            this.label4.TabIndex = 10;
+            this.label4.Text = "NFO";
+            // 
+            // btnFaraFiltru
+            // 
+            this.btnFaraFiltru.BackColor = System.Drawing.Color.LightCyan;
+            this.btnFaraFiltru.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnFaraFiltru.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.btnFaraFiltru.Location = new System.Drawing.Point(625, 80);
+            this.btnFaraFiltru.Name = "btnFaraFiltru";
+            this.btnFaraFiltru.Size = new System.Drawing.Size(112, 23);
+            this.btnFaraFiltru.TabIndex = 9;
+            this.btnFaraFiltru.Text = "Anuleaza filtru";
+            this.btnFaraFiltru.UseVisualStyleBackColor = false;
+            this.btnFaraFiltru.Click += new System.EventHandler(this.btnFaraFiltru_Click);
+            // 
+            // btnFiltru
+            // 
+            this.btnFiltru.BackColor = System.Drawing.Color.LightCyan;
+            this.btnFiltru.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnFiltru.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.btnFiltru.Location = new System.Drawing.Point(625, 36);
+            this.btnFiltru.Name = "btnFiltru";
+            this.btnFiltru.Size = new System.Drawing.Size(111, 24);
+            this.btnFiltru.TabIndex = 8;
+            this.btnFiltru.Text = "Filtreaza";
+            this.btnFiltru.UseVisualStyleBackColor = false;
+            this.btnFiltru.Click += new System.EventHandler(this.btnFiltru_Click);
+            // 
+            // txtPrenume
+            // 
+            this.txtPrenume.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtPrenume.Location = new System.Drawing.Point(447, 81);
+            this.txtPrenume.MaxLength = 50;
+            this.txtPrenume.Name = "txtPrenume";
+            this.txtPrenume.Size = new System.Drawing.Size(147, 24);
+            this.txtPrenume.TabIndex = 7;
+            this.txtPrenume.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FilterOnEnter);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.label3.Location = new System.Drawing.Point(444, 64);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(65, 17);
+            this.label3.TabIndex = 6;
+            this.label3.Text = "Prenume";
+            // 
+            // txtNume
+            // 
+            this.txtNume.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtNume.Location = new System.Drawing.Point(274, 81);
+            this.txtNume.MaxLength = 50;
+            this.txtNume.Name = "txtNume";
+            this.txtNume.Size = new System.Drawing.Size(155, 24);
+            this.txtNume.TabIndex = 6;
+            this.txtNume.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FilterOnEnter);
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label12.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.label12.Location = new System.Drawing.Point(271, 65);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(45, 17);
+            this.label12.TabIndex = 4;
+            this.label12.Text = "Nume";
+            // 
+            // mtxtCNP
+            // 
+            this.mtxtCNP.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.mtxtCNP.HidePromptOnLeave = true;
+            this.mtxtCNP.Location = new System.Drawing.Point(129, 80);
+            this.mtxtCNP.Mask = "0000000000000";
+            this.mtxtCNP.Name = "mtxtCNP";
+            this.mtxtCNP.Size = new System.Drawing.Size(129, 24);
+            this.mtxtCNP.TabIndex = 5;
+            this.mtxtCNP.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FilterOnEnter);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.label2.Location = new System.Drawing.Point(126, 64);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(36, 17);
+            this.label2.TabIndex = 3;
+            this.label2.Text = "CNP";
+            // 
+            // btnIesire
+            // 
+            this.btnIesire.BackColor = System.Drawing.Color.LightCyan;
+            this.btnIesire.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIesire.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.btnIesire.Location = new System.Drawing.Point(697, 614);
+            this.btnIesire.Name = "btnIesire";
+            this.btnIesire.Size = new System.Drawing.Size(89, 28);
+            this.btnIesire.TabIndex = 11;
+            this.btnIesire.Text = "Iesire";
+            this.btnIesire.UseVisualStyleBackColor = false;
+            this.btnIesire.Click += new System.EventHandler(this.btnIesire_Click);
+            // 
+            // btnModifica
+            // 
+            this.btnModifica.BackColor = System.Drawing.Color.LightCyan;
+            this.btnModifica.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnModifica.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.btnModifica.Location = new System.Drawing.Point(570, 614);
+            this.btnModifica.Name = "btnModifica";
+            this.btnModifica.Size = new System.Drawing.Size(89, 28);
+            this.btnModifica.TabIndex = 12;
+            this.btnModifica.Text = "Modifica";
+            this.btnModifica.UseVisualStyleBackColor = false;
+            this.btnModifica.Click += new System.EventHandler(this.btnModifica_Click);
+            // 
+            // btnSterge
+            // 
+            this.btnSterge.BackColor = System.Drawing.Color.LightCyan;
+            this.btnSterge.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSterge.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.btnSterge.Location = new System.Drawing.Point(454, 615);
+            this.btnSterge.Name = "btnSterge";
+            this.btnSterge.Size = new System.Drawing.Size(89, 27);
+            this.btnSterge.TabIndex = 10;
+            this.btnSterge.Text = "Sterge";
+            this.btnSterge.UseVisualStyleBackColor = false;
+            this.btnSterge.Click += new System.EventHandler(this.btnSterge_Click);
+            // 
+            // btnAdauga
+            // 
+            this.btnAdauga.BackColor = System.Drawing.Color.LightCyan;
+            this.btnAdauga.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAdauga.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.btnAdauga.Location = new System.Drawing.Point(337, 614);
+            this.btnAdauga.Name = "btnAdauga";
+            this.btnAdauga.Size = new System.Drawing.Size(89, 29);
+            this.btnAdauga.TabIndex = 9;
+            this.btnAdauga.Text = "Adauga";
+            this.btnAdauga.UseVisualStyleBackColor = false;
+            this.btnAdauga.Click += new System.EventHandler(this.btnAdauga_Click);
+            // 
+            // grdInternariZ
+            // 
+            this.grdInternariZ.AllowUserToAddRows = false;
+            this.grdInternariZ.AllowUserToDeleteRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.LightYellow;
+            this.grdInternariZ.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.SteelBlue;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.92F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.White;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdInternariZ.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.grdInternariZ.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdInternariZ.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colIdPersoana,
+            this.colIdPacientFisa,
+            this.colDenSpital,
+            this.colNume,
+            this.colPrenume,
+            this.CNP,
+            this.colNFO,
+            this.colDenSectie,
+            this.colDataDeschidereFisa,
+            this.colDataInchidereFisa,
+            this.colConfirmare,
+            this.colSelectieExport});
+            this.grdInternariZ.EnableHeadersVisualStyles = false;
+            this.grdInternariZ.Location = new System.Drawing.Point(36, 237);
+            this.grdInternariZ.MultiSelect = false;
+            this.grdInternariZ.Name = "grdInternariZ";
+            this.grdInternariZ.ReadOnly = true;
+            this.grdInternariZ.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdInternariZ.Size = new System.Drawing.Size(749, 356);
+            this.grdInternariZ.TabIndex = 10;
+            this.grdInternariZ.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdInternariZ_CellDoubleClick);
+            this.grdInternariZ.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdInternariZ_ColumnHeaderMouseClick);
+            // 
+            // colIdPersoana
+            // 
+            this.colIdPersoana.DataPropertyName = "IdPersoana";
+            this.colIdPersoana.HeaderText = "IdPersoana";
+            this.colIdPersoana.Name = "colIdPersoana";
+            this.colIdPersoana.ReadOnly = true;
+            this.colIdPersoana.Visible = false;
+            // 
+            // colIdPacientFisa
+            // 
+            this.colIdPacientFisa.DataPropertyName = "IdPacientFisa";
+            this.colIdPacientFisa.HeaderText = "IdPacientFisa";
+            this.colIdPacientFisa.Name = "colIdPacientFisa";
+            this.colIdPacientFisa.ReadOnly = true;
+            this.colIdPacientFisa.Visible = false;
+            // 
+            // colDenSpital
+            // 
+            this.colDenSpital.DataPropertyName = "DenSpital";
+            this.colDenSpital.HeaderText = "Spital";
+            this.colDenSpital.Name = "colDenSpital";
+            this.colDenSpital.ReadOnly = true;
+            this.colDenSpital.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.colDenSpital.Width = 200;
+            // 
+            // colNume
+            // 
+            this.colNume.DataPropertyName = "Nume";
+            this.colNume.HeaderText = "Nume";
+            this.colNume.Name = "colNume";
+            this.colNume.ReadOnly = true;
+            this.colNume.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.colNume.Width = 120;
+            // 
+            // colPrenume
+            // 
+            this.colPrenume.DataPropertyName = "Prenume";
+            this.colPrenume.HeaderText = "Prenume";
+            this.colPrenume.Name = "colPrenume";
+            this.colPrenume.ReadOnly = true;
+            this.colPrenume.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.colPrenume.Width = 130;
+            // 
+            // CNP
+            // 
+            this.CNP.DataPropertyName = "CNP";
+            this.CNP.HeaderText = "CNP";
+            this.CNP.Name = "CNP";
+            this.CNP.ReadOnly = true;
+            this.CNP.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            // 
+            // colNFO
+            // 
+            this.colNFO.DataPropertyName = "NFO";
+            this.colNFO.HeaderText = "NFO";
+            this.colNFO.Name = "colNFO";
+            this.colNFO.ReadOnly = true;
+            this.colNFO.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            // 
+            // colDenSectie
+            // 
+            this.colDenSectie.DataPropertyName = "DenNrSectie";
+            this.colDenSectie.HeaderText = "Sectie";
+            this.colDenSectie.Name = "colDenSectie";
+            this.colDenSectie.ReadOnly = true;
+            this.colDenSectie.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.colDenSectie.Width = 120;
+            // 
+            // colDataDeschidereFisa
+            // 
+            this.colDataDeschidereFisa.DataPropertyName = "DataDeschidereFisa";
+            this.colDataDeschidereFisa.HeaderText = "Data deschidere fisa";
+            this.colDataDeschidereFisa.Name = "colDataDeschidereFisa";
+            this.colDataDeschidereFisa.ReadOnly = true;
+            this.colDataDeschidereFisa.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.colDataDeschidereFisa.Width = 120;
+            // 
+            // colDataInchidereFisa
+            // 
+            this.colDataInchidereFisa.DataPropertyName = "DataInchidereFisa";
+            this.colDataInchidereFisa.HeaderText = "Data inchidere fisa";
+            this.colDataInchidereFisa.Name = "colDataInchidereFisa";
+            this.colDataInchidereFisa.ReadOnly = true;
+            this.colDataInchidereFisa.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.colDataInchidereFisa.Width = 120;
+            // 
+            // colConfirmare
+            // 
+            this.colConfirmare.DataPropertyName = "DenStareValidare";
+            this.colConfirmare.HeaderText = "Confirmare";
+            this.colConfirmare.Name = "colConfirmare";
+            this.colConfirmare.ReadOnly = true;
+            // 
+            // colSelectieExport
+            // 
+            this.colSelectieExport.DataPropertyName = "SelectieExport";
+            this.colSelectieExport.HeaderText = "Selectat export";
+            this.colSelectieExport.Name = "colSelectieExport";
+            this.colSelectieExport.ReadOnly = true;
+            this.colSelectieExport.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.colSelectieExport.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            // 
+            // lblTitlu
+            // 
+            this.lblTitlu.AutoSize = true;
+            this.lblTitlu.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitlu.ForeColor = System.Drawing.Color.Red;
+            this.lblTitlu.Location = new System.Drawing.Point(32, 21);
+            this.lblTitlu.Name = "lblTitlu";
+            this.lblTitlu.Size = new System.Drawing.Size(297, 22);
+            this.lblTitlu.TabIndex = 22;
+            this.lblTitlu.Text = "Lista internari - spitalizare  de zi";
+            // 
+            // lblNRecords
+            // 
+            this.lblNRecords.AutoSize = true;
+            this.lblNRecords.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblNRecords.ForeColor = System.Drawing.Color.Red;
+            this.lblNRecords.Location = new System.Drawing.Point(233, 217);
+            this.lblNRecords.Name = "lblNRecords";
+            this.lblNRecords.Size = new System.Drawing.Size(0, 17);
+            this.lblNRecords.TabIndex = 25;
+            this.lblNRecords.Click += new System.EventHandler(this.lblNRecords_Click);
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label5.Location = new System.Drawing.Point(33, 217);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(200, 17);
+            this.label5.TabIndex = 24;
+            this.label5.Text = "Lista internari spitalizare de zi:";
+            // 
+            // fListSZ
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.PowderBlue;
+            this.ClientSize = new System.Drawing.Size(837, 654);
+            this.Controls.Add(this.lblNRecords);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.lblTitlu);
+            this.Controls.Add(this.btnIesire);
+            this.Controls.Add(this.btnModifica);
+            this.Controls.Add(this.btnSterge);
+            this.Controls.Add(this.btnAdauga);
+            this.Controls.Add(this.grdInternariZ);
+            this.Controls.Add(this.groupBox1);
+            this.Name = "fListSZ";
+            this.Text = "Lista internari in regim de spitalizare de zi";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fListInternariZ_FormClosing);
+            this.Load += new System.EventHandler(this.fListInternariZ_Load);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdInternariZ)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Button btnFaraFiltru;
+        private System.Windows.Forms.Button btnFiltru;
+        private System.Windows.Forms.TextBox txtPrenume;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox txtNume;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.MaskedTextBox mtxtCNP;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Button btnIesire;
+        private System.Windows.Forms.Button btnModifica;
+        private System.Windows.Forms.Button btnSterge;
+        private System.Windows.Forms.Button btnAdauga;
+        private System.Windows.Forms.DataGridView grdInternariZ;
+        private Utils oUtils = new Utils();
+        private System.Windows.Forms.DataGridViewTextBoxColumn colIdPersoana;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colIdPacientFisa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDenSpital;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNume;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPrenume;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CNP;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNFO;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDenSectie;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDataDeschidereFisa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDataInchidereFisa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colConfirmare;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn colSelectieExport;
+        private System.Windows.Forms.TextBox txtNFO;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblTitlu;
+        private System.Windows.Forms.Label lblNRecords;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.ComboBox cboSectie;
+        private System.Windows.Forms.ComboBox cboSpital;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.CheckBox chkFinalizat;
+        private System.Windows.Forms.CheckBox chkDoubleNFO;
+        private System.Windows.Forms.DateTimePicker dtpDataStop;
+        private System.Windows.Forms.DateTimePicker dtpDataStart;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+
+    }
+}
