@@ -13,7 +13,7 @@ CREATE TABLE IF NOT EXISTS ListaLocalitati (
 CREATE TABLE IF NOT EXISTS ListaSectii (
   CodSectie VARCHAR(255) NOT NULL,
   DenSectie VARCHAR(255) NULL,
-  Acut TINYINT(1) NOT NULL,
+  Acut TINYINT(1) NOT NULL DEFAULT 0,
   CodSectieInt VARCHAR(255) NULL,
   DataExpirare DATETIME NULL,
   PRIMARY KEY (CodSectie)
@@ -26,7 +26,7 @@ CREATE TABLE IF NOT EXISTS ListaSectiiFiltrat (
   DenSectie VARCHAR(255) NULL,
   NumarSectie INT NOT NULL,
   IdTipFinantareSectie SMALLINT NULL,
-  Implicit TINYINT(1) NOT NULL,
+  Implicit TINYINT(1) NOT NULL DEFAULT 0,
   IdTipSectie TINYINT UNSIGNED NULL,
   DenNrSectie VARCHAR(255) AS (CONCAT(DenSectie, ' - ', NumarSectie)) VIRTUAL,
   PRIMARY KEY (IdSectie)
@@ -64,7 +64,7 @@ CREATE TABLE IF NOT EXISTS ListaProceduri (
   CodProcedura VARCHAR(255) NULL,
   DenProcedura VARCHAR(255) NULL,
   IdBloc INT NOT NULL,
-  EsteInterventieChirurgicala TINYINT(1) NOT NULL,
+  EsteInterventieChirurgicala TINYINT(1) NOT NULL DEFAULT 0,
   CodDenProcedura VARCHAR(255) AS (CONCAT(CodProcedura, ' - ', DenProcedura)) VIRTUAL,
   PRIMARY KEY (IdProcedura)
 );
@@ -184,12 +184,12 @@ CREATE TABLE IF NOT EXISTS ListaDiagnostice (
   CodDiagnostic VARCHAR(255) NULL,
   IdSubClasaDiagnostic INT NOT NULL,
   DenDiagnostic VARCHAR(255) NULL,
-  Simplu TINYINT(1) NOT NULL,
-  Dagger TINYINT(1) NOT NULL,
-  Asterisk TINYINT(1) NOT NULL,
-  Traumatism TINYINT(1) NOT NULL,
-  CauzaExterna TINYINT(1) NOT NULL,
-  Sechela TINYINT(1) NOT NULL,
+  Simplu TINYINT(1) NOT NULL DEFAULT 0,
+  Dagger TINYINT(1) NOT NULL DEFAULT 0,
+  Asterisk TINYINT(1) NOT NULL DEFAULT 0,
+  Traumatism TINYINT(1) NOT NULL DEFAULT 0,
+  CauzaExterna TINYINT(1) NOT NULL DEFAULT 0,
+  Sechela TINYINT(1) NOT NULL DEFAULT 0,
   CodDenDiagnostic VARCHAR(255) AS (CONCAT(CodDiagnostic, ' - ', DenDiagnostic)) VIRTUAL,
   PRIMARY KEY (IdDiagnostic)
 );
@@ -225,9 +225,9 @@ CREATE TABLE IF NOT EXISTS ListaSpitaleFiltrat (
   CodSpital VARCHAR(255) NULL,
   DenSpital VARCHAR(255) NULL,
   IdJudet INT NULL,
-  IsPublic TINYINT(1) NOT NULL,
+  IsPublic TINYINT(1) NOT NULL DEFAULT 0,
   NumarPaturi SMALLINT NULL,
-  Implicit TINYINT(1) NOT NULL,
+  Implicit TINYINT(1) NOT NULL DEFAULT 0,
   CUI VARCHAR(255) NULL,
   CodSpitalCNAS VARCHAR(255) NULL,
   PRIMARY KEY (IdSpital)
@@ -425,7 +425,7 @@ CREATE TABLE IF NOT EXISTS PacientFisa (
   IdStareRecord TINYINT UNSIGNED NOT NULL,
   IdTipFinantareSectie SMALLINT NULL,
   SelectieExport TINYINT(1) NULL,
-  Finalizat TINYINT(1) NOT NULL,
+  Finalizat TINYINT(1) NOT NULL DEFAULT 0,
   IdDRG INT NULL,
   CodValiditateDRG SMALLINT NULL,
   CodValiditateICP TINYINT(1) NULL,
@@ -478,7 +478,7 @@ CREATE TABLE IF NOT EXISTS PacientFisaSZ (
   Strada VARCHAR(255) NULL,
   NrStrada VARCHAR(255) NULL,
   DataNastere DATETIME NOT NULL,
-  Sex TINYINT(1) NOT NULL,
+  Sex TINYINT(1) NOT NULL DEFAULT 0,
   IdNivelInstruire TINYINT UNSIGNED NULL,
   IdOcupatie TINYINT UNSIGNED NULL,
   IdTipCetatenie TINYINT UNSIGNED NOT NULL,
@@ -493,16 +493,16 @@ CREATE TABLE IF NOT EXISTS PacientFisaSZ (
   IdAccident TINYINT UNSIGNED NULL,
   IdStareRecord TINYINT UNSIGNED NOT NULL,
   IdTipFinantare SMALLINT NULL,
-  SelectieExport TINYINT(1) NOT NULL,
-  Finalizat TINYINT(1) NOT NULL,
+  SelectieExport TINYINT(1) NOT NULL DEFAULT 0,
+  Finalizat TINYINT(1) NOT NULL DEFAULT 0,
   IdUtilizator INT NOT NULL,
   DataOperare DATETIME NULL DEFAULT CURRENT_TIMESTAMP ON UPDATE CURRENT_TIMESTAMP,
   NrCardEuropean VARCHAR(255) NULL,
   NrCardNational VARCHAR(255) NULL,
   NrPasaport VARCHAR(255) NULL,
   IdTipCazRezolvat TINYINT UNSIGNED NULL,
-  Ord1782 TINYINT(1) NOT NULL,
-  AvizComisie TINYINT(1) NOT NULL,
+  Ord1782 TINYINT(1) NOT NULL DEFAULT 0,
+  AvizComisie TINYINT(1) NOT NULL DEFAULT 0,
   RegulaIncalcata VARCHAR(4000) NULL,
   IdTipInternare TINYINT UNSIGNED NULL,
   IdCriteriuInternare TINYINT UNSIGNED NULL,
@@ -510,7 +510,7 @@ CREATE TABLE IF NOT EXISTS PacientFisaSZ (
   NumarBilet VARCHAR(255) NULL,
   IdCazRezolvatAfectiune INT NULL,
   IdCazRezolvatChirurgical INT NULL,
-  UPU TINYINT(1) NOT NULL,
+  UPU TINYINT(1) NOT NULL DEFAULT 0,
   IdTipServiciuUPU TINYINT UNSIGNED NULL,
   IdStareValidare TINYINT UNSIGNED NULL,
   IdStareValidareCNAS TINYINT UNSIGNED NULL,
@@ -526,10 +526,10 @@ CREATE TABLE IF NOT EXISTS PacientProceduri (
   IdPacientFisa INT NOT NULL,
   IdProcedura INT NOT NULL,
   Cantitate SMALLINT NOT NULL,
-  Invalid TINYINT(1) NOT NULL,
+  Invalid TINYINT(1) NOT NULL DEFAULT 0,
   DataInceputIC DATETIME NULL,
   DataSfarsitIC DATETIME NULL,
-  EsteIC TINYINT(1) NOT NULL,
+  EsteIC TINYINT(1) NOT NULL DEFAULT 0,
   PRIMARY KEY (IdPacientProcedura)
 );
 
@@ -578,7 +578,7 @@ CREATE TABLE IF NOT EXISTS PacientViziteSZ (
   DataSfarsitVizita DATETIME NULL,
   IdStareRecord TINYINT UNSIGNED NOT NULL,
   IdStareValidare TINYINT UNSIGNED NULL,
-  AvizComisie TINYINT(1) NOT NULL,
+  AvizComisie TINYINT(1) NOT NULL DEFAULT 0,
   RegulaIncalcata VARCHAR(4000) NULL,
   IdStareValidareCNAS TINYINT UNSIGNED NULL,
   NrOrdine SMALLINT NULL,
@@ -594,7 +594,7 @@ CREATE TABLE IF NOT EXISTS Persoane (
   Strada VARCHAR(255) NULL,
   NrStrada VARCHAR(255) NULL,
   DataNastere DATETIME NOT NULL,
-  Sex TINYINT(1) NOT NULL,
+  Sex TINYINT(1) NOT NULL DEFAULT 0,
   IdNivelInstruire TINYINT UNSIGNED NULL,
   IdOcupatie TINYINT UNSIGNED NULL,
   IdTipCetatenie TINYINT UNSIGNED NOT NULL,
@@ -635,11 +635,11 @@ ALTER TABLE ListaDiagnosticeSubClase ADD CONSTRAINT FK_ListaDiagnosticeSubClase_
 ALTER TABLE ListaSpitaleFiltrat ADD CONSTRAINT FK_ListaSpitaleFiltrat_IdJudet FOREIGN KEY IF NOT EXISTS (IdJudet) REFERENCES ListaJudete (IdJudet);
 ALTER TABLE ListaTipServiciuXCerinta ADD CONSTRAINT FK_ListaTipServiciuXCerinta_IdTipServiciu FOREIGN KEY IF NOT EXISTS (IdTipServiciu) REFERENCES ListaTipServicii (IdTipServiciu);
 ALTER TABLE PacientAnalizeLaboratorSZ ADD CONSTRAINT FK_PacientAnalizeLaboratorSZ_IdAnaliza FOREIGN KEY IF NOT EXISTS (IdAnaliza) REFERENCES ListaAnalize (IdAnaliza);
-ALTER TABLE PacientAnalizeLaboratorSZ ADD CONSTRAINT FK_PacientAnalizeLaboratorSZ_IdPacientVizita FOREIGN KEY IF NOT EXISTS (IdPacientVizita) REFERENCES PacientViziteSZ (IdPacientVizita);
+ALTER TABLE PacientAnalizeLaboratorSZ ADD CONSTRAINT FK_PacientAnalizeLaboratorSZ_IdPacientVizita FOREIGN KEY IF NOT EXISTS (IdPacientVizita) REFERENCES PacientViziteSZ (IdPacientVizita) ON DELETE CASCADE;
 ALTER TABLE PacientDiagnosticeSecundare ADD CONSTRAINT FK_PacientDiagnosticeSecundare_IdDiagnosticSecundar FOREIGN KEY IF NOT EXISTS (IdDiagnosticSecundar) REFERENCES ListaDiagnostice (IdDiagnostic);
-ALTER TABLE PacientDiagnosticeSecundare ADD CONSTRAINT FK_PacientDiagnosticeSecundare_IdPacientFisa FOREIGN KEY IF NOT EXISTS (IdPacientFisa) REFERENCES PacientFisa (IdPacientFisa);
+ALTER TABLE PacientDiagnosticeSecundare ADD CONSTRAINT FK_PacientDiagnosticeSecundare_IdPacientFisa FOREIGN KEY IF NOT EXISTS (IdPacientFisa) REFERENCES PacientFisa (IdPacientFisa) ON DELETE CASCADE;
 ALTER TABLE PacientDiagnosticeSecundareSZ ADD CONSTRAINT FK_PacientDiagnosticeSecundareSZ_IdDiagnosticSecundar FOREIGN KEY IF NOT EXISTS (IdDiagnosticSecundar) REFERENCES ListaDiagnostice (IdDiagnostic);
-ALTER TABLE PacientDiagnosticeSecundareSZ ADD CONSTRAINT FK_PacientDiagnosticeSecundareSZ_IdPacientFisa FOREIGN KEY IF NOT EXISTS (IdPacientFisa) REFERENCES PacientFisaSZ (IdPacientFisa);
+ALTER TABLE PacientDiagnosticeSecundareSZ ADD CONSTRAINT FK_PacientDiagnosticeSecundareSZ_IdPacientFisa FOREIGN KEY IF NOT EXISTS (IdPacientFisa) REFERENCES PacientFisaSZ (IdPacientFisa) ON DELETE CASCADE;
 ALTER TABLE PacientFisa ADD CONSTRAINT FK_PacientFisa_IdAccident FOREIGN KEY IF NOT EXISTS (IdAccident) REFERENCES ListaAccidente (IdAccident);
 ALTER TABLE PacientFisa ADD CONSTRAINT FK_PacientFisa_IdCAS FOREIGN KEY IF NOT EXISTS (IdCAS) REFERENCES ListaCA (IdCAS);
 ALTER TABLE PacientFisa ADD CONSTRAINT FK_PacientFisa_IdCetatenie FOREIGN KEY IF NOT EXISTS (IdCetatenie) REFERENCES ListaCetatenii (IdCetatenie);
@@ -698,19 +698,19 @@ ALTER TABLE PacientFisaSZ ADD CONSTRAINT FK_PacientFisaSZ_IdTipServiciuUPU FOREI
 ALTER TABLE PacientFisaSZ ADD CONSTRAINT FK_PacientFisaSZ_IdUtilizator FOREIGN KEY IF NOT EXISTS (IdUtilizator) REFERENCES ListaUtilizatori (IdUtilizator);
 ALTER TABLE PacientFisaSZ ADD CONSTRAINT FK_PacientFisaSZ_IdPersoana FOREIGN KEY IF NOT EXISTS (IdPersoana) REFERENCES Persoane (IdPersoana);
 ALTER TABLE PacientProceduri ADD CONSTRAINT FK_PacientProceduri_IdProcedura FOREIGN KEY IF NOT EXISTS (IdProcedura) REFERENCES ListaProceduri (IdProcedura);
-ALTER TABLE PacientProceduri ADD CONSTRAINT FK_PacientProceduri_IdPacientFisa FOREIGN KEY IF NOT EXISTS (IdPacientFisa) REFERENCES PacientFisa (IdPacientFisa);
+ALTER TABLE PacientProceduri ADD CONSTRAINT FK_PacientProceduri_IdPacientFisa FOREIGN KEY IF NOT EXISTS (IdPacientFisa) REFERENCES PacientFisa (IdPacientFisa) ON DELETE CASCADE;
 ALTER TABLE PacientProceduriSZ ADD CONSTRAINT FK_PacientProceduriSZ_IdProcedura FOREIGN KEY IF NOT EXISTS (IdProcedura) REFERENCES ListaProceduri (IdProcedura);
-ALTER TABLE PacientProceduriSZ ADD CONSTRAINT FK_PacientProceduriSZ_IdPacientVizita FOREIGN KEY IF NOT EXISTS (IdPacientVizita) REFERENCES PacientViziteSZ (IdPacientVizita);
+ALTER TABLE PacientProceduriSZ ADD CONSTRAINT FK_PacientProceduriSZ_IdPacientVizita FOREIGN KEY IF NOT EXISTS (IdPacientVizita) REFERENCES PacientViziteSZ (IdPacientVizita) ON DELETE CASCADE;
 ALTER TABLE PacientSectii ADD CONSTRAINT FK_PacientSectii_IdSectie FOREIGN KEY IF NOT EXISTS (IdSectie) REFERENCES ListaSectiiFiltrat (IdSectie);
-ALTER TABLE PacientSectii ADD CONSTRAINT FK_PacientSectii_IdPacientFisa FOREIGN KEY IF NOT EXISTS (IdPacientFisa) REFERENCES PacientFisa (IdPacientFisa);
+ALTER TABLE PacientSectii ADD CONSTRAINT FK_PacientSectii_IdPacientFisa FOREIGN KEY IF NOT EXISTS (IdPacientFisa) REFERENCES PacientFisa (IdPacientFisa) ON DELETE CASCADE;
 ALTER TABLE PacientTipServiciiCerinteSZ ADD CONSTRAINT FK_PacientTipServiciiCerinteSZ_IdTipServiciuCerinta FOREIGN KEY IF NOT EXISTS (IdTipServiciuCerinta) REFERENCES ListaTipServiciiCerinte (IdTipServiciuCerinta);
-ALTER TABLE PacientTipServiciiCerinteSZ ADD CONSTRAINT FK_PacientTipServiciiCerinteSZ_IdPacientTipServiciu FOREIGN KEY IF NOT EXISTS (IdPacientTipServiciu) REFERENCES PacientTipServiciiSZ (IdPacientTipServiciu);
+ALTER TABLE PacientTipServiciiCerinteSZ ADD CONSTRAINT FK_PacientTipServiciiCerinteSZ_IdPacientTipServiciu FOREIGN KEY IF NOT EXISTS (IdPacientTipServiciu) REFERENCES PacientTipServiciiSZ (IdPacientTipServiciu) ON DELETE CASCADE;
 ALTER TABLE PacientTipServiciiSZ ADD CONSTRAINT FK_PacientTipServiciiSZ_IdTipServiciu FOREIGN KEY IF NOT EXISTS (IdTipServiciu) REFERENCES ListaTipServicii (IdTipServiciu);
-ALTER TABLE PacientTipServiciiSZ ADD CONSTRAINT FK_PacientTipServiciiSZ_IdPacientVizita FOREIGN KEY IF NOT EXISTS (IdPacientVizita) REFERENCES PacientViziteSZ (IdPacientVizita);
+ALTER TABLE PacientTipServiciiSZ ADD CONSTRAINT FK_PacientTipServiciiSZ_IdPacientVizita FOREIGN KEY IF NOT EXISTS (IdPacientVizita) REFERENCES PacientViziteSZ (IdPacientVizita) ON DELETE CASCADE;
 ALTER TABLE PacientViziteSZ ADD CONSTRAINT FK_PacientViziteSZ_IdStareRecord FOREIGN KEY IF NOT EXISTS (IdStareRecord) REFERENCES ListaStareRecord (IdStareRecord);
 ALTER TABLE PacientViziteSZ ADD CONSTRAINT FK_PacientViziteSZ_IdStareValidare FOREIGN KEY IF NOT EXISTS (IdStareValidare) REFERENCES ListaStareValidare (IdStareValidare);
 ALTER TABLE PacientViziteSZ ADD CONSTRAINT FK_PacientViziteSZ_IdStareValidareCNAS FOREIGN KEY IF NOT EXISTS (IdStareValidareCNAS) REFERENCES ListaStareValidareCNA (IdStareValidareCNAS);
-ALTER TABLE PacientViziteSZ ADD CONSTRAINT FK_PacientViziteSZ_IdPacientFisa FOREIGN KEY IF NOT EXISTS (IdPacientFisa) REFERENCES PacientFisaSZ (IdPacientFisa);
+ALTER TABLE PacientViziteSZ ADD CONSTRAINT FK_PacientViziteSZ_IdPacientFisa FOREIGN KEY IF NOT EXISTS (IdPacientFisa) REFERENCES PacientFisaSZ (IdPacientFisa) ON DELETE CASCADE;
 ALTER TABLE Persoane ADD CONSTRAINT FK_Persoane_IdCAS FOREIGN KEY IF NOT EXISTS (IdCAS) REFERENCES ListaCA (IdCAS);
 ALTER TABLE Persoane ADD CONSTRAINT FK_Persoane_IdCetatenie FOREIGN KEY IF NOT EXISTS (IdCetatenie) REFERENCES ListaCetatenii (IdCetatenie);
 ALTER TABLE Persoane ADD CONSTRAINT FK_Persoane_IdLocalitate FOREIGN KEY IF NOT EXISTS (IdLocalitate) REFERENCES ListaLocalitati (IdLocalitate);

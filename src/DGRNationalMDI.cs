@@ -5,6 +5,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Utilities = DRGNational;
+using Common = DRGNational;
 
 namespace DRGNational
 {
@@ -25,7 +27,9 @@ namespace DRGNational
         /// must be written exactly as it is published.
         /// </summary>
         private static string exeVersion = "1.20";
-        private static string versionURL = "http://updates.example/drgnational/CurrentVersion.xml";
+        // The appSettings key versionURL, when present, points the check at another address or a local file.
+        private static string versionURL = ConfigurationManager.AppSettings["versionURL"] ?? "http://updates.example/drgnational/CurrentVersion.xml";
+        public static string ExeVersion { get { return exeVersion; } }
         public DGRNationalMDI()
         {
             // ConnectionStrings returns null for a missing name, so a missing entry in the config
@@ -66,7 +70,7 @@ namespace DRGNational
             {
                 // If the SQL Server cannot be reached, the main form is closed.
                 if (!ut.IsSQLServerAlive())
-                    this.Close();
+                    { this.Close(); return; }
                 using (var db = new DBModel.DRGNationalDBEntities())
                 {
                     // First throws if DBVersions has no rows. This value goes into the title,

@@ -30,13 +30,13 @@ namespace DRGNational
             grdAnalSZ.AutoGenerateColumns = false;
             // The whole projection runs in the database and is materialized by ToList; CodAnaliza
             // and DenAnaliza fall back to "" when no ListaAnalize row is linked.
-            List<CustomAnalizaSZ> lAnalizaSZ = _oDC.AnalizaSZs.Select(c => new CustomAnalizaSZ()
+            List<CustomAnalizaSZ> lAnalizaSZ = _oDC.PacientAnalizeLaboratorSZs.Select(c => new CustomAnalizaSZ()
             {
                 IdPacientAnaliza = c.IdPacientAnaliza,
                 IdPacientVizita = c.IdPacientVizita,
                 IdAnaliza = c.IdAnaliza,
-                CodAnaliza = (c.ListaAnalize != null) ? c.ListaAnalize.CodLista : "",
-                DenAnaliza = (c.ListaAnalize != null) ? c.ListaAnalize.DenLista : "",
+                CodAnaliza = (c.ListaAnalize != null) ? c.ListaAnalize.CodAnaliza : "",
+                DenAnaliza = (c.ListaAnalize != null) ? c.ListaAnalize.DenAnaliza : "",
                 VizID = c.VizID,
                 Cantitate = c.Cantitate
             }).ToList();
@@ -58,11 +58,11 @@ namespace DRGNational
                 // Cells[1] is taken by position to be the IdPacientAnaliza column; reordering the
                 // designer columns changes which value is parsed.
                 int idPacientAnaliza = int.Parse(grdAnalSZ.CurrentRow.Cells[1].Value.ToString());
-                var OAnalizaSZ = _oDC.AnalizaSZs.FirstOrDefault(oSZ => oSZ.IdPacientAnaliza == idPacientAnaliza);
+                var OAnalizaSZ = _oDC.PacientAnalizeLaboratorSZs.FirstOrDefault(oSZ => oSZ.IdPacientAnaliza == idPacientAnaliza);
                 // When no row matches, this helper is given the failure message before Remove runs
                 // on a missing entity.
                 Utils.ExceptieLaInserareEditare<int>(OAnalizaSZ == null, oUtils.GetResxValue("sMsgStergeNeefectuata") + "\n" + oUtils.GetResxValue("sMsgStergeNeefectuataMotiv12"));
-                _oDC.AnalizaSZs.Remove(OAnalizaSZ);
+                _oDC.PacientAnalizeLaboratorSZs.Remove(OAnalizaSZ);
                 this._oDC.SaveChanges();
 
                 // Reloading rebuilds the list, so the removed row disappears and the current row
@@ -83,7 +83,7 @@ namespace DRGNational
 
             // Here the id column is found by name rather than position; a -1 result would make the
             // Cells indexer throw.
-            int nIdColAux = GetColumnIndexByName(grdAnalSZ, colgrdAnalSZ.colIdPacientAnaliza.ToString());
+            int nIdColAux = GetColumnIndexByName(grdAnalSZ, colgrdVizitaAnalize.colAIdPacientAnaliza.ToString());
             int idPacientAnaliza = int.Parse(grdAnalSZ.CurrentRow.Cells[nIdColAux].Value.ToString());
 
             // The dialog receives the selected id and, by the same call with -1 in

@@ -23,15 +23,15 @@ namespace DRGNational
         private void UmpleGridProceduriSZ()
         {
             grPocSZ.AutoGenerateColumns = false;
-            // CodProcedura and DenProcedura become "" when no ListaProceduriSec row is linked, so
+            // CodProcedura and DenProcedura become "" when no ListaProceduri row is linked, so
             // those cells show blank instead of failing.
-            List<CustomProcSZ> lProcSZ = _oDC.ProcSZs.Select(c => new CustomProcSZ()
+            List<CustomProcSZ> lProcSZ = _oDC.PacientProceduriSZs.Select(c => new CustomProcSZ()
             {
                 IdPacientProcedura = c.IdPacientProcedura,
                 IdPacientVizita = c.IdPacientVizita,
                 IdProcedura = c.IdProcedura,
-                CodProcedura = (c.ListaProceduriSec != null) ? c.ListaProceduriSec.CodProc : "",
-                DenProcedura = (c.ListaProceduriSec != null) ? c.ListaProceduriSec.DenProc : "",
+                CodProcedura = (c.ListaProceduri != null) ? c.ListaProceduri.CodProcedura : "",
+                DenProcedura = (c.ListaProceduri != null) ? c.ListaProceduri.DenProcedura : "",
                 VizID = c.VizID,
                 Cantitate = c.Cantitate
             }).ToList();
@@ -54,11 +54,11 @@ namespace DRGNational
                 // The id is read from Cells[1] by position, while btnModifica_Click finds it by
                 // name; both must point at IdPacientProcedura.
                 int IdPacientProcedura = int.Parse(grPocSZ.CurrentRow.Cells[1].Value.ToString());
-                var OPacientProcSZ = _oDC.ProcSZs.FirstOrDefault(oPP => oPP.IdPacientProcedura == IdPacientProcedura);
+                var OPacientProcSZ = _oDC.PacientProceduriSZs.FirstOrDefault(oPP => oPP.IdPacientProcedura == IdPacientProcedura);
                 // When no row matches, this helper is given the motive-13 message before Remove is
                 // reached.
                 Utils.ExceptieLaInserareEditare<int>(OPacientProcSZ == null, oUtils.GetResxValue("sMsgStergeNeefectuata") + "\n" + oUtils.GetResxValue("sMsgStergeNeefectuataMotiv13"));
-                _oDC.ProcSZs.Remove(OPacientProcSZ);
+                _oDC.PacientProceduriSZs.Remove(OPacientProcSZ);
                 this._oDC.SaveChanges();
 
                 UmpleGridProceduriSZ();
@@ -75,7 +75,7 @@ namespace DRGNational
             if (grPocSZ.CurrentRow == null) return;
 
             // If no column has this name the lookup returns -1, and the Cells indexer then throws.
-            int nIdColAux = GetColumnIndexByName(grPocSZ, colPocSZ.colIdPacientProcedura.ToString());
+            int nIdColAux = GetColumnIndexByName(grPocSZ, colgrdVizitaProc.colIdPacientProcedura.ToString());
             int IdPacientProcedura = int.Parse(grPocSZ.CurrentRow.Cells[nIdColAux].Value.ToString());
 
             fEditProcedurSZ OProcedura = new fEditProcedurSZ(IdPacientProcedura);
@@ -119,7 +119,7 @@ namespace DRGNational
     }
 
     /// <summary>
-    /// A flat grid row built from ProcSZ plus its linked procedure code and name.
+    /// A flat grid row built from PacientProceduriSZ plus its linked procedure code and name.
     /// </summary>
     internal class CustomProcSZ
     {

@@ -89,7 +89,7 @@ namespace DRGNational
             SqlProcParameters = new List<SqlParameter>();
             // The encryptor is a COM object created from its CLSID, so construction fails unless
             // that class is registered on the machine.
-            _oCriptare = (CriptareDate.CriptareInformatii)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("8BA807B2-DC3D-47ED-A5CD-36D29174FD42")));
+            _oCriptare = new CriptareDate.CriptareInformatii();
             EncryptedColumns = new List<string>();
             AccessNullDateColumns = new List<string>();
         }

@@ -171,7 +171,7 @@ namespace DRGNational
                     cidA = string.Empty;
                     if (!string.IsNullOrWhiteSpace(dr["CNP"].ToString()) && dr["CNP"].ToString() != "0")
                     {
-                        cidA = CidGen.GetCidHash(dr["CNP"].ToString());
+                        cidA = "'" + CidGen.GetCidHash(dr["CNP"].ToString()) + "'";
                     }
                     else
                     {
@@ -183,7 +183,7 @@ namespace DRGNational
                     cidMAma = string.Empty;
                     if (!string.IsNullOrWhiteSpace(dr["CNPMama"].ToString()) && dr["CNPMama"].ToString() != "0")
                     {
-                        cidMAma = CidGen.GetCidHash(dr["CNPMama"].ToString());
+                        cidMAma = "'" + CidGen.GetCidHash(dr["CNPMama"].ToString()) + "'";
                     }
                     else
                     {

@@ -149,6 +149,12 @@ namespace DRGNational {
             }
         }
         
+        internal static string sEroareConexiune {
+            get {
+                return ResourceManager.GetString("sEroareConexiune", resourceCulture);
+            }
+        }
+        
         internal static string sEroareExportCentralizatoare {
             get {
                 return ResourceManager.GetString("sEroareExportCentralizatoare", resourceCulture);
@@ -404,6 +410,30 @@ namespace DRGNational {
         internal static string sMsgSpitalUtilizat {
             get {
                 return ResourceManager.GetString("sMsgSpitalUtilizat", resourceCulture);
+            }
+        }
+        
+        internal static string sMsgStergeNeefectuata {
+            get {
+                return ResourceManager.GetString("sMsgStergeNeefectuata", resourceCulture);
+            }
+        }
+        
+        internal static string sMsgStergeNeefectuataMotiv12 {
+            get {
+                return ResourceManager.GetString("sMsgStergeNeefectuataMotiv12", resourceCulture);
+            }
+        }
+        
+        internal static string sMsgStergeNeefectuataMotiv13 {
+            get {
+                return ResourceManager.GetString("sMsgStergeNeefectuataMotiv13", resourceCulture);
+            }
+        }
+        
+        internal static string sMsgStergeNeefectuataMotiv9 {
+            get {
+                return ResourceManager.GetString("sMsgStergeNeefectuataMotiv9", resourceCulture);
             }
         }
         

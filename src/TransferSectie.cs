@@ -23,16 +23,16 @@ namespace DRGNational
         private void UmpleGridTranferSectii()
         {
             grdTransferSectie.AutoGenerateColumns = false;
-            // A transfer may point to a department directly through ListaSectii or through
-            // ListaSectiiFiltrat; the first non-null path supplies code and name.
-            List<CustomTransferSectie> lSectieTransfer = _oDC.PacientSeccias.Select(oTS => new CustomTransferSectie()
+            // The ward's ListaSectii entry supplies code and name; a ward without one falls back
+            // to its own ListaSectiiFiltrat code and name.
+            List<CustomTransferSectie> lSectieTransfer = _oDC.PacientSectiis.Select(oTS => new CustomTransferSectie()
             {
                 IdPacientSectie = oTS.IdPacientSectie,
                 IdSectie = oTS.IdSectie,
-                CodSectie = (oTS.ListaSectii != null) ? oTS.ListaSectii.CodSectie : oTS.ListaSectiiFiltrat.ListaSectii.CodSectie,
-                DenNrSectie = (oTS.ListaSectii != null) ? oTS.ListaSectii.DenSectie : oTS.ListaSectiiFiltrat.ListaSectii.DenSectie,
-                DataInternare = oTS.DataInternare.Value.ToString("dd.MM.yyyy"),
-                DataExternare = oTS.DataExternare.Value.ToString("dd.MM.yyyy"),
+                CodSectie = (oTS.ListaSectiiFiltrat.ListaSectii != null) ? oTS.ListaSectiiFiltrat.ListaSectii.CodSectie : oTS.ListaSectiiFiltrat.CodSectie,
+                DenNrSectie = (oTS.ListaSectiiFiltrat.ListaSectii != null) ? oTS.ListaSectiiFiltrat.ListaSectii.DenSectie : oTS.ListaSectiiFiltrat.DenSectie,
+                DataInternare = oTS.DataInternare.ToString("dd.MM.yyyy"),
+                DataExternare = oTS.DataExternare.ToString("dd.MM.yyyy"),
                 NrOrdine = oTS.NrOrdine
             }).ToList();
 
@@ -51,11 +51,11 @@ namespace DRGNational
                 // Cells[1] by position must be the IdPacientSectie column, matching the name
                 // lookup in btnModifica_Click.
                 int idPacientSectie = int.Parse(grdTransferSectie.CurrentRow.Cells[1].Value.ToString());
-                var oTransferSectie = _oDC.PacientSeccias.FirstOrDefault(oTS => oTS.IdPacientSectie == idPacientSectie);
+                var oTransferSectie = _oDC.PacientSectiis.FirstOrDefault(oTS => oTS.IdPacientSectie == idPacientSectie);
                 // When no row matches, this helper is given the motive-9 message before Remove
                 // runs.
                 Utils.ExceptieLaInserareEditare<int>(oTransferSectie == null, oUtils.GetResxValue("sMsgStergeNeefectuata") + "\n" + oUtils.GetResxValue("sMsgStergeNeefectuataMotiv9"));
-                _oDC.PacientSeccias.Remove(oTransferSectie);
+                _oDC.PacientSectiis.Remove(oTransferSectie);
                 this._oDC.SaveChanges();
 
                 // The grid is rebuilt from the database, so the deleted transfer disappears and
@@ -75,7 +75,7 @@ namespace DRGNational
                 return;
 
             // The lookup returns -1 for an unknown name, and Cells[-1] then throws.
-            int nIdColAux = GetColumnIndexByName(grdTransferSectie, colgrdTranSect.colIdPacientSectie.ToString());
+            int nIdColAux = GetColumnIndexByName(grdTransferSectie, colgrdSectie.colIdPacientSectie.ToString());
             int idPacientSectie = int.Parse(grdTransferSectie.CurrentRow.Cells[nIdColAux].Value.ToString());
 
             fEditTransfer oTransferSectie = new fEditTransfer(idPacientSectie);

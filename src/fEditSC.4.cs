@@ -11,7 +11,6 @@ using DRGNational.DBModel;
 using System.Xml.Serialization;
 
 
-using DRGNational.Constants;
 
 
 
@@ -190,7 +189,7 @@ namespace DRGNational
             IEnumerable<PacientSectii> pss = _oPF.PacientSectiis.Where(ps => ps.IdPacientFisa == _oPF.IdPacientFisa);
             foreach (PacientSectii ps in pss)
             {
-                ListaSectiiFiltrat sla = Cache.Instance._listaSectiiFiltrate.SingleOrDefault(s => s.IdSectie == ps.IdSectieTransfer);
+                ListaSectiiFiltrat sla = Cache.Instance._listaSectiiFiltrate.SingleOrDefault(s => s.IdSectie == ps.IdSectie);
                 if (sla.ListaSectii.DataExpirare != null && (ps.DataInternare >= sla.ListaSectii.DataExpirare || ps.DataExternare >= sla.ListaSectii.DataExpirare))
                 {
                     sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + (string.Format("Sectia de transfer {0} are valabilitate doar pana la data {1}. Verificati in Setari->Sectii.", sla.DenNrSectie, sla.ListaSectii.DataExpirare.Value.Date.ToString("dd/MM/yyyy")));

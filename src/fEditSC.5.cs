@@ -5,12 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DRGNational.DBModel;
 using System.Net.Cache;
-using Ivankovo;
 using System.Data.Entity;
-using Light.Controls;
-using MaintenanceReport;
-using Cnas.Siui;
-using CidGen;
+using Cnas.Siui.CidGen;
 
 
 namespace DRGNational
@@ -46,7 +42,7 @@ namespace DRGNational
 
                 // CazID is generated only once, when the record has none. Later saves keep the
                 // first identifier.
-                if (_oPF.CazID == null)
+                if (string.IsNullOrEmpty(_oPF.CazID))
                 {
                     CazIDMaker.CazIDGenerator cazIDGenerator = new CazIDMaker.CazIDGenerator();
                     // CreateCazID takes this string by ref. Whatever it writes back is not used
@@ -259,7 +255,7 @@ namespace DRGNational
             if (cboSectieTransfer.SelectedIndex != -1)
             {
                 int nIdSectie = int.Parse(cboSectieTransfer.SelectedValue.ToString());
-                var oSectieTransfer = Cache.Instance._listaSectiiFiltrate.SingleOrDefault(s => s.IdPSectiiFiltrat == nIdSectie);
+                var oSectieTransfer = Cache.Instance._listaSectiiFiltrate.SingleOrDefault(s => s.IdSectie == nIdSectie);
 
                 // Sectia de intrare (data de internare) nu poate fi valabilă (verificată) dacă data de internare depășește DataExpirare din P_SectiiFiltrat
                 if (oSectieTransfer.ListaSectii.DataExpirare != null && dtpSectieInt != null)
@@ -328,8 +324,8 @@ namespace DRGNational
             {
                 IdPacientSectie = oS.IdPacientSectie,
                 IdSectie = oS.IdSectie,
-                CodSectie = (oS.ListaSectiiFiltrat != null) ? oS.ListaSectiiFiltrat.CodSectie : Cache.Instance._listaSectiiFiltrateTransfer.Find(o => o.IdPSectiiFiltrat == oS.IdSectie).CodSectie,
-                DenNrSectie = (oS.ListaSectiiFiltrat != null) ? oS.ListaSectiiFiltrat.DenNrSectie : Cache.Instance._listaSectiiFiltrateTransfer.Find(o => o.IdPSectiiFiltrat == oS.IdSectie).DenNrSectie,
+                CodSectie = (oS.ListaSectiiFiltrat != null) ? oS.ListaSectiiFiltrat.CodSectie : Cache.Instance._listaSectiiFiltrateTransfer.Find(o => o.IdSectie == oS.IdSectie).CodSectie,
+                DenNrSectie = (oS.ListaSectiiFiltrat != null) ? oS.ListaSectiiFiltrat.DenNrSectie : Cache.Instance._listaSectiiFiltrateTransfer.Find(o => o.IdSectie == oS.IdSectie).DenNrSectie,
                 DataInternare = oS.DataInternare.ToString("dd/MM/yyyy HH:mm"),
                 DataExternare = oS.DataExternare.ToString("dd/MM/yyyy HH:mm"),
                 NrOrdine = oS.NrOrdine

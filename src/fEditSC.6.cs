@@ -17,7 +17,7 @@ namespace DRGNational
             if (e.KeyCode == Keys.Delete) oUtils.ResetCombo((ComboBox)sender, e.KeyCode);
         }
 
-        private void cboTipAsigurareDRASALIX_KeyUp(object sender, KeyEventArgs e)
+        private void cboTipAsigurareCNAS_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete) oUtils.ResetCombo((ComboBox)sender, e.KeyCode);
         }
@@ -293,7 +293,7 @@ namespace DRGNational
             if (selectedDiag.Dagger)
             {
                 var oCod1Cod2 = from oDC1C2 in Cache.Instance._listaDiagCod1Cod2
-                                where oDC1C2.Cod1 == selectedDiag.Id
+                                where oDC1C2.CodDiagnostic1 == selectedDiag.CodDiagnostic
                                 select oDC1C2;
 
                 var xio = from oD in Cache.Instance._listaDiagnostice
@@ -363,8 +363,7 @@ namespace DRGNational
         }
 
         /// <summary>
-        /// Reloads the ward and doctor lists for the chosen hospital, limited to the current
-        /// working year and only from 2017 up to the maximum working year.
+        /// Reloads the ward and doctor lists for the chosen hospital.
         /// </summary>
         private void cboSpital_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -373,22 +372,22 @@ namespace DRGNational
             int idSpital = int.Parse(cboSpital.SelectedValue.ToString());
 
             cboSectieInternare.DataSource = Cache.Instance._listaSectiiFiltrateInt
-                .Where(l => l.AnLucru == Utils.AnLucru && l.AnLucru >= 2017 && l.AnLucru <= Utils.AnLucruMaxim && l.IdSpital == idSpital)
+                .Where(l => l.IdSpital == idSpital)
                 .OrderBy(l => l.DenNrSectie)
                 .ToList();
 
             cboSectieExternare.DataSource = Cache.Instance._listaSectiiFiltrateExt
-                .Where(l => l.AnLucru == Utils.AnLucru && l.AnLucru >= 2017 && l.AnLucru <= Utils.AnLucruMaxim && l.IdSpital == idSpital)
+                .Where(l => l.IdSpital == idSpital)
                 .OrderBy(l => l.DenNrSectie)
                 .ToList();
 
             cboSectieTransfer.DataSource = Cache.Instance._listaSectiiFiltrateTransfer
-                .Where(l => l.AnLucru == Utils.AnLucru && l.AnLucru >= 2017 && l.AnLucru <= Utils.AnLucruMaxim && l.IdSpital == idSpital)
+                .Where(l => l.IdSpital == idSpital)
                 .OrderBy(l => l.DenNrSectie)
                 .ToList();
 
-            cboMedicCurant.DataSource = Cache.Instance._listaMedici.Where(m => m.IdLista == idSpital).OrderBy(m => m.DenMedic).ToList();
-            cboMedicOperator.DataSource = Cache.Instance._listaMediciOperatori.Where(m => m.IdLista == idSpital).OrderBy(m => m.DenMedic).ToList();
+            cboMedicCurant.DataSource = Cache.Instance._listaMedici.Where(m => m.IdSpital == idSpital).OrderBy(m => m.DenMedic).ToList();
+            cboMedicOperator.DataSource = Cache.Instance._listaMediciOperatori.Where(m => m.IdSpital == idSpital).OrderBy(m => m.DenMedic).ToList();
 
             // With no doctors for this hospital no selection event fires, so the specialty text is
             // cleared here.
@@ -445,13 +444,13 @@ namespace DRGNational
 
         private void dtpInceputICP_Leave(object sender, EventArgs e)
         {
-            if (dtpDataInceputIC.Checked == false)
+            if (dtpInceputICP.Checked == false)
                 _oPF.DataICP = null;
         }
 
         private void dtpSfarsitICP_Leave(object sender, EventArgs e)
         {
-            if (dtpDataSfarsitIC.Checked == false)
+            if (dtpSfarsitICP.Checked == false)
                 _oPF.DataSfarsitICP = null;
         }
         
@@ -478,13 +477,13 @@ namespace DRGNational
         {
             if (cboStatutAsigurat.SelectedValue != null && (cboStatutAsigurat.SelectedValue.ToString() == "1" || cboStatutAsigurat.SelectedValue.ToString() == "2"))
             {
-                cboTipAsigurareDRASALIX.Enabled = true;
+                cboTipAsigurareCNAS.Enabled = true;
             }
             else
             {
-                cboTipAsigurareDRASALIX.SelectedIndex = -1;
+                cboTipAsigurareCNAS.SelectedIndex = -1;
                 cboCAS.SelectedIndex = -1;
-                cboTipAsigurareDRASALIX.Enabled = false;
+                cboTipAsigurareCNAS.Enabled = false;
                 cboCAS.Enabled = false;
             }
         }
@@ -493,9 +492,9 @@ namespace DRGNational
         /// The insurance house can be chosen only when the insurance type is "1". Otherwise it is
         /// cleared and disabled.
         /// </summary>
-        private void cboTipAsigurareDRASALIX_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboTipAsigurareCNAS_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cboTipAsigurareDRASALIX.SelectedValue != null && cboTipAsigurareDRASALIX.SelectedValue.ToString() == "1")
+            if (cboTipAsigurareCNAS.SelectedValue != null && cboTipAsigurareCNAS.SelectedValue.ToString() == "1")
                 cboCAS.Enabled = true;
             else
             {
@@ -524,7 +523,7 @@ namespace DRGNational
                 case "cboNivelInstruire":
                 case "cboOcupatie":
                 case "cboCetatenie":
-                case "cboTipAsigurareDRASALIX":
+                case "cboTipAsigurareCNAS":
                 case "cboCAS":
                 case "cboStareExternare":
                 case "cboTipExternare":

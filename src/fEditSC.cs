@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DRGNational.DBModel;
-using System.Security.Cryptography;
 using AutoMapper;
 
 namespace DRGNational
@@ -350,7 +349,7 @@ namespace DRGNational
             // Because CreateMap runs on every call, the static AutoMapper configuration is
             // redefined each time a new record is opened. Map builds a new PacientFisa from the
             // properties that have matching names and replaces the one the constructor created.
-            Mapper.CreateMap<Persoane, PacientFisa>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Persoane, PacientFisa>());
             _oPF = Mapper.Map<PacientFisa>(oPers);
         }
 
@@ -451,7 +450,7 @@ namespace DRGNational
                 listTrimmedControls.Add(txtPrenume);
                 listTrimmedControls.Add(txtSerieCI);
                 listTrimmedControls.Add(txtNumarCI);
-                listTrimmedControls.Add(txtNrStrada);
+                listTrimmedControls.Add(txtStrada);
                 listTrimmedControls.Add(txtNrStrada);
                 listTrimmedControls.Add(txtNrCardEuropean);
                 listTrimmedControls.Add(txtNrCardNational);

@@ -1,18 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DRGNational.Localization;
-using DRGNational.UI;
 using DRGNational.DBModel;
-using DRGNational.SZ;
-using DRGNational.ValidatorSZ;
 using System.Data;
 using System.Data.Entity;
-using System.Data.Metadata.Edm;
 using System.Data.SqlClient;
-using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI;
-using System.Data.EntityClient;
 
 namespace DRGNational
 {

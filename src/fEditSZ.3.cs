@@ -2,13 +2,11 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DRGNational.Helpers;
 using System.Linq.Expressions;
 using DRGNational.DBModel;
 using System.Xml.Serialization;
 using AutoMapper;
 using System.Globalization;
-using Cnas.Siui.UtilVariat;
 using System.Data.Entity;
 using System.Data.SqlClient;
 

@@ -51,10 +51,11 @@ namespace DRGNational
             try
             {
                 //generez ID-ul unic global	
-                if (_oPFSZ.CazID == null)
+                if (string.IsNullOrEmpty(_oPFSZ.CazID))
                 {
                     // A case ID is generated once, on the first save; later saves keep the
-                    // existing CazID because of the null check above.
+                    // existing CazID because of the check above. The check takes an empty text as
+                    // no ID, since the display box bound to CazID writes back an empty text.
                     var oGenID = new CazIDGenerator();
                     var strParams = "{}";
                     // CreateCazID takes the parameter string by reference and may rewrite it; it
@@ -82,10 +83,10 @@ namespace DRGNational
                 // the combo is the one that reaches SaveChanges.
                 int nTmp = _oPFSZ.IdLocalitate;
 
-                _oPFSZ.IdUtilizator = 1;
+                _oPFSZ.IdUtilizator = Program.idUtilizator;
                 // Only a new record is added to the context; an existing one is already tracked
                 // and is saved by SaveChanges alone.
-                if (_formStatus == DRGCore.Utils.FormActionStatus.New)
+                if (_formStatus == Utils.FormActionStatus.New)
                     _oDC.PacientFisaSZs.Add(_oPFSZ);
 
                 _oPFSZ.IdLocalitate = nTmp;
@@ -96,7 +97,7 @@ namespace DRGNational
                 _IDPF = _oPFSZ.IdPacientFisa;
                 // The form leaves New status, so pressing save again updates this record instead
                 // of adding a second one.
-                _formStatus = DRGCore.Utils.FormActionStatus.Normal;
+                _formStatus = Utils.FormActionStatus.Normal;
                 Utils.SuccessMessage(oUtils.GetResxValue("sMsgSalvareEditOK"));
                 // Reloads visits from the database to pick up the keys they got on save; the
                 // delete and details buttons find rows by IdPacientVizita.

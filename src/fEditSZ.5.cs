@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DRGNational.DBModel;
 using Cnas.Siui.CidGen;
@@ -9,8 +10,6 @@ namespace DRGNational
 {
     public partial class fEditSZ : Form
     {
-        private DRGNational.DBModel.PacientFisaSZ _oPFSZ;
-
         private bool MatchesFisaDP1(DRGNational.DBModel.ListaDiagnostice d) => d.IdDiagnostic == this._oPFSZ.IdDP1;
 
         private bool MatchesFisaSectie(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
@@ -59,6 +58,119 @@ namespace DRGNational
         };
 
         private static Int16? GetNrOrdine(CustomVizitaSZ v) => v.NrOrdine;
+
+        /// <summary>
+        /// Reloads the ward and doctor lists for the chosen hospital: wards of types 2 and 3 of
+        /// that hospital and its doctors. The cached lists are already sorted by name, and FindAll
+        /// keeps their order.
+        /// </summary>
+        private void cboSpital_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cboSpital.SelectedIndex == -1)
+                return;
+
+            SpitalFilter oFiltru = new SpitalFilter();
+            oFiltru.idSpital = int.Parse(cboSpital.SelectedValue.ToString());
+
+            cboSectie.DataSource = Cache.Instance._listaSectiiFiltrateInt.FindAll(oFiltru.IsSpitalSectie);
+            cboMedic.DataSource = Cache.Instance._listaMedici.FindAll(oFiltru.IsSpitalMedic);
+
+            // With no doctors for this hospital no selection event fires, so the specialty text is
+            // cleared here.
+            if (((List<ListaMedici>)cboMedic.DataSource).Count == 0)
+                txtSpecialitateMedicCurant.Text = string.Empty;
+
+            // For a new record the lists would otherwise preselect their first item; clearing the
+            // selections leaves the ward and doctor to be chosen.
+            if (_formStatus == 0)
+            {
+                cboSectie.SelectedIndex = -1;
+                cboMedic.SelectedIndex = -1;
+            }
+        }
+
+        /// <summary>
+        /// Fills the principal diagnosis code 2 list with the diagnoses paired with the chosen code 1
+        /// in ListaDiagnosticeCod1Cod2; a code 1 with no pairs leaves the list empty and clears
+        /// IdDP2. Skipped until TabWarmUp clears _bLoadingCod1, so the record's own code 1 is the
+        /// one the list is built from.
+        /// </summary>
+        private void cboDiagPrincCod1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (_bLoadingCod1)
+                return;
+
+            if (cboDiagPrincCod1.SelectedIndex == -1)
+                return;
+
+            DP1Context oDP1 = new DP1Context();
+            oDP1.nSelectedIdDP1 = int.Parse(cboDiagPrincCod1.SelectedValue.ToString());
+            oDP1.selectedDiag = Cache.Instance._listaDiagnostice.Find(oDP1.MatchesDP1);
+            if (oDP1.selectedDiag == null)
+                return;
+
+            List<ListaDiagnosticeCod1Cod2> lstCod1Cod2 = Cache.Instance._listaDiagCod1Cod2.FindAll(oDP1.MatchesCod1);
+            List<ListaDiagnostice> lstDP2 = Cache.Instance._listaDiagnostice.FindAll(d => lstCod1Cod2.Exists(c => c.CodDiagnostic2 == d.CodDiagnostic));
+
+            // Rebinding DataSource can reset the selection and, through the binding, the record's
+            // IdDP2. The value is saved first and written back when the new list still holds it.
+            int? iSelected = _oPFSZ.IdDP2;
+
+            cboDiagPrincCod2.DataSource = lstDP2;
+
+            if (iSelected.HasValue && lstDP2.Exists(d => d.IdDiagnostic == iSelected.Value))
+            {
+                _oPFSZ.IdDP2 = iSelected;
+                cboDiagPrincCod2.SelectedValue = iSelected.Value;
+            }
+            else
+            {
+                cboDiagPrincCod2.SelectedIndex = -1;
+                _oPFSZ.IdDP2 = null;
+            }
+        }
+
+        /// <summary>
+        /// Swaps NrOrdine between the selected visit and the one numbered just above it, then
+        /// redraws the grid. On the first visit no previous one is found, so nothing changes.
+        /// </summary>
+        private void btnUp_Click(object sender, EventArgs e)
+        {
+            if (grdVizite.CurrentRow == null) return;
+
+            int nrOrdineCol = GetColumnIndexByName(grdVizite, colgrdVizite.colNrOrdine.ToString());
+            MoveUpContext oMove = new MoveUpContext();
+            oMove.nrOrdineCurent = short.Parse(grdVizite.CurrentRow.Cells[nrOrdineCol].Value.ToString());
+
+            PacientViziteSZ vizitaCurenta = _oDC.PacientViziteSZs.Local.FirstOrDefault(oMove.IsCurrent);
+            PacientViziteSZ vizitaSus = _oDC.PacientViziteSZs.Local.FirstOrDefault(oMove.IsPrevious);
+            if (vizitaCurenta == null || vizitaSus == null) return;
+            vizitaSus.NrOrdine = oMove.nrOrdineCurent;
+            vizitaCurenta.NrOrdine = (short)(oMove.nrOrdineCurent - 1);
+
+            UmpleGridVizite(false);
+        }
+
+        /// <summary>
+        /// The mirror of btnUp_Click: swaps with the next NrOrdine and does nothing on the last
+        /// visit.
+        /// </summary>
+        private void btnDown_Click(object sender, EventArgs e)
+        {
+            if (grdVizite.CurrentRow == null) return;
+
+            int nrOrdineCol = GetColumnIndexByName(grdVizite, colgrdVizite.colNrOrdine.ToString());
+            MoveDownContext oMove = new MoveDownContext();
+            oMove.nrOrdineCurent = short.Parse(grdVizite.CurrentRow.Cells[nrOrdineCol].Value.ToString());
+
+            PacientViziteSZ vizitaCurenta = _oDC.PacientViziteSZs.Local.FirstOrDefault(oMove.IsCurrent);
+            PacientViziteSZ vizitaJos = _oDC.PacientViziteSZs.Local.FirstOrDefault(oMove.IsNext);
+            if (vizitaCurenta == null || vizitaJos == null) return;
+            vizitaJos.NrOrdine = oMove.nrOrdineCurent;
+            vizitaCurenta.NrOrdine = (short)(oMove.nrOrdineCurent + 1);
+
+            UmpleGridVizite(false);
+        }
 
         private sealed class VizitaContext
         {

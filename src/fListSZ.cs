@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DRGNational.Cache;
 using DRGNational.DBModel;
 using System.Data.Entity.Validation;
 
@@ -174,14 +173,10 @@ namespace DRGNational
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.DataInchidereFisa).ToList();
                         break;
                     case 10:
-                        if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.CID).ToList();
-                        else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.CID).ToList();
-                        break;
-                    case 11:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.DenStareValidare).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.DenStareValidare).ToList();
                         break;
-                    case 12:
+                    case 11:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.SelectieExport).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.SelectieExport).ToList();
                         break;

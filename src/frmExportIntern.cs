@@ -7,10 +7,8 @@ using System.IO;
 
 using Microsoft.Win32;
 using DRGNational.DBModel;
-using CustomComboBox;
 
 using AutoMapper;
-using DRGNational.Adapters;
 using System.Data.Common;
 
 using Cnas.Siui.CidGen;

@@ -5,11 +5,9 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.IO;
 using System.Data.OleDb;
-using DRGNational.Utilitare;
 using System.Configuration;
 using DRGNational.DBModel;
 using Ionic.Zip;
-using System.Data.Objects;
 using System.Diagnostics;
 
 namespace DRGNational

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using DRGNational.DBModel;
 using System.Configuration;
-using System.Security.Cryptography;
 using Ionic.Zip;
 using System.Data.Entity;
 using System.Linq.Expressions;

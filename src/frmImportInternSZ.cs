@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using DRGNational.DBModel;
 using System.Configuration;
 using Cnas.Siui.CidGen;
-using System.Security.Cryptography;
-using DRGNational.Handlers.Siui;
 
 namespace DRGNational
 {

@@ -572,7 +572,7 @@ namespace DRGNational
                 try
                 {
                     // The map is recreated on every call through the static Mapper.
-                    Mapper.CreateMap<PidListPF, Persoane>();
+                    Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<PidListPF, Persoane>());
                     persoana = Mapper.Map<Persoane>(pidListPF);
 
                     ODC.Persoanes.Add(persoana);
@@ -598,7 +598,7 @@ namespace DRGNational
             try
             {
                 PacientFisa pacientFisa = new PacientFisa();
-                Mapper.CreateMap<PidListPF, PacientFisa>();
+                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<PidListPF, PacientFisa>());
                 pacientFisa = Mapper.Map<PacientFisa>(pidListPF);
                 // The person id comes either from the existing row or from the key set on the new
                 // entity after SaveChanges.
@@ -629,7 +629,7 @@ namespace DRGNational
                 foreach (ProceduraPF proceduraPF in pidListPF.ListProceduriPF)
                 {
                     PacientProceduri pacientProceduri = new PacientProceduri();
-                    Mapper.CreateMap<ProceduraPF, PacientProceduri>();
+                    Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<ProceduraPF, PacientProceduri>());
                     pacientProceduri = Mapper.Map<PacientProceduri>(proceduraPF);
 
                     // Procedures are linked to the new record through the key read back after its

@@ -255,6 +255,7 @@ namespace DRGNational
                             oVizita.Descriere = String.Format("Vizita {0}", oVizita.DataInceputVizita);
 
                             oVizita.AvizComisie = false;
+                            oVizita.IdStareRecord = 1;
 
                             if (xElementChild.areAtribut("service"))
                             {
@@ -322,7 +323,7 @@ namespace DRGNational
 
             if (oPersoana == null)
             {
-                Mapper.CreateMap<InternshipSZ, Persoane>();
+                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<InternshipSZ, Persoane>());
                 oPersoana = Mapper.Map<Persoane>(internshipSZ);
 
                 try
@@ -341,7 +342,7 @@ namespace DRGNational
             }
 
             PacientFisaSZ oPacientFisaSZ = new PacientFisaSZ();
-            Mapper.CreateMap<InternshipSZ, PacientFisaSZ>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<InternshipSZ, PacientFisaSZ>());
             oPacientFisaSZ = Mapper.Map<PacientFisaSZ>(internshipSZ);
             // The sheet is linked to the person just found or saved, so the person must be saved
             // first to have its IdPersoana.
@@ -368,7 +369,7 @@ namespace DRGNational
                 foreach (DiagSecSZ diagSecSZ in internshipSZ.DiagSecSZ)
                 {
                     PacientDiagnosticeSecundareSZ oPacientDiagnosticeSecundareSZ = new PacientDiagnosticeSecundareSZ();
-                    Mapper.CreateMap<DiagSecSZ, PacientDiagnosticeSecundareSZ>();
+                    Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DiagSecSZ, PacientDiagnosticeSecundareSZ>());
                     oPacientDiagnosticeSecundareSZ = Mapper.Map<PacientDiagnosticeSecundareSZ>(diagSecSZ);
                     oPacientDiagnosticeSecundareSZ.IdPacientFisa = nIdPF;
                     _oDC.PacientDiagnosticeSecundareSZs.Add(oPacientDiagnosticeSecundareSZ);
@@ -388,7 +389,7 @@ namespace DRGNational
                 PacientViziteSZ oPacientVizitaSZ = _oDC.PacientViziteSZs.FirstOrDefault(v => v.VizID.ToUpper() == vizSZ.VizID.ToUpper());
                 if (oPacientVizitaSZ == null)
                 {
-                    Mapper.CreateMap<VizitaSZ, PacientViziteSZ>();
+                    Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<VizitaSZ, PacientViziteSZ>());
                     oPacientVizitaSZ = Mapper.Map<PacientViziteSZ>(vizSZ);
                     oPacientVizitaSZ.IdPacientFisa = nIdPF;
                     _oDC.PacientViziteSZs.Add(oPacientVizitaSZ);
@@ -417,7 +418,7 @@ namespace DRGNational
                             try
                             {
                                 PacientTipServiciiSZ oPacientTipServiciiSZ = new PacientTipServiciiSZ();
-                                Mapper.CreateMap<ServiciuSZ, PacientTipServiciiSZ>();
+                                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<ServiciuSZ, PacientTipServiciiSZ>());
                                 oPacientTipServiciiSZ = Mapper.Map<PacientTipServiciiSZ>(servSZ);
                                 oPacientTipServiciiSZ.IdPacientVizita = oPacientVizitaSZ.IdPacientVizita;
                                 // This path sets a new GUID on each service row, while the
@@ -471,7 +472,7 @@ namespace DRGNational
                     // an error are not left pending in _oDC and saved again by a later
                     // SaveChanges.
                     DRGNationalDBEntities _oDCV = new DRGNationalDBEntities();
-                    Mapper.CreateMap<VizitaSZ, PacientViziteSZ>();
+                    Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<VizitaSZ, PacientViziteSZ>());
                     oPacientVizitaSZ = Mapper.Map<PacientViziteSZ>(vizSZ);
                     oPacientVizitaSZ.IdPacientFisa = oPF.IdPacientFisa;
                     _oDCV.PacientViziteSZs.Add(oPacientVizitaSZ);
@@ -499,7 +500,7 @@ namespace DRGNational
                             try
                             {
                                 PacientTipServiciiSZ oPacientTipServiciiSZ = new PacientTipServiciiSZ();
-                                Mapper.CreateMap<ServiciuSZ, PacientTipServiciiSZ>();
+                                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<ServiciuSZ, PacientTipServiciiSZ>());
                                 oPacientTipServiciiSZ = Mapper.Map<PacientTipServiciiSZ>(servSZ);
                                 oPacientTipServiciiSZ.IdPacientVizita = oPacientVizitaSZ.IdPacientVizita;
                                 _oDCS.PacientTipServiciiSZs.Add(oPacientTipServiciiSZ);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -21,11 +22,32 @@ namespace DRGNational.Tests
 
         private static Thread StartThread()
         {
+            CopyProgramFolders();
             var t = new Thread(() => { foreach (var action in queue.GetConsumingEnumerable()) action(); });
             t.SetApartmentState(ApartmentState.STA);
             t.IsBackground = true;
             t.Start();
             return t;
+        }
+
+        /// <summary>
+        /// The program finds its templates and logs under Application.StartupPath, which in a test run is the
+        /// test host's folder: the folders the build puts beside the program are copied there.
+        /// </summary>
+        private static void CopyProgramFolders()
+        {
+            string from = AppDomain.CurrentDomain.BaseDirectory, to = Application.StartupPath;
+            foreach (string folder in new[] { "Export", "Import" })
+            {
+                string source = Path.Combine(from, folder);
+                if (!Directory.Exists(source) || Path.GetFullPath(from) == Path.GetFullPath(to)) continue;
+                foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+                {
+                    string target = Path.Combine(to, file.Substring(from.Length).TrimStart(Path.DirectorySeparatorChar));
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(file, target, true);
+                }
+            }
         }
 
         public static void Run(Action action)
