@@ -3,24 +3,26 @@ using System.Windows.Forms;
 namespace DRGNational
 {
     /// <summary>
-    /// Data bindings that behave under Mono as the forms expect from .NET. Mono's Binding
-    /// constructor drops its formattingEnabled argument, so a value a control or a property
-    /// cannot take (an empty closing date, a cleared combo bound to an int) throws out of the
-    /// binding instead of being reported through BindingComplete, and a cleared combo writes
-    /// DBNull, which no nullable id accepts.
+    /// The data bindings the forms of this namespace create with new Binding(...), made to behave
+    /// under Mono as on .NET: Mono's Binding constructor drops its formattingEnabled argument, so a
+    /// value a control or a property cannot take (an empty closing date, a cleared combo bound to an
+    /// int) throws out of the binding instead of being passed over, and a cleared control writes
+    /// DBNull, which no nullable id accepts, where .NET writes null.
     /// </summary>
-    internal static class Legaturi
+    internal class Binding : System.Windows.Forms.Binding
     {
-        /// <summary>
-        /// Sets formatting on again and makes an empty control value write null (a nullable id
-        /// becomes null; a non-nullable one keeps its value, as on .NET). Wrap the binding before
-        /// DataBindings.Add, which already pushes the value to the control.
-        /// </summary>
-        internal static Binding Configureaza(Binding oBinding)
+        public Binding(string propertyName, object dataSource, string dataMember, bool formattingEnabled, DataSourceUpdateMode dataSourceUpdateMode)
+            : base(propertyName, dataSource, dataMember, formattingEnabled, dataSourceUpdateMode)
         {
-            oBinding.FormattingEnabled = true;
-            oBinding.DataSourceNullValue = null;
-            return oBinding;
+            FormattingEnabled = formattingEnabled;
+            DataSourceNullValue = null;
+        }
+
+        public Binding(string propertyName, object dataSource, string dataMember, bool formattingEnabled, DataSourceUpdateMode dataSourceUpdateMode, object nullValue)
+            : base(propertyName, dataSource, dataMember, formattingEnabled, dataSourceUpdateMode, nullValue)
+        {
+            FormattingEnabled = formattingEnabled;
+            DataSourceNullValue = null;
         }
     }
 }

@@ -203,7 +203,7 @@ namespace DRGNational
             if (e.KeyCode == Keys.Delete)
             {
                 oUtils.ResetCombo(sender as ComboBox, e.KeyCode);
-                Binding oBinding = (sender as ComboBox).DataBindings["SelectedValue"];
+                System.Windows.Forms.Binding oBinding = (sender as ComboBox).DataBindings["SelectedValue"];
                 if (oBinding != null)
                     TypeDescriptor.GetProperties(_oPersoana)[oBinding.BindingMemberInfo.BindingField].SetValue(_oPersoana, null);
             }

@@ -424,72 +424,71 @@ namespace DRGNational
 
         /// <summary>
         /// All bindings write back on every property change, so the record always holds what the
-        /// controls show. The last argument -1 is what a combo box is given for an empty id, so it
-        /// shows no selection; a combo box left with no selection writes null back
-        /// (Legaturi.Configureaza).
+        /// controls show. The last argument -1 is the value written to the record when a combo box
+        /// has no selection.
         /// </summary>
         private void BuildDataBindings()
         {
-            cboSpital.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdSpital", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            txtIdPersoana.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "IdPersoana", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtIdSpital.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "IdSpital", true, DataSourceUpdateMode.OnPropertyChanged)));
-            mtxtNFO.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "NFO", true, DataSourceUpdateMode.OnPropertyChanged)));
-            dtpDataDeschidereFisa.DataBindings.Add(Legaturi.Configureaza(new Binding("Value", _oPFSZ, "DataDeschidereFisa", true, DataSourceUpdateMode.OnPropertyChanged)));
+            cboSpital.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdSpital", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            txtIdPersoana.DataBindings.Add(new Binding("Text", _oPFSZ, "IdPersoana", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtIdSpital.DataBindings.Add(new Binding("Text", _oPFSZ, "IdSpital", true, DataSourceUpdateMode.OnPropertyChanged));
+            mtxtNFO.DataBindings.Add(new Binding("Text", _oPFSZ, "NFO", true, DataSourceUpdateMode.OnPropertyChanged));
+            dtpDataDeschidereFisa.DataBindings.Add(new Binding("Value", _oPFSZ, "DataDeschidereFisa", true, DataSourceUpdateMode.OnPropertyChanged));
             // A picker cannot show an empty date, so a record with no closing date shows the
             // current one, unchecked; ResetUncheckedDTP puts the null back before saving.
-            dtpDataInchidereFisa.DataBindings.Add(Legaturi.Configureaza(new Binding("Value", _oPFSZ, "DataInchidereFisa", true, DataSourceUpdateMode.OnPropertyChanged, DateTime.Now)));
+            dtpDataInchidereFisa.DataBindings.Add(new Binding("Value", _oPFSZ, "DataInchidereFisa", true, DataSourceUpdateMode.OnPropertyChanged, DateTime.Now));
             dtpDataInchidereFisa.Checked = _oPFSZ.DataInchidereFisa.HasValue;
-            cboSectie.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdSectie", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboMedic.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdMedic", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboDiagPrincCod1.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdDP1", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboDiagPrincCod2.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdDP2", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            chkFinalizat.DataBindings.Add(Legaturi.Configureaza(new Binding("Checked", _oPFSZ, "Finalizat", true, DataSourceUpdateMode.OnPropertyChanged)));
-            cboStatutAsigurat.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdStatutAsigurat", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboTipAsigurareCNAS.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdTipAsigurareCNAS", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboCAS.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdCAS", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboNivelInstruire.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdNivelInstruire", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboOcupatie.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdOcupatie", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboTipCetatenie.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdTipCetatenie", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboCetatenie.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdCetatenie", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboLocalitate.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdLocalitate", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            dtpDataNastere.DataBindings.Add(Legaturi.Configureaza(new Binding("Value", _oPFSZ, "DataNastere", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtNume.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "Nume", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtPrenume.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "Prenume", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtStrada.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "Strada", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtNrStrada.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "NrStrada", true, DataSourceUpdateMode.OnPropertyChanged)));
-            rdbM.DataBindings.Add(Legaturi.Configureaza(new Binding("Checked", _oPFSZ, "Sex", true, DataSourceUpdateMode.OnPropertyChanged)));
-            mtxtCNP.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "CNP", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtSerieCI.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "SerieCI", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtNumarCI.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "NumarCI", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtCazID.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "CazID", true, DataSourceUpdateMode.OnPropertyChanged)));
-            cboTipFinantare.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdTipFinantare", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            chkExport.DataBindings.Add(Legaturi.Configureaza(new Binding("Checked", _oPFSZ, "SelectieExport", true, DataSourceUpdateMode.OnPropertyChanged)));
-            rdbOrd1782.DataBindings.Add(Legaturi.Configureaza(new Binding("Checked", _oPFSZ, "Ord1782", true, DataSourceUpdateMode.OnPropertyChanged)));
-            rdbUPU.DataBindings.Add(Legaturi.Configureaza(new Binding("Checked", _oPFSZ, "UPU", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtReguliIncalcate.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "RegulaIncalcata", true, DataSourceUpdateMode.OnPropertyChanged)));
-            cboStareRecord.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdStareRecord", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboTipServiciuUPU.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdTipServiciuUPU", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboTipCazRezolvat.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdTipCazRezolvat", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboCazRezolvatAfectiuni.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdCazRezolvatAfectiune", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboCazRezolvatIC.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdCazRezolvatChirurgical", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            txtSerieBilet.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "SerieBilet", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtNrBilet.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "NumarBilet", true, DataSourceUpdateMode.OnPropertyChanged)));
-            cboCriteriuInternare.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdCriteriuInternare", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            cboTipInternare.DataBindings.Add(Legaturi.Configureaza(new Binding("SelectedValue", _oPFSZ, "IdTipInternare", true, DataSourceUpdateMode.OnPropertyChanged, -1)));
-            txtNrPasaport.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "NrPasaport", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtNrCardNational.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "NrCardNational", true, DataSourceUpdateMode.OnPropertyChanged)));
-            txtNrCardEuropean.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ, "NrCardEuropean", true, DataSourceUpdateMode.OnPropertyChanged)));
+            cboSectie.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdSectie", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboMedic.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdMedic", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboDiagPrincCod1.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdDP1", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboDiagPrincCod2.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdDP2", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            chkFinalizat.DataBindings.Add(new Binding("Checked", _oPFSZ, "Finalizat", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboStatutAsigurat.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdStatutAsigurat", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboTipAsigurareCNAS.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdTipAsigurareCNAS", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboCAS.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdCAS", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboNivelInstruire.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdNivelInstruire", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboOcupatie.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdOcupatie", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboTipCetatenie.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdTipCetatenie", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboCetatenie.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdCetatenie", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboLocalitate.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdLocalitate", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            dtpDataNastere.DataBindings.Add(new Binding("Value", _oPFSZ, "DataNastere", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtNume.DataBindings.Add(new Binding("Text", _oPFSZ, "Nume", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtPrenume.DataBindings.Add(new Binding("Text", _oPFSZ, "Prenume", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtStrada.DataBindings.Add(new Binding("Text", _oPFSZ, "Strada", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtNrStrada.DataBindings.Add(new Binding("Text", _oPFSZ, "NrStrada", true, DataSourceUpdateMode.OnPropertyChanged));
+            rdbM.DataBindings.Add(new Binding("Checked", _oPFSZ, "Sex", true, DataSourceUpdateMode.OnPropertyChanged));
+            mtxtCNP.DataBindings.Add(new Binding("Text", _oPFSZ, "CNP", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtSerieCI.DataBindings.Add(new Binding("Text", _oPFSZ, "SerieCI", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtNumarCI.DataBindings.Add(new Binding("Text", _oPFSZ, "NumarCI", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtCazID.DataBindings.Add(new Binding("Text", _oPFSZ, "CazID", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboTipFinantare.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdTipFinantare", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            chkExport.DataBindings.Add(new Binding("Checked", _oPFSZ, "SelectieExport", true, DataSourceUpdateMode.OnPropertyChanged));
+            rdbOrd1782.DataBindings.Add(new Binding("Checked", _oPFSZ, "Ord1782", true, DataSourceUpdateMode.OnPropertyChanged));
+            rdbUPU.DataBindings.Add(new Binding("Checked", _oPFSZ, "UPU", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtReguliIncalcate.DataBindings.Add(new Binding("Text", _oPFSZ, "RegulaIncalcata", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboStareRecord.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdStareRecord", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboTipServiciuUPU.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdTipServiciuUPU", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboTipCazRezolvat.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdTipCazRezolvat", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboCazRezolvatAfectiuni.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdCazRezolvatAfectiune", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboCazRezolvatIC.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdCazRezolvatChirurgical", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            txtSerieBilet.DataBindings.Add(new Binding("Text", _oPFSZ, "SerieBilet", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtNrBilet.DataBindings.Add(new Binding("Text", _oPFSZ, "NumarBilet", true, DataSourceUpdateMode.OnPropertyChanged));
+            cboCriteriuInternare.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdCriteriuInternare", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            cboTipInternare.DataBindings.Add(new Binding("SelectedValue", _oPFSZ, "IdTipInternare", true, DataSourceUpdateMode.OnPropertyChanged, -1));
+            txtNrPasaport.DataBindings.Add(new Binding("Text", _oPFSZ, "NrPasaport", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtNrCardNational.DataBindings.Add(new Binding("Text", _oPFSZ, "NrCardNational", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtNrCardEuropean.DataBindings.Add(new Binding("Text", _oPFSZ, "NrCardEuropean", true, DataSourceUpdateMode.OnPropertyChanged));
             
             // The validation state texts are bound only when the related entity is loaded, since
             // binding to a null source would fail; when absent those boxes stay empty.
             if(_oPFSZ.ListaStareValidare!= null)
             {
-                txtConfirmare.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ.ListaStareValidare, "DenStareValidare", true, DataSourceUpdateMode.OnPropertyChanged)));
+                txtConfirmare.DataBindings.Add(new Binding("Text", _oPFSZ.ListaStareValidare, "DenStareValidare", true, DataSourceUpdateMode.OnPropertyChanged));
             }
 
             if(_oPFSZ.ListaStareValidareCNA!= null)
             {
-                txtValidareCNAS.DataBindings.Add(Legaturi.Configureaza(new Binding("Text", _oPFSZ.ListaStareValidareCNA, "DenStareValidareCNAS", true, DataSourceUpdateMode.OnPropertyChanged)));
+                txtValidareCNAS.DataBindings.Add(new Binding("Text", _oPFSZ.ListaStareValidareCNA, "DenStareValidareCNAS", true, DataSourceUpdateMode.OnPropertyChanged));
             }
         }
     }
