@@ -569,9 +569,10 @@ namespace DRGNational
         private void fEditInternariC_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The context is disposed when the form closes, so any changes that were not saved are
-            // thrown away.
+            // thrown away. A form shown with ShowDialog is left to its caller: Mono's modal loop
+            // never ends once the form's window is destroyed while it runs.
             _oDC.Dispose();
-            Dispose();
+            if (!Modal) Dispose();
         }
         
 		private void label3_Click(object sender, EventArgs e)

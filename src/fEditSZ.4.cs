@@ -170,9 +170,10 @@ namespace DRGNational
         private void fEditInternariZ_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The form owns the data context and disposes it on close; nothing may use _oDC after
-            // this.
+            // this. A form shown with ShowDialog is left to its caller: Mono's modal loop never
+            // ends once the form's window is destroyed while it runs.
             _oDC.Dispose();
-            Dispose();
+            if (!Modal) Dispose();
         }
 
         private void UmpleComboLocalitati(int nIdJudet)

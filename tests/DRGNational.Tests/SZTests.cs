@@ -144,31 +144,48 @@ namespace DRGNational.Tests
             InsertVizita(id, "Dimineata", deschidere.AddHours(1), 0);
             InsertVizita(id, "Dupa-amiaza", deschidere.AddHours(5), 1);
 
+            List<string> seen = new List<string>();
             Ui.Run(() =>
             {
-                var f = new fEditSZ(id, idPers);
+                var list = new fListSZ();
                 using (var answerer = new DialogAnswerer())
                 {
-                    f.Show();
-                    Ui.Pump(10);
-                    Assert.Equal("R" + nume.Substring(1, 7), Ctl<MaskedTextBox>(f, "mtxtNFO").Text);
-                    Assert.Equal(Sectie, Convert.ToInt32(Ctl<ComboBox>(f, "cboSectie").SelectedValue));
-                    Assert.Equal(5, Convert.ToInt32(Ctl<ComboBox>(f, "cboDiagPrincCod2").SelectedValue));
-                    Ctl<TextBox>(f, "txtStrada").Text = "  Strada Noua  ";
+                    // The chart opens from the list with ShowDialog, as the user opens it; the modal
+                    // editor is driven inside its own message loop.
+                    answerer.Answer = f =>
+                    {
+                        if (!(f is fEditSZ)) return DialogResult.OK;
+                        using (var inner = new DialogAnswerer())
+                        {
+                            Ui.Pump(10);
+                            Assert.Equal("R" + nume.Substring(1, 7), Ctl<MaskedTextBox>(f, "mtxtNFO").Text);
+                            Assert.Equal(Sectie, Convert.ToInt32(Ctl<ComboBox>(f, "cboSectie").SelectedValue));
+                            Assert.Equal(5, Convert.ToInt32(Ctl<ComboBox>(f, "cboDiagPrincCod2").SelectedValue));
+                            Ctl<TextBox>(f, "txtStrada").Text = "  Strada Noua  ";
 
-                    var grid = Ctl<DataGridView>(f, "grdVizite");
-                    Assert.Equal(2, grid.Rows.Count);
-                    ShowPage(f, grid);
-                    grid.CurrentCell = grid.Rows[1].Cells["colVDescriere"];
-                    Click(f, "btnUp");
-                    Assert.Equal(new[] { "Dupa-amiaza", "Dimineata" }, Column(grid, "colVDescriere"));
+                            var grid = Ctl<DataGridView>(f, "grdVizite");
+                            Assert.Equal(2, grid.Rows.Count);
+                            ShowPage(f, grid);
+                            grid.CurrentCell = grid.Rows[1].Cells["colVDescriere"];
+                            Click(f, "btnUp");
+                            Assert.Equal(new[] { "Dupa-amiaza", "Dimineata" }, Column(grid, "colVDescriere"));
 
-                    Click(f, "btnAdauga");
+                            Click(f, "btnAdauga");
+                            Ui.Pump();
+                            seen.AddRange(inner.Seen);
+                        }
+                        return DialogResult.Cancel;
+                    };
+                    list.Show();
                     Ui.Pump();
-                    Assert.Contains(answerer.Seen, s => s.StartsWith("Operatie reusita"));
-                    f.Close();
+                    Ctl<TextBox>(list, "txtNume").Text = nume;
+                    Ctl<Button>(list, "btnFiltru").PerformClick();
+                    Ctl<Button>(list, "btnModifica").PerformClick();
+                    Ui.Pump();
+                    list.Close();
                 }
             });
+            Assert.Contains(seen, s => s.StartsWith("Operatie reusita"));
 
             Assert.Equal("Strada Noua 6/5", Scalar("SELECT CONCAT(Strada, ' ', IdDP1, '/', IdDP2) FROM PacientFisaSZ WHERE IdPacientFisa=@id", ("@id", id)));
             Assert.Equal("Dupa-amiaza|Dimineata", Scalar("SELECT GROUP_CONCAT(Descriere ORDER BY NrOrdine SEPARATOR '|') FROM PacientViziteSZ WHERE IdPacientFisa=@id", ("@id", id)));
