@@ -8,7 +8,7 @@ for p in mono-complete mariadb-server xvfb xauth; do
 done
 if [ -n "$NEED" ]; then
     apt-get update
-    DEBIAN_FRONTEND=noninteractive apt-get install -y --no-install-recommends $NEED
+    DEBIAN_FRONTEND=noninteractive apt-get install -y $NEED
 fi
 bash db/start.sh --reset
 export MONO_IOMAP=all
