@@ -87,8 +87,7 @@ namespace DRGNational
             DestTableNames = new Dictionary<string, string>();
             IdentityColumns = new Dictionary<string, List<string>>();
             SqlProcParameters = new List<SqlParameter>();
-            // The encryptor is a COM object created from its CLSID, so construction fails unless
-            // that class is registered on the machine.
+            // The encryptor is created directly, as the forms beside this class create it.
             _oCriptare = new CriptareDate.CriptareInformatii();
             EncryptedColumns = new List<string>();
             AccessNullDateColumns = new List<string>();
