@@ -226,20 +226,20 @@ namespace DRGNational
 
         #endregion
 
-        private System.Windows.Forms.Label lblNRecords;
-        private System.Windows.Forms.Label lblTitlu;
-        private System.Windows.Forms.Button btnIesire;
-        private System.Windows.Forms.Button btnExporta;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.DateTimePicker dtpDataStart;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.DateTimePicker dtpDataStop;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.FolderBrowserDialog fbDialog;
-        private System.Windows.Forms.ComboBox cboSpital;
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.CheckBox chkSelectieExport;
-        private System.Windows.Forms.ComboBox cboStareValidare;
-        private System.Windows.Forms.Label label4;
+        protected System.Windows.Forms.Label lblNRecords;
+        protected System.Windows.Forms.Label lblTitlu;
+        protected System.Windows.Forms.Button btnIesire;
+        protected System.Windows.Forms.Button btnExporta;
+        protected System.Windows.Forms.GroupBox groupBox1;
+        protected System.Windows.Forms.DateTimePicker dtpDataStart;
+        protected System.Windows.Forms.Label label2;
+        protected System.Windows.Forms.DateTimePicker dtpDataStop;
+        protected System.Windows.Forms.Label label3;
+        protected System.Windows.Forms.FolderBrowserDialog fbDialog;
+        protected System.Windows.Forms.ComboBox cboSpital;
+        protected System.Windows.Forms.Label label5;
+        protected System.Windows.Forms.CheckBox chkSelectieExport;
+        protected System.Windows.Forms.ComboBox cboStareValidare;
+        protected System.Windows.Forms.Label label4;
     }
 }

@@ -11,12 +11,16 @@ namespace DRGNational
     /// <summary>
     /// Export in Excel of the continuous-stay (SC) charts that the export filters select: hospital,
     /// discharge dates, selection for export and validation state. The workbook has a sheet of
-    /// charts, one of their secondary diagnoses and one of their procedures.
+    /// charts, one of their secondary diagnoses and one of their procedures. The day-stay twin
+    /// frmExportExcelSZ is this form with its own procedure, file name and third sheet.
     /// </summary>
     public partial class frmExportExcel : Form
     {
         private DRGNationalDBEntities _oDC;
         Utils oUtils = new Utils();
+        protected string sProcedura = "SELECT_PacientFisa_ExportExcel";
+        protected string sPrefixFisier = "ExportExcel_";
+        protected string sFoaieCopii = "Proceduri";
 
         public frmExportExcel()
         {
@@ -60,7 +64,7 @@ namespace DRGNational
             string sCodSpitalCNAS = Cache.Instance._listaSpitale
                 .Find(s => s.IdSpital == nIdSpital).CodSpitalCNAS;
 
-            string sFisierExcel = fbDialog.SelectedPath + "\\ExportExcel_" + sCodSpitalCNAS + "_" + DateTime.Now.ToString("ddMMyyyy_HHmmss") + ".xls";
+            string sFisierExcel = fbDialog.SelectedPath + "\\" + sPrefixFisier + sCodSpitalCNAS + "_" + DateTime.Now.ToString("ddMMyyyy_HHmmss") + ".xls";
 
             if (ExecutaExportExcel(sFisierExcel))
                 Utils.SuccessMessage("Exportul a fost realizat cu succes." + "\n"
@@ -68,9 +72,9 @@ namespace DRGNational
         }
 
         /// <summary>
-        /// Reads the charts through SELECT_PacientFisa_ExportExcel (the parameters of the Access
-        /// export) and writes its three result sets as the sheets Fise, DiagnosticeSecundare,
-        /// Proceduri; shows the error and returns false when anything fails.
+        /// Reads the charts through sProcedura (the parameters of the Access export) and writes its
+        /// three result sets as the sheets Fise, DiagnosticeSecundare and sFoaieCopii; shows the
+        /// error and returns false when anything fails.
         /// </summary>
         private bool ExecutaExportExcel(string sFisierExcel)
         {
@@ -80,11 +84,11 @@ namespace DRGNational
                 using (SqlConnection sqlConn = new SqlConnection(ConfigurationManager.ConnectionStrings["conDRGNational"].ConnectionString))
                 {
                     sqlConn.Open();
-                    SqlCommand cmd = new SqlCommand("SELECT_PacientFisa_ExportExcel", sqlConn);
+                    SqlCommand cmd = new SqlCommand(sProcedura, sqlConn);
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.Add(new SqlParameter("@IdSpital", int.Parse(cboSpital.SelectedValue.ToString())));
                     cmd.Parameters.Add(new SqlParameter("@DataStart", dtpDataStart.Value.Date));
-                    // The stop date is widened to 23:59:59 so discharges later that day are included.
+                    // The stop date is widened to 23:59:59 so charts closed later that day are included.
                     cmd.Parameters.Add(new SqlParameter("@DataStop", dtpDataStop.Value.Date.AddHours(23).AddMinutes(59).AddSeconds(59)));
                     // 1 = only the charts selected for export, 99 = all, as in the Access export.
                     cmd.Parameters.Add(new SqlParameter("@SelectieExport", chkSelectieExport.Checked ? 1 : 99));
@@ -95,7 +99,7 @@ namespace DRGNational
                 // The result sets come as Table, Table1, Table2, in the procedure's order.
                 dsExport.Tables[0].TableName = "Fise";
                 dsExport.Tables[1].TableName = "DiagnosticeSecundare";
-                dsExport.Tables[2].TableName = "Proceduri";
+                dsExport.Tables[2].TableName = sFoaieCopii;
 
                 lblNRecords.Text = dsExport.Tables[0].Rows.Count.ToString() + " fise exportate";
                 oUtils.ExcelExport_DS(dsExport, sFisierExcel);
