@@ -12,7 +12,10 @@ namespace DRGNational
     /// </summary>
     public class fListDateSinteza : Form
     {
-        private DRGNationalDBEntities _oDC;
+        protected DRGNationalDBEntities _oDC;
+        // What the day-stay twin fListDateSintezaSZ changes: the title and the stored procedure.
+        protected string sTitlu = "Lista rapoarte spitalizare continua";
+        protected string sProcedura = "GetDateRaport";
         private System.Data.SqlClient.SqlConnection _sqlConn = new System.Data.SqlClient.SqlConnection();
         private Utils _oUtils = new Utils();
         private System.Data.DataSet _reportDataSet = new System.Data.DataSet();
@@ -32,7 +35,7 @@ namespace DRGNational
         private System.Windows.Forms.FolderBrowserDialog fbDialog;
         private DateTimePicker dtpDataStop;
         private DateTimePicker dtpDataStart;
-        private Label label4;
+        protected Label label4;
         private Label label5;
         private System.ComponentModel.IContainer components = null;
 
@@ -58,15 +61,13 @@ namespace DRGNational
 
         private void Rapoarte_Load(object sender, System.EventArgs e)
         {
-            lblTitlu.Text = "Lista rapoarte spitalizare continua";
+            lblTitlu.Text = sTitlu;
             InitializareControale();
         }
 
         private void InitializareControale()
         {
-            List<ListaRapoarte> listR = _oDC.ListaRapoartes.Select(oR => oR).ToList();
-
-            cboRaport.DataSource = listR;
+            cboRaport.DataSource = ListaRapoarte();
             // Starts with no report selected so IsValidForm forces an explicit choice.
             cboRaport.SelectedIndex = -1;
 
@@ -74,6 +75,24 @@ namespace DRGNational
             // Sectie (2).
             cboTipAgregare.Items.Insert(0, new bm<int, enumTipAgregare>(2, enumTipAgregare.Sectie));
             cboTipAgregare.Items.Insert(0, new bm<int, enumTipAgregare>(1, enumTipAgregare.Spital));
+        }
+
+        /// <summary>
+        /// The reports offered (IdRaport, DenRaport, FisierExportat).
+        /// </summary>
+        protected virtual System.Collections.IList ListaRapoarte()
+        {
+            return _oDC.ListaRapoartes.Select(oR => oR).ToList();
+        }
+
+        /// <summary>
+        /// The name part of the exported file for a report id.
+        /// </summary>
+        protected virtual string FisierExportat(byte nIdRaport)
+        {
+            // First() throws if no row has this IdRaport; the id comes from the same table, so a
+            // match is expected.
+            return _oDC.ListaRapoartes.Where(oR => oR.IdRaport == nIdRaport).First().FisierExportat;
         }
 
         /// <summary>
@@ -121,7 +140,7 @@ namespace DRGNational
             if (cboTipAgregare.Text == enumTipAgregare.Sectie.ToString())
                 byteTipAgregare = 2;
 
-            var cmd = new System.Data.SqlClient.SqlCommand("GetDateRaport", _sqlConn);
+            var cmd = new System.Data.SqlClient.SqlCommand(sProcedura, _sqlConn);
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
             cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@IdRaport", byteIndicator));
             cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@IdTipAgregare", byteTipAgregare));
@@ -201,9 +220,7 @@ namespace DRGNational
 
             byte nIdRaport = byte.Parse(cboRaport.SelectedValue.ToString());
 
-            // First() throws if no row has this IdRaport; the id comes from the same table, so a
-            // match is expected.
-            string DenRaport = _oDC.ListaRapoartes.Where(oR => oR.IdRaport == nIdRaport).First().FisierExportat;
+            string DenRaport = FisierExportat(nIdRaport);
 
             DialogResult dr;
             String nume_fisier, folder, tipagregare;

@@ -136,7 +136,12 @@ namespace DRGNational.Tests
 
         static T Camp<T>(object form, string nume)
         {
-            return (T)form.GetType().GetField(nume, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+            // The SZ forms inherit their controls from the SC forms, so the base types are searched too.
+            for (Type t = form.GetType(); ; t = t.BaseType)
+            {
+                var camp = t.GetField(nume, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (camp != null) return (T)camp.GetValue(form);
+            }
         }
 
         static object Apel(object obj, string metoda, params object[] args)
