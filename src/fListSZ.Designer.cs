@@ -66,6 +66,7 @@ namespace DRGNational
             this.colDenSectie = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDataDeschidereFisa = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDataInchidereFisa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colConfirmare = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSelectieExport = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.lblTitlu = new System.Windows.Forms.Label();
@@ -414,6 +415,7 @@ namespace DRGNational
             this.colDenSectie,
             this.colDataDeschidereFisa,
             this.colDataInchidereFisa,
+            this.colCID,
             this.colConfirmare,
             this.colSelectieExport});
             this.grdInternariZ.EnableHeadersVisualStyles = false;
@@ -512,6 +514,14 @@ namespace DRGNational
             this.colDataInchidereFisa.ReadOnly = true;
             this.colDataInchidereFisa.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.colDataInchidereFisa.Width = 120;
+            // 
+            // colCID
+            // 
+            this.colCID.DataPropertyName = "CID";
+            this.colCID.HeaderText = "CID";
+            this.colCID.Name = "colCID";
+            this.colCID.ReadOnly = true;
+            this.colCID.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // colConfirmare
             // 
@@ -615,6 +625,7 @@ namespace DRGNational
         private System.Windows.Forms.DataGridViewTextBoxColumn colDenSectie;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDataDeschidereFisa;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDataInchidereFisa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCID;
         private System.Windows.Forms.DataGridViewTextBoxColumn colConfirmare;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colSelectieExport;
         private System.Windows.Forms.TextBox txtNFO;

@@ -173,10 +173,14 @@ namespace DRGNational
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.DataInchidereFisa).ToList();
                         break;
                     case 10:
+                        if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.CID).ToList();
+                        else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.CID).ToList();
+                        break;
+                    case 11:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.DenStareValidare).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.DenStareValidare).ToList();
                         break;
-                    case 11:
+                    case 12:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.SelectieExport).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.SelectieExport).ToList();
                         break;
