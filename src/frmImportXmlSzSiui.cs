@@ -54,7 +54,7 @@ namespace DRGNational
             // Only whole dates are compared here; the stop day is widened to the end of that day
             // later, so start and stop may fall on the same day.
             if (dtpDataStart.Checked && dtpDataStop.Checked)
-                if (dtpDataStart.Value > dtpDataStop.Value)
+                if (dtpDataStart.Value.Date > dtpDataStop.Value.Date)
                     sMsg += (!String.IsNullOrEmpty(sMsg) ? Environment.NewLine : String.Empty) + "Data de inceput trebuie sa fie mai mica decat data de sfarsit.";
 
             if (String.IsNullOrEmpty(sMsg))
