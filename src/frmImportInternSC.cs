@@ -35,9 +35,6 @@ namespace DRGNational
 
             string sMdbFileName = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
             string sMdbConString = string.Format(sMdbFileName, sourceMDBFileName);
-            if (!isSpitalCorect(codSpital, sMdbConString))
-                return false;
-
             if (string.IsNullOrWhiteSpace(txtFisierImp.Text))
                 strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Fisier");
             if (cboSpital.SelectedIndex == -1)
@@ -51,7 +48,7 @@ namespace DRGNational
                     strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + "Data de inceput trebuie sa fie mai mica decat data de sfarsit.";
 
             if (string.IsNullOrEmpty(strMesaj))
-                return true;
+                return isSpitalCorect(codSpital, sMdbConString);
             else
             {
                 Utils.IncompleteDataMessage(strMesaj);

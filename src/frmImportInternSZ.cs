@@ -32,8 +32,8 @@ namespace DRGNational
         #region Private methods
 
         /// <summary>
-        /// The hospital code check runs before the field checks. An empty file path therefore fails
-        /// inside isSpitalCorect and is only traced, instead of being shown as a missing field.
+        /// The hospital code check runs only after the field checks have found nothing missing, so an
+        /// empty file path is shown as a missing field before isSpitalCorect opens the file.
         /// </summary>
         private bool ValidData(string sourceMDBFileName, string codSpital)
         {
@@ -41,9 +41,6 @@ namespace DRGNational
 
             string sMdbFileName = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
             string sMdbConString = string.Format(sMdbFileName, sourceMDBFileName);
-            if (!isSpitalCorect(codSpital, sMdbConString))
-                return false;
-
             if (string.IsNullOrWhiteSpace(txtFisierImp.Text))
                 strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Fisier");
             if (cboSpital.SelectedIndex == -1)
@@ -57,7 +54,7 @@ namespace DRGNational
                     strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + "Data de inceput trebuie sa fie mai mica decat data de sfarsit.";
 
             if (string.IsNullOrEmpty(strMesaj))
-                return true;
+                return isSpitalCorect(codSpital, sMdbConString);
             else
             {
                 Utils.IncompleteDataMessage(strMesaj);

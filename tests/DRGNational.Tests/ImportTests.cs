@@ -153,8 +153,12 @@ namespace DRGNational.Tests
         }
 
         [Fact]
-        public void ImportIntern_FisierulAltuiSpitalEsteRefuzat()
+        public void ImportIntern_FisierLipsaSauAlAltuiSpitalEsteRefuzat()
         {
+            string lipsa = "Date incomplete sau incorecte: Campul \"Fisier\" nu este completat.";
+            Assert.Equal(new[] { lipsa }, ImportaIntern(new frmImportInternSC(), "", 1, false));
+            Assert.Equal(new[] { lipsa }, ImportaIntern(new frmImportInternSZ(), "", 1, false));
+
             string cazSC = SalveazaSC("r", Start.AddDays(4), 1, 1).CazID;
             string cazSZ = SalveazaSZ("r", Start.AddDays(4), 4, 1).CazID;
             string fisierSC = Exporta(new frmExportIntern());
@@ -282,6 +286,7 @@ namespace DRGNational.Tests
         public void ImportXmlSiuiSZ_CreeazaPersoaneFiseDiagnosticeViziteSiServiciiDinInterval()
         {
             string cnp = Cnp();
+            string azi = DateTime.Today.ToString("yyyy-MM-dd");
             string xml = Xml("Export", " hospitalCode='AB01'",
                 "<Internships>" +
                 "<Internship caseId='" + marca + "z1' medicalSheetNo='" + marca + "1' Pid='" + cnp + "' lastName='" + marca + "' firstName='Ana'" +
@@ -295,6 +300,9 @@ namespace DRGNational.Tests
                 "<Internship caseId='" + marca + "z2' medicalSheetNo='" + marca + "2' Pid='" + Cnp() + "' lastName='" + marca + "' firstName='Dan'" +
                 " birthDate='1985-03-04' sex='1' intermentDate='2003-09-10' releasedDate='2003-09-12' stencilNo='A12345' mainDiagCode='D_1_I10'" +
                 " hospitalizationForm='0' deptCode='1500'/>" +
+                "<Internship caseId='" + marca + "z3' medicalSheetNo='" + marca + "3' Pid='" + Cnp() + "' lastName='" + marca + "' firstName='Ema'" +
+                " birthDate='1985-03-04' sex='2' insuranceType='1' intermentDate='" + azi + "' releasedDate='" + azi + "' stencilNo='A12345'" +
+                " orgUnitCode='CAS-AB' mainDiagCode='D_1_I10' hospitalizationForm='0' tariffType='1' deptCode='1500' citizenship='ROM'/>" +
                 "</Internships>");
 
             var mesaje = ImportaXml(new frmImportXmlSzSiui(), xml, 1);
@@ -315,6 +323,12 @@ namespace DRGNational.Tests
 
             // Outside the chosen window: not imported.
             Assert.Null(Scalar("SELECT IdPacientFisa FROM PacientFisaSZ WHERE CazID=@c", ("@c", marca + "z2")));
+
+            // A start after the stop is refused; the one-day period the window opens with (today) imports that day's case.
+            Assert.Equal("Date incomplete sau incorecte: Data de inceput trebuie sa fie mai mica decat data de sfarsit.",
+                ImportaXml(new frmImportXmlSzSiui(), xml, 1, f => Camp<DateTimePicker>(f, "dtpDataStart").Value = DateTime.Today.AddDays(1)).First());
+            Assert.Contains(ImportaXml(new frmImportXmlSzSiui(), xml, 1, f => { }), m => m.Contains("Total: 1, Succes: 1, Erori: 0"));
+            Assert.Equal(DateTime.Today, Scalar("SELECT DataInchidereFisa FROM PacientFisaSZ WHERE CazID=@c", ("@c", marca + "z3")));
         }
 
         [Fact]
@@ -405,14 +419,15 @@ namespace DRGNational.Tests
             });
         }
 
-        static List<string> ImportaXml(Form form, string fisier, int idSpital)
+        /// <summary>Imports the file for the window, or for the pickers as <paramref name="perioada"/> leaves them.</summary>
+        static List<string> ImportaXml(Form form, string fisier, int idSpital, Action<Form> perioada = null)
         {
             return Ruleaza(form, "btnImporta", f =>
             {
                 Camp<TextBox>(f, "txtFisierImp").Text = fisier;
                 Camp<OpenFileDialog>(f, "importFileDlg").FileName = fisier;
                 Camp<ComboBox>(f, "cboSpital").SelectedValue = idSpital;
-                Interval(f);
+                (perioada ?? Interval)(f);
             });
         }
 
