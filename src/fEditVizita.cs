@@ -640,6 +640,7 @@ namespace DRGNational
                 // RowEnter is called by hand because changing the selection from code is not
                 // relied on to raise it.
                 grdTipServicii_RowEnter(grdTipServicii, new DataGridViewCellEventArgs(0, lastRowIndex));
+                UmpleGridTipServiciiCerinte(false);
             }
 
 

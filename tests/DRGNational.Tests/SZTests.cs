@@ -36,6 +36,8 @@ namespace DRGNational.Tests
             int a = InsertFisa(idPers, nume, "Ana", "A" + nume.Substring(1, 7), d, 3);
             int b = InsertFisa(idPers, nume, "Bogdan", "D" + nume.Substring(1, 7), d, 1);
             int c = InsertFisa(idPers, nume, "Cristi", "D" + nume.Substring(1, 7), d, 2);
+            Scalar("UPDATE PacientFisaSZ SET CID = CASE IdPacientFisa WHEN @a THEN 'CID3' WHEN @b THEN 'CID1' ELSE 'CID2' END, SelectieExport = (IdPacientFisa = @a) WHERE IdPacientFisa IN (@a, @b, @c)",
+                ("@a", a), ("@b", b), ("@c", c));
 
             Ui.Run(() =>
             {
@@ -56,9 +58,16 @@ namespace DRGNational.Tests
                     HeaderClick(f, grid, 4);
                     Assert.Equal(new[] { "Cristi", "Bogdan", "Ana" }, Column(grid, "colPrenume"));
 
-                    // The "Confirmare" column (index 10) sorts by the validation state it shows.
+                    // Each chart's CID shows in its column (index 10), which sorts by it.
                     HeaderClick(f, grid, 10);
+                    Assert.Equal(new[] { "CID1", "CID2", "CID3" }, Column(grid, "colCID"));
+                    Assert.Equal(new[] { "Bogdan", "Cristi", "Ana" }, Column(grid, "colPrenume"));
+
+                    // "Confirmare" (index 11) and the export selection (index 12) sort by their own values.
+                    HeaderClick(f, grid, 11);
                     Assert.Equal(new[] { "Invalidat", "Nevalidat", "Validat" }, Column(grid, "colConfirmare"));
+                    HeaderClick(f, grid, 12);
+                    Assert.Equal("Ana", Column(grid, "colPrenume").Last());
 
                     // Duplicate NFO filter (GetDoubleIds_SZ).
                     Ctl<CheckBox>(f, "chkDoubleNFO").Checked = true;
@@ -237,7 +246,9 @@ namespace DRGNational.Tests
             int idVizita = InsertVizita(id, "Consult", deschidere.AddHours(1), 0, false);
             var seenInVisit = new List<string>();
 
-            Ui.Run(() =>
+            // Opens the chart and its visit (Detalii), which is modal: inVisit drives it inside its own
+            // message loop, with a second answerer for the message boxes it opens.
+            void OpenVisit(Action<Form> inVisit) => Ui.Run(() =>
             {
                 var f = new fEditSZ(id, idPers);
                 using (var answerer = new DialogAnswerer())
@@ -245,23 +256,9 @@ namespace DRGNational.Tests
                     answerer.Answer = dlg =>
                     {
                         if (!(dlg is fEditVizita)) return DialogResult.OK;
-                        // The visit editor is modal: it is driven here, inside its own message loop,
-                        // with a second answerer for the message boxes it opens.
                         using (var inner = new DialogAnswerer())
                         {
-                            SelectValue(Ctl<ComboBox>(dlg, "cboProc"), 4);
-                            Click(dlg, "btnAdaugaProc");
-                            SelectValue(Ctl<ComboBox>(dlg, "cboAnaliza"), 2);
-                            Ctl<MaskedTextBox>(dlg, "mtxtNrAnalize").Text = "3";
-                            Click(dlg, "button1");
-                            SelectValue(Ctl<ComboBox>(dlg, "cboTipServiciu"), 2);
-                            Click(dlg, "btnAdaugaServiciu");
-                            Click(dlg, "btnSalveazaVizita");
-                            Ui.Pump();
-                            SelectValue(Ctl<ComboBox>(dlg, "cboTipServiciuCerinte"), 1);
-                            Click(dlg, "cmdAdaugaCerinta");
-                            Click(dlg, "btnSalveazaVizita");
-                            Ui.Pump();
+                            inVisit(dlg);
                             seenInVisit.AddRange(inner.Seen);
                         }
                         return DialogResult.OK;
@@ -277,6 +274,28 @@ namespace DRGNational.Tests
                     f.Close();
                 }
             });
+
+            OpenVisit(dlg =>
+            {
+                SelectValue(Ctl<ComboBox>(dlg, "cboProc"), 4);
+                Click(dlg, "btnAdaugaProc");
+                SelectValue(Ctl<ComboBox>(dlg, "cboAnaliza"), 2);
+                Ctl<MaskedTextBox>(dlg, "mtxtNrAnalize").Text = "3";
+                Click(dlg, "button1");
+                SelectValue(Ctl<ComboBox>(dlg, "cboTipServiciu"), 2);
+                Click(dlg, "btnAdaugaServiciu");
+                Click(dlg, "btnSalveazaVizita");
+                Ui.Pump();
+                SelectValue(Ctl<ComboBox>(dlg, "cboTipServiciuCerinte"), 1);
+                Click(dlg, "cmdAdaugaCerinta");
+                Click(dlg, "btnSalveazaVizita");
+                Ui.Pump();
+            });
+
+            // Reopened, the visit shows its selected service's requirements at once.
+            string[] cerinte = null;
+            OpenVisit(dlg => cerinte = Column(Ctl<DataGridView>(dlg, "grdTipServiciiCerinte"), "colSCIdTipServiciuCerinta"));
+            Assert.Equal(new[] { "1" }, cerinte);
 
             Assert.Equal(2, seenInVisit.Count(s => s.StartsWith("Operatie reusita")));
             Assert.Equal(4L, Convert.ToInt64(Scalar("SELECT IdProcedura FROM PacientProceduriSZ WHERE IdPacientVizita=@v", ("@v", idVizita))));
