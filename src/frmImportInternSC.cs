@@ -29,7 +29,7 @@ namespace DRGNational
 
         #region Private methods
 
-        private bool ValidData(string sourceMDBFileName, string codSpital)
+        private bool ValidData(string sourceMDBFileName)
         {
             string strMesaj = string.Empty;
 
@@ -44,11 +44,11 @@ namespace DRGNational
             if (!dtpDataStop.Checked)
                 strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Data stop");
             if (dtpDataStart.Checked && dtpDataStop.Checked)
-                if (dtpDataStart.Value > dtpDataStop.Value)
+                if (dtpDataStart.Value.Date > dtpDataStop.Value.Date)
                     strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + "Data de inceput trebuie sa fie mai mica decat data de sfarsit.";
 
             if (string.IsNullOrEmpty(strMesaj))
-                return isSpitalCorect(codSpital, sMdbConString);
+                return isSpitalCorect(((ListaSpitaleFiltrat)cboSpital.SelectedItem).CodSpital, sMdbConString);
             else
             {
                 Utils.IncompleteDataMessage(strMesaj);
@@ -103,11 +103,12 @@ namespace DRGNational
             nSuccesses = 0;
             nErrors = 0;
 
-            int nIdSpital = int.Parse(cboSpital.SelectedValue.ToString());
-            string codSpital = Cache.Instance._listaSpitale.Find(s => s.IdSpital == nIdSpital).CodSpital;
             string sourceMDBFileName = txtFisierImp.Text;
 
-            if (!this.ValidData(sourceMDBFileName, codSpital)) return;
+            if (!this.ValidData(sourceMDBFileName)) return;
+
+            int nIdSpital = int.Parse(cboSpital.SelectedValue.ToString());
+            string codSpital = Cache.Instance._listaSpitale.Find(s => s.IdSpital == nIdSpital).CodSpital;
             
             this.Cursor = Cursors.WaitCursor;
             // dStop is pushed to 23:59:59 of the chosen day, so cases discharged that day are included.

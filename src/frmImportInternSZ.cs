@@ -35,7 +35,7 @@ namespace DRGNational
         /// The hospital code check runs only after the field checks have found nothing missing, so an
         /// empty file path is shown as a missing field before isSpitalCorect opens the file.
         /// </summary>
-        private bool ValidData(string sourceMDBFileName, string codSpital)
+        private bool ValidData(string sourceMDBFileName)
         {
             string strMesaj = string.Empty;
 
@@ -50,11 +50,11 @@ namespace DRGNational
             if (!dtpDataStop.Checked)
                 strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Data stop");
             if (dtpDataStart.Checked && dtpDataStop.Checked)
-                if (dtpDataStart.Value > dtpDataStop.Value)
+                if (dtpDataStart.Value.Date > dtpDataStop.Value.Date)
                     strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + "Data de inceput trebuie sa fie mai mica decat data de sfarsit.";
 
             if (string.IsNullOrEmpty(strMesaj))
-                return isSpitalCorect(codSpital, sMdbConString);
+                return isSpitalCorect(((ListaSpitaleFiltrat)cboSpital.SelectedItem).CodSpital, sMdbConString);
             else
             {
                 Utils.IncompleteDataMessage(strMesaj);
@@ -111,13 +111,12 @@ namespace DRGNational
             nSuccesses = 0;
             nErrors = 0;
 
-            // This reads the selection before ValidData runs. If no hospital is selected,
-            // SelectedValue is null and this line throws before any message is shown.
-            int nIdSpital = int.Parse(cboSpital.SelectedValue.ToString());
-            string codSpital = Cache.Instance._listaSpitale.Find(s => s.IdSpital == nIdSpital).CodSpital;
             string sourceMDBFileName = txtFisierImp.Text;
 
-            if (!this.ValidData(sourceMDBFileName, codSpital)) return;
+            if (!this.ValidData(sourceMDBFileName)) return;
+
+            int nIdSpital = int.Parse(cboSpital.SelectedValue.ToString());
+            string codSpital = Cache.Instance._listaSpitale.Find(s => s.IdSpital == nIdSpital).CodSpital;
             
             // The import runs on the UI thread, so the form is unresponsive until it finishes. If
             // an exception is thrown, the cursor is not restored.

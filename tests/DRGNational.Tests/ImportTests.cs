@@ -135,7 +135,8 @@ namespace DRGNational.Tests
         {
             bool sc = tip == "SC";
             string tabel = sc ? "PacientFisa" : "PacientFisaSZ";
-            string cazId = sc ? SalveazaSC("k", Start.AddDays(3), 1, 1).CazID : SalveazaSZ("k", Start.AddDays(3), 4, 1).CazID;
+            DateTime ziua = Start.AddDays(3);
+            string cazId = sc ? SalveazaSC("k", ziua.AddHours(15), 1, 1).CazID : SalveazaSZ("k", ziua.AddHours(15), 4, 1).CazID;
             string fisier = Exporta(sc ? (Form)new frmExportIntern() : new frmExportIntern_SZ());
             object idVechi = Scalar("SELECT IdPacientFisa FROM " + tabel + " WHERE CazID=@c", ("@c", cazId));
             Exec("UPDATE " + tabel + " SET Prenume='Schimbat' WHERE CazID=@c", ("@c", cazId));
@@ -144,7 +145,8 @@ namespace DRGNational.Tests
             Assert.Equal("Schimbat", Scalar("SELECT Prenume FROM " + tabel + " WHERE CazID=@c", ("@c", cazId)));
             Assert.Equal(sc ? "1|2|2" : "1|1|1", Copii(sc, cazId));
 
-            var mesaje = ImportaIntern(sc ? (Form)new frmImportInternSC() : new frmImportInternSZ(), fisier, 1, true);
+            // Overwritten for a one-day period: the day the chart was closed.
+            var mesaje = ImportaIntern(sc ? (Form)new frmImportInternSC() : new frmImportInternSZ(), fisier, 1, true, f => Ziua(f, ziua));
             Assert.Contains(mesaje, m => m.Contains("Total: 1, Succes: 1, Erori: 0"));
             var f = Row("SELECT IdPacientFisa, Prenume FROM " + tabel + " WHERE CazID=@c", ("@c", cazId));
             Assert.Equal("P9", f["Prenume"]);
@@ -158,6 +160,13 @@ namespace DRGNational.Tests
             string lipsa = "Date incomplete sau incorecte: Campul \"Fisier\" nu este completat.";
             Assert.Equal(new[] { lipsa }, ImportaIntern(new frmImportInternSC(), "", 1, false));
             Assert.Equal(new[] { lipsa }, ImportaIntern(new frmImportInternSZ(), "", 1, false));
+
+            // The Spital box emptied and a start after the stop: the field checks answer, the window stays.
+            string goluri = "Date incomplete sau incorecte: Campul \"Spital\" nu este completat." + Environment.NewLine
+                + "Data de inceput trebuie sa fie mai mica decat data de sfarsit.";
+            Action<Form> golire = f => { Camp<ComboBox>(f, "cboSpital").SelectedIndex = -1; Ziua(f, Stop); Camp<DateTimePicker>(f, "dtpDataStart").Value = Stop.AddDays(1); };
+            Assert.Equal(new[] { goluri }, ImportaIntern(new frmImportInternSC(), "x.mdb", 1, false, golire));
+            Assert.Equal(new[] { goluri }, ImportaIntern(new frmImportInternSZ(), "x.mdb", 1, false, golire));
 
             string cazSC = SalveazaSC("r", Start.AddDays(4), 1, 1).CazID;
             string cazSZ = SalveazaSZ("r", Start.AddDays(4), 4, 1).CazID;
@@ -372,6 +381,17 @@ namespace DRGNational.Tests
             dtpStop.Checked = true;
         }
 
+        /// <summary>Picks <paramref name="zi"/> as start and stop, each picker keeping the time of day it opened with, as its calendar does.</summary>
+        static void Ziua(Form form, DateTime zi)
+        {
+            foreach (string nume in new[] { "dtpDataStart", "dtpDataStop" })
+            {
+                var dtp = Camp<DateTimePicker>(form, nume);
+                dtp.Value = zi.Add(dtp.Value.TimeOfDay);
+                dtp.Checked = true;
+            }
+        }
+
         /// <summary>Shows the form, lets <paramref name="pregatire"/> fill it, clicks the button; returns the dialogs' texts.</summary>
         static List<string> Ruleaza(Form form, string buton, Action<Form> pregatire)
         {
@@ -408,13 +428,13 @@ namespace DRGNational.Tests
             return Assert.Single(Directory.GetFiles(dir, "*.mdb"));
         }
 
-        static List<string> ImportaIntern(Form form, string fisier, int idSpital, bool suprascriere)
+        static List<string> ImportaIntern(Form form, string fisier, int idSpital, bool suprascriere, Action<Form> perioada = null)
         {
             return Ruleaza(form, "btnImporta", f =>
             {
                 Camp<TextBox>(f, "txtFisierImp").Text = fisier;
                 Camp<ComboBox>(f, "cboSpital").SelectedValue = idSpital;
-                Interval(f);
+                (perioada ?? Interval)(f);
                 Camp<RadioButton>(f, suprascriere ? "rdbSuprascriere" : "rdbPastrare").Checked = true;
             });
         }
