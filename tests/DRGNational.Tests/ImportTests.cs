@@ -164,7 +164,8 @@ namespace DRGNational.Tests
             // The Spital box emptied and a start after the stop: the field checks answer, the window stays.
             string goluri = "Date incomplete sau incorecte: Campul \"Spital\" nu este completat." + Environment.NewLine
                 + "Data de inceput trebuie sa fie mai mica decat data de sfarsit.";
-            Action<Form> golire = f => { Camp<ComboBox>(f, "cboSpital").SelectedIndex = -1; Ziua(f, Stop); Camp<DateTimePicker>(f, "dtpDataStart").Value = Stop.AddDays(1); };
+            // Twice, as a bound box needs: the first -1 can move the list's position to its first hospital.
+            Action<Form> golire = f => { Camp<ComboBox>(f, "cboSpital").SelectedIndex = -1; Camp<ComboBox>(f, "cboSpital").SelectedIndex = -1; Ziua(f, Stop); Camp<DateTimePicker>(f, "dtpDataStart").Value = Stop.AddDays(1); };
             Assert.Equal(new[] { goluri }, ImportaIntern(new frmImportInternSC(), "x.mdb", 1, false, golire));
             Assert.Equal(new[] { goluri }, ImportaIntern(new frmImportInternSZ(), "x.mdb", 1, false, golire));
 
