@@ -264,6 +264,7 @@ namespace DRGNational
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 Utilities.Utils.ErrorMessage(ex.Message);
                 return;
             }
@@ -300,6 +301,7 @@ namespace DRGNational
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 Utilities.Utils.ErrorMessage(ex.Message);
                 return;
             }

@@ -51,9 +51,8 @@ namespace DRGNational
 
         private void grdAnalSZ_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 0 is the delete button column. CurrentCell is read here rather than
-            // e.ColumnIndex, so the check follows the cell the grid made current.
-            if (grdAnalSZ.CurrentCell.ColumnIndex == 0)
+            // Column 0 is the delete button column; header clicks (row -1) delete nothing.
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 // Cells[1] is taken by position to be the IdPacientAnaliza column; reordering the
                 // designer columns changes which value is parsed.
@@ -123,9 +122,9 @@ namespace DRGNational
 
         private void grdAnalSZ_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A double-click on the delete column is excluded so it does not also open the edit
-            // dialog.
-            if (e.ColumnIndex != 0)
+            // A double-click on the delete column or on a header is excluded so it does not open
+            // the edit dialog.
+            if (e.ColumnIndex != 0 && e.RowIndex >= 0)
                 btnModifica_Click(sender, e);
         }
     }

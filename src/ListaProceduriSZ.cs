@@ -48,8 +48,8 @@ namespace DRGNational
 
         private void grPocSZ_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 0 is the delete column; the check uses CurrentCell instead of e.ColumnIndex.
-            if (grPocSZ.CurrentCell.ColumnIndex == 0)
+            // Column 0 is the delete column; header clicks (row -1) delete nothing.
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 // The id is read from Cells[1] by position, while btnModifica_Click finds it by
                 // name; both must point at IdPacientProcedura.
@@ -111,9 +111,9 @@ namespace DRGNational
 
         private void grPocSZ_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Double-clicks on the delete column are ignored so one gesture does not both delete
-            // and edit.
-            if (e.ColumnIndex != 0)
+            // Double-clicks on the delete column or on a header are ignored so one gesture does not
+            // both delete and edit.
+            if (e.ColumnIndex != 0 && e.RowIndex >= 0)
                 btnModifica_Click(sender, e);
         }
     }

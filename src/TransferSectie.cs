@@ -46,7 +46,7 @@ namespace DRGNational
 
         private void grdTransferSectie_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (grdTransferSectie.CurrentCell.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 // Cells[1] by position must be the IdPacientSectie column, matching the name
                 // lookup in btnModifica_Click.

@@ -53,9 +53,9 @@ namespace DRGNational
 
         private void fMediciList_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The context lives for the whole form, so it is released only when the form closes.
+            // The context lives for the whole form, so it is released only when the form closes;
+            // the form itself is disposed by Close once this event has run.
             _oDC.Dispose();
-            base.Dispose();
         }
 
         private void btnIesire_Click(object sender, EventArgs e)

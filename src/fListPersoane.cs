@@ -211,9 +211,8 @@ namespace DRGNational
     private void fListPersoane_FormClosing(object sender, FormClosingEventArgs e)
     {
       // This form creates the context in its constructor and owns it, so it disposes it here when
-      // the form closes.
+      // the form closes; Close disposes the form itself once this event has run.
       _oDC.Dispose();
-      this.Dispose();
     }
     private void btnIesire_Click(object sender, EventArgs e)
     {
@@ -313,6 +312,9 @@ namespace DRGNational
 
   private void grdPersoane_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
   {
+      // The button columns cannot be sorted, so their headers change nothing.
+      if (grdPersoane.Columns[e.ColumnIndex].SortMode == DataGridViewColumnSortMode.NotSortable)
+          return;
       // Clicking the column that is already sorted flips the order between ascending and
       // descending. Clicking a different column always starts that column ascending.
       if (sortColIndex == e.ColumnIndex)
@@ -332,6 +334,7 @@ namespace DRGNational
           sortColOrder = 0;
       }
 
+      grdPersoane.Columns[sortColIndex].HeaderCell.SortGlyphDirection = SortOrder.None;
       sortColIndex = e.ColumnIndex;
 
      UmpleGridPersoane();

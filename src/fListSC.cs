@@ -229,7 +229,6 @@ namespace DRGNational
 
         private void btnIesire_Click(object sender, EventArgs e)
         {
-            this.Dispose();
             this.Close();
         }
 
@@ -259,8 +258,11 @@ namespace DRGNational
                     fEditSC frmEditSC = new fEditSC(-1, _IdPersoana);
                     frmEditSC.StartPosition = FormStartPosition.CenterScreen;
                     frmEditSC.ShowDialog(this);
+                    frmEditSC.Dispose();
                     UmpleGridInternariC();
                 }
+                else
+                    formLP.Dispose();
             }
             else
             {
@@ -268,6 +270,7 @@ namespace DRGNational
                 fEditSC frmEditSC = new fEditSC(-1, oPersoana.IdPersoana);
                 frmEditSC.StartPosition = FormStartPosition.CenterScreen;
                 frmEditSC.ShowDialog(this);
+                frmEditSC.Dispose();
                 UmpleGridInternariC();
             }
         }
@@ -284,6 +287,7 @@ namespace DRGNational
             fEditSC frmEditSC = new fEditSC(nIC, nPersoana); // incarca PacientFisa
             frmEditSC.StartPosition = FormStartPosition.CenterScreen;
             frmEditSC.ShowDialog(this);
+            frmEditSC.Dispose();
             UmpleGridInternariC();
         }
 
@@ -312,6 +316,7 @@ namespace DRGNational
             chkDoubleDS.Checked = false;
             chkDoublePSNonIC.Checked = false;
             // Only the column goes back to DataExternare. The current sortColOrder is kept.
+            grdInternariC.Columns[sortColIndex].HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.None;
             sortColIndex = 9; // DataExternare
             dtpDataStart.Checked = false;
             dtpDataStop.Checked = false;
@@ -331,14 +336,15 @@ namespace DRGNational
             fEditSC frmEditSC = new fEditSC(nIC, nPersoana); // incarca PacientFisa
             frmEditSC.StartPosition = FormStartPosition.CenterScreen;
             frmEditSC.ShowDialog(this);
+            frmEditSC.Dispose();
             UmpleGridInternariC();
         }
 
         private void fListInternariC_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The context is disposed with the form, so it must not be used after closing.
+            // The context is disposed with the form, so it must not be used after closing; Close
+            // disposes the form itself once this event has run.
             _oDC.Dispose();
-            this.Dispose();
         }
 
         /// <summary>
@@ -452,6 +458,7 @@ namespace DRGNational
                 sortColOrder = 0;
             }
 
+            grdInternariC.Columns[sortColIndex].HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.None;
             sortColIndex = e.ColumnIndex;
 
             UmpleGridInternariC();

@@ -212,7 +212,6 @@ namespace DRGNational
 
         private void btnIesire_Click(object sender, EventArgs e)
         {
-            this.Dispose();
             this.Close();
         }
 
@@ -238,14 +237,18 @@ namespace DRGNational
                     fEditSZ fEditInternareZ = new fEditSZ(-1, _IdPersoana);
                     fEditInternareZ.StartPosition = FormStartPosition.CenterScreen;
                     fEditInternareZ.ShowDialog(this);
+                    fEditInternareZ.Dispose();
                     UmpleGridInternariZ();
                 }
+                else
+                    fPersoanePopUp.Dispose();
             }
             else
             {
                 fEditSZ fEditInternareZ = new fEditSZ(-1, oPersoana.IdPersoana);
                 fEditInternareZ.StartPosition = FormStartPosition.CenterScreen;
                 fEditInternareZ.ShowDialog(this);
+                fEditInternareZ.Dispose();
                 UmpleGridInternariZ();
             }
         }
@@ -262,6 +265,7 @@ namespace DRGNational
             fEditSZ fEditSZ = new fEditSZ(nIdPF, nIdPersoana);
             fEditSZ.StartPosition = FormStartPosition.CenterScreen;
             fEditSZ.ShowDialog(this);
+            fEditSZ.Dispose();
             UmpleGridInternariZ();
         }
 
@@ -301,15 +305,15 @@ namespace DRGNational
             fEditSZ fEditSZ = new fEditSZ(nIdPF, nIdPersoana);
             fEditSZ.StartPosition = FormStartPosition.CenterScreen;
             fEditSZ.ShowDialog(this);
+            fEditSZ.Dispose();
             UmpleGridInternariZ();
         }
 
         private void fListInternariZ_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The form disposes the context when it closes, so _oDC must not be used after this
-            // point.
+            // point; Close disposes the form itself once this event has run.
             this._oDC.Dispose();
-            this.Dispose();
         }
         #endregion     
         
@@ -385,6 +389,7 @@ namespace DRGNational
                 sortColOrder = 0;
             }
 
+            grdInternariZ.Columns[sortColIndex].HeaderCell.SortGlyphDirection = SortOrder.None;
             sortColIndex = e.ColumnIndex;
             UmpleGridInternariZ();
         }

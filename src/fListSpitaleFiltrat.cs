@@ -143,6 +143,8 @@ namespace DRGNational
             {
                 components.Dispose();
             }
+            if (disposing)
+                _oDC.Dispose();
             base.Dispose(disposing);
         }
 

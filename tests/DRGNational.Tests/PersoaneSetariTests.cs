@@ -123,17 +123,29 @@ namespace DRGNational.Tests
                 Call(list, "grdPersoane_ColumnHeaderMouseClick", grd, header);
                 string desc = Prenume(grd);
 
+                // A button column's header sorts nothing; the next sorted column takes the only glyph.
+                string erori;
+                using (var answerer = new DialogAnswerer())
+                {
+                    Call(list, "grdPersoane_ColumnHeaderMouseClick", grd, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                    Call(list, "grdPersoane_ColumnHeaderMouseClick", grd, new DataGridViewCellMouseEventArgs(3, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                    erori = string.Join(";", answerer.Seen);
+                }
+                string glife = string.Join(",", grd.Columns.Cast<DataGridViewColumn>().Where(c => c.HeaderCell.SortGlyphDirection != SortOrder.None).Select(c => c.Index));
+
                 Get<TextBox>(list, "txtNume").Text = "P7T";
                 Get<Button>(list, "btnFiltru").PerformClick();
                 int prefix = grd.Rows.Count;
                 list.Close();
-                return new object[] { numar, asc, desc, prefix };
+                return new object[] { numar, asc, desc, prefix, erori, glife };
             });
 
             Assert.Equal("3 inregistrari", result[0]);
             Assert.Equal("Ana,Bogdan,Dan", result[1]);
             Assert.Equal("Dan,Bogdan,Ana", result[2]);
             Assert.Equal(4, result[3]);
+            Assert.Equal("", result[4]);
+            Assert.Equal("3", result[5]);
         }
 
         [Fact]

@@ -90,6 +90,32 @@ namespace DRGNational.Tests
         }
 
         [Fact]
+        public void ListaAnalizeSiProceduriSZ_HeaderClickWithTheDeleteCellCurrentDeletesNothing()
+        {
+            string nume = Unique("H");
+            int idViz = InsertVizita(InsertFisa(InsertPersoana(nume), nume, "Ana", "H" + nume.Substring(1, 7), DateTime.Today, 1), "v", DateTime.Today, 1);
+            Insert("INSERT INTO PacientAnalizeLaboratorSZ (IdPacientVizita, IdAnaliza, Cantitate) VALUES (@v, 1, 1)", ("@v", idViz));
+            Insert("INSERT INTO PacientProceduriSZ (IdPacientVizita, IdProcedura, Cantitate) SELECT @v, MIN(IdProcedura), 1 FROM ListaProceduri", ("@v", idViz));
+            const string numar = "SELECT (SELECT COUNT(*) FROM PacientAnalizeLaboratorSZ) + (SELECT COUNT(*) FROM PacientProceduriSZ)";
+            object inainte = Scalar(numar);
+
+            Ui.Run(() =>
+            {
+                foreach (var (f, grila) in new (Form, string)[] { (new fListaAnalizeSZ(), "grdAnalSZ"), (new fListaProceduriSZ(), "grPocSZ") })
+                {
+                    f.Show();
+                    Ui.Pump();
+                    var grid = Ctl<DataGridView>(f, grila);
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    Invoke(f, grila + "_CellClick", grid, new DataGridViewCellEventArgs(2, -1));
+                    f.Close();
+                }
+            });
+
+            Assert.Equal(inainte, Scalar(numar));
+        }
+
+        [Fact]
         public void EditSZ_NewChartWithDiagnosisAndTwoVisitsIsSaved()
         {
             string nume = Unique("N");

@@ -148,6 +148,41 @@ namespace DRGNational.Tests
         }
 
         [Fact]
+        public void ServerInaccesibil_FereastraPrincipalaSeInchideFaraEroare()
+        {
+            var siruri = new[] { "conDRGNational", "DRGNationalDBEntities" }.Select(n => ConfigurationManager.ConnectionStrings[n]).ToList();
+            var vechi = siruri.Select(s => s.ConnectionString).ToList();
+            var readOnly = typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic);
+            // The server goes away after the lists were loaded (the main window's constructor loads them).
+            Assert.NotNull(Cache.Instance);
+            try
+            {
+                foreach (var s in siruri)
+                {
+                    readOnly.SetValue(s, false);
+                    s.ConnectionString = System.Text.RegularExpressions.Regex.Replace(s.ConnectionString, @"Port=\d+", "Port=1");
+                }
+                // The Load handler runs as Show would run it (Mono's Show fails on a form closed during its own Load).
+                var r = Ui.Run(() =>
+                {
+                    tipProgram.GetField("sUser").SetValue(null, "admin");
+                    var mdi = new DGRNationalMDI();
+                    using (var answerer = new DialogAnswerer())
+                    {
+                        typeof(DGRNationalMDI).GetMethod("DGRNationalMDI_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mdi, new object[] { mdi, EventArgs.Empty });
+                        return Tuple.Create(mdi.IsDisposed, string.Join(";", answerer.Seen));
+                    }
+                });
+                Assert.True(r.Item1);
+                Assert.Contains("Serverul de baze de date nu poate fi accesat", r.Item2);
+            }
+            finally
+            {
+                for (int i = 0; i < siruri.Count; i++) siruri[i].ConnectionString = vechi[i];
+            }
+        }
+
+        [Fact]
         public void FiecareMeniu_deschideFormularul()
         {
             var nedeschise = Ui.Run(() =>
