@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.SqlTypes;
 using System.Data;
+using System.Globalization;
 
 namespace DRGNational
 {
@@ -152,13 +153,13 @@ namespace DRGNational
             }
             else if ((dataColumn.DataType.Name == "DateTime"))
             {
-                // Month-first format, e.g. 3 Feb 2021 14:05 becomes #02/03/2021 14:05#; seconds
-                // are dropped.
-                sql = string.Format("#{0}#", ((DateTime)objDataValue).ToString("MM/dd/yyyy HH:mm"));
+                // Month-first format with slashes whatever the culture, e.g. 3 Feb 2021 14:05 becomes
+                // #02/03/2021 14:05#; seconds are dropped.
+                sql = string.Format("#{0}#", ((DateTime)objDataValue).ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture));
             }
             else
             {
-                sql = objDataValue.ToString().Replace("'", "''");
+                sql = Convert.ToString(objDataValue, CultureInfo.InvariantCulture).Replace("'", "''");
             }
             return sql;
         }
@@ -167,7 +168,7 @@ namespace DRGNational
         {
             DataSet sqlDataSet = new DataSet();
 
-            SqlConnection sqlCon = new SqlConnection(SqlConnString);
+            using SqlConnection sqlCon = new SqlConnection(SqlConnString);
             sqlCon.Open();
 
             SqlCommand sqlCmd = new SqlCommand();
@@ -195,10 +196,10 @@ namespace DRGNational
             DataSet sqlDataSet = GetExportableDataSet();
 
 
-            OleDbConnection oleCon = new OleDbConnection(AccessConnString);
+            using OleDbConnection oleCon = new OleDbConnection(AccessConnString);
 
             oleCon.Open();
-            OleDbCommand accessCmd = oleCon.CreateCommand();
+            using OleDbCommand accessCmd = oleCon.CreateCommand();
 
             foreach (DataTable dataTable in sqlDataSet.Tables)
             {

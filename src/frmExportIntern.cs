@@ -78,9 +78,8 @@ namespace DRGNational
             // repeated exports from colliding unless two happen within one second.
             File.Copy(sMDBTemplatePath, destMDBFileName);
 
-            // The return value is ignored, so the success message is shown even after the export
-            // reported an error.
-            ExecutaExportZALTALIX(destMDBFileName);         
+            // A failed export has already shown its error, so no success message follows it.
+            if (!ExecutaExportZALTALIX(destMDBFileName)) return;
 
             Utils.SuccessMessage("Exportul a fost realizat cu succes." + "\n"
                 + "Fisierul MDB exportat: " + destMDBFileName);;
@@ -184,7 +183,7 @@ namespace DRGNational
         {
             // Default range is the whole previous month; e.g. on 15/03 start is 01/02 and stop is
             // 29/02 or 28/02, the day before the 1st of this month.
-            var DataStart = DateTime.Now.AddMonths(-1).AddDays(-DateTime.Now.Day + 1);
+            var DataStart = DateTime.Now.AddDays(-DateTime.Now.Day + 1).AddMonths(-1);
             var DataStop = DateTime.Now.AddDays(-DateTime.Now.Day);
 
             dtpDataStart.Value = DataStart;

@@ -73,15 +73,15 @@ namespace DRGNational
             // itself is never modified.
             File.Copy(pathFileTemplateMdb, sFullNameFileDestination);
 
-            ExecutaExportZALTALIX(sFullNameFileDestination);
+            if (!ExecutaExportZALTALIX(sFullNameFileDestination)) return;
 
             Utils.SuccessMessage("Exportul a fost realizat cu succes.\n" + @"Fisierul MDB exportat: " + sFullNameFileDestination);
             
         }
      
         /// <summary>
-        /// Returns false and shows the error instead of throwing; the caller still reports success
-        /// whatever this returns.
+        /// Returns false and shows the error instead of throwing; the caller then shows no success
+        /// message.
         /// </summary>
         private bool ExecutaExportZALTALIX(string destMDBFileName)
         {
@@ -164,9 +164,9 @@ namespace DRGNational
 
         private void frmExport_Load(object sender, EventArgs e)
         {
-            // Start of the previous month: for 15 March this gives one month back, 15 February,
-            // then 14 days back, 1 February.
-            DateTime dtBegMonth = (DateTime.Now.AddMonths(-1)).AddDays(-DateTime.Now.Day + 1);
+            // Start of the previous month: for 31 March this gives 30 days back, 1 March, then one
+            // month back, 1 February.
+            DateTime dtBegMonth = (DateTime.Now.AddDays(-DateTime.Now.Day + 1)).AddMonths(-1);
             // Going back by today's day number lands on the last day of the previous month, e.g.
             // 28 or 29 February from any day in March.
             DateTime dtEndMonth = DateTime.Now.AddDays(-DateTime.Now.Day);

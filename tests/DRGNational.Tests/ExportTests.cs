@@ -136,6 +136,7 @@ DELETE FROM PacientFisa WHERE CazID LIKE @marca;";
 
             string fisier = FisierExportat("ExportIntern_AB01_");
             Assert.DoesNotContain(mesaje, m => m.StartsWith("Eroare"));
+            Assert.False(Fisiere.Deschis(fisier));
             var fise = Citeste(fisier, "SELECT * FROM Pacient_Fisa WHERE CazID LIKE '" + marca + "%'");
             Assert.Equal(new[] { a.CazID }, CazIDuri(fise));
             DataRow f = fise.Rows[0];
@@ -158,6 +159,20 @@ DELETE FROM PacientFisa WHERE CazID LIKE @marca;";
             var sectii = Citeste(fisier, "SELECT * FROM Pacient_Sectii" + cuFisa + " ORDER BY NrOrdine");
             Assert.Equal(new[] { "1010", "1110" }, sectii.Rows.Cast<DataRow>().Select(r => (string)r["CodSectie"]));
             Assert.All(sectii.Rows.Cast<DataRow>(), r => Assert.Equal("1001", r["CodSpital"]));
+        }
+
+        [Fact]
+        public void ExportIntern_EsuatNuAnuntaSucces()
+        {
+            // Jet reads a ';' in the file's path as the end of Data Source, so the export fails.
+            string dir = Path.Combine(folder, "a;b");
+            Directory.CreateDirectory(dir);
+            foreach (Form form in new Form[] { new frmExportIntern(), new frmExportIntern_SZ() })
+            {
+                var mesaje = Exporta(form, 1, f => Camp<FolderBrowserDialog>(f, "fbDialog").SelectedPath = dir);
+                Assert.Contains(mesaje, m => m.StartsWith("Eroare"));
+                Assert.DoesNotContain(mesaje, m => m.Contains("cu succes"));
+            }
         }
 
         #endregion

@@ -86,6 +86,19 @@ namespace DRGNational.Tests
         }
     }
 
+    public static class Fisiere
+    {
+        /// <summary>Whether this process still holds <paramref name="fisier"/> open (Linux: /proc/self/fd).</summary>
+        public static bool Deschis(string fisier)
+        {
+            var ls = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ls", "-l /proc/" + System.Diagnostics.Process.GetCurrentProcess().Id + "/fd")
+                { RedirectStandardOutput = true, UseShellExecute = false });
+            string iesire = ls.StandardOutput.ReadToEnd();
+            ls.WaitForExit();
+            return iesire.Contains(Path.GetFullPath(fisier));
+        }
+    }
+
     /// <summary>
     /// Answers the modal dialogs (message boxes, file dialogs, forms opened with ShowDialog) that the code
     /// under test opens, while it is in scope. Create it on the UI thread.
