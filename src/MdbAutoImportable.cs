@@ -135,7 +135,7 @@ namespace DRGNational
                     {
                         if (!IdentityColumns[destTableName].Contains(dc.ColumnName))
                         {
-                            columnNames += "," + dc.ColumnName;
+                            columnNames += "," + GetIdColumnName(dc.ColumnName, destTableName);
                             valuesString += "," + FormatValue(dc, dr[dc].ToString(), dr, destTableName);
                         }
                     }
@@ -226,7 +226,7 @@ namespace DRGNational
                     break;
 
                 case "CodSectie":
-                    if (destTableName != "ListaSpitale")
+                    if (destTableName != "ListaSectiiFiltrat")
                     {
                         codSpital = dr["CodSpital"].ToString();
                         numarSectie = -1;
@@ -573,6 +573,7 @@ namespace DRGNational
                     }
                     _oDC.Persoanes.Remove(p);
                 }
+                return -1;
             }
             catch (Exception ex)
             {
@@ -617,9 +618,9 @@ namespace DRGNational
         private DataSet GetImportableDataSet()
         {
             DataSet ds = new DataSet();
-            OleDbConnection connection = new OleDbConnection(AccessConnString);
+            using OleDbConnection connection = new OleDbConnection(AccessConnString);
             connection.Open();
-            OleDbCommand command = connection.CreateCommand();
+            using OleDbCommand command = connection.CreateCommand();
             command.CommandType = CommandType.Text;
             command.Connection = connection;
             OleDbDataAdapter oledDataAdap = new OleDbDataAdapter(command);
@@ -632,7 +633,7 @@ namespace DRGNational
         {
             string sqlString = string.Empty;
             DataSet importableDataSet = GetImportableDataSet();
-            SqlConnection sqlConn = new SqlConnection(SqlConnString);
+            using SqlConnection sqlConn = new SqlConnection(SqlConnString);
             sqlConn.Open();
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = sqlConn;

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DRGNational.DBModel;
 using System.Configuration;
 using Cnas.Siui.CidGen;
+using System.Globalization;
 
 namespace DRGNational
 {
@@ -58,17 +59,17 @@ namespace DRGNational
 
         /// <summary>
         /// Returns false when the file's hospital code differs from the selected one, or when the
-        /// file cannot be read (then the error is only traced).
+        /// file cannot be read (then the error is traced and shown).
         /// </summary>
         private bool isSpitalCorect(string codSpital, string sMdbConString)
         {
             try
             {
                 DataSet dataSet = new DataSet();
-                OleDbConnection oleConn = new OleDbConnection(sMdbConString);
+                using OleDbConnection oleConn = new OleDbConnection(sMdbConString);
                 oleConn.Open();
 
-                OleDbCommand oleCmd = oleConn.CreateCommand();
+                using OleDbCommand oleCmd = oleConn.CreateCommand();
                 oleCmd.CommandType = CommandType.Text;
                 oleCmd.Connection = oleConn;
 
@@ -89,6 +90,7 @@ namespace DRGNational
             {
                 string sInnerEx = ex.InnerException == null ? string.Empty : ex.InnerException.Message;
                 Trace.TraceInformation(string.Format("Eroare la import SC, Message:{0}; Inner:{1}", ex.Message, sInnerEx));
+                Utils.ErrorMessage(string.Format(oUtils.GetResxValue("sEroareIncarcare"), ex.Message, ex.Source));
                 return false;
             }
         }
@@ -190,7 +192,7 @@ namespace DRGNational
 					FROM   Pacient_Fisa a  
 					where a.CodSpital='{0}' and (a.DataExternare between #{1}# and #{2}# or a.DataExternare = #00:00:00# 
                                                 or a.DataExternare is null) ",
-                   codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"), Program.idUtilizator);
+                   codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), Program.idUtilizator);
 
                 dtImport.DestTableNames.Add("Table", "PacientFisa");
                 dtImport.PkColumnNames.Add("CazID");
@@ -230,7 +232,7 @@ namespace DRGNational
 							Inner Join Pacient_Fisa a On b.CazID=a.CazID
 							where a.CodSpital='{0}' and (a.DataExternare between #{1}# and #{2}# or a.DataExternare = #00:00:00#  
                             or a.DataExternare is null)
-							Order By b.CazID, b.IdPacientDiagnosticSecundar", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"));
+							Order By b.CazID, b.IdPacientDiagnosticSecundar", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
                 dtImport.DestTableNames.Add("Table", "PacientDiagnosticeSecundare");
                 dtImport.PkColumnNames.Add("CazID");
                 dtImport.PkColumnNames.Add("CodDiagnosticSecundar");
@@ -263,7 +265,7 @@ namespace DRGNational
 							FROM Pacient_Proceduri b Inner Join Pacient_Fisa a On b.CazID=a.CazID
 							where a.CodSpital='{0}' and (a.DataExternare between #{1}# and #{2}# or a.DataExternare = #00:00:00# 
                                                         or a.DataExternare is null) 
-							Order By b.CazID, b.IdPacientProcedura", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"));
+							Order By b.CazID, b.IdPacientProcedura", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
                 dtImport.DestTableNames.Add("Table", "PacientProceduri");
                 dtImport.PkColumnNames.Add("CazID");
                 dtImport.PkColumnNames.Add("CodProcedura");
@@ -296,7 +298,7 @@ namespace DRGNational
 							FROM Pacient_Sectii b Inner Join Pacient_Fisa a On b.CazID=a.CazID
 							where a.CodSpital='{0}' and (a.DataExternare between #{1}# and #{2}# or a.DataExternare = #00:00:00# 
                             or a.DataExternare is null) 
-							Order By b.CazID, b.IdPacientSectie", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"));
+							Order By b.CazID, b.IdPacientSectie", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
                 dtImport.DestTableNames.Add("Table", "PacientSectii");
                 dtImport.PkColumnNames.Add("CazID");
                 dtImport.PkColumnNames.Add("CodSectie");

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DRGNational.DBModel;
 using System.Configuration;
 using Cnas.Siui.CidGen;
+using System.Globalization;
 
 namespace DRGNational
 {
@@ -64,17 +65,17 @@ namespace DRGNational
 
         /// <summary>
         /// Returns false when the file's hospital code differs from the selected one, or when the
-        /// file cannot be opened or read. In the read failure case the error is only traced.
+        /// file cannot be opened or read. In the read failure case the error is traced and shown.
         /// </summary>
         private bool isSpitalCorect(string codSpital, string sMdbConString)
         {
             try
             {
                 DataSet dataSet = new DataSet();
-                OleDbConnection oleConn = new OleDbConnection(sMdbConString);
+                using OleDbConnection oleConn = new OleDbConnection(sMdbConString);
                 oleConn.Open();
 
-                OleDbCommand oleCmd = oleConn.CreateCommand();
+                using OleDbCommand oleCmd = oleConn.CreateCommand();
                 oleCmd.CommandType = CommandType.Text;
                 oleCmd.Connection = oleConn;
 
@@ -84,7 +85,7 @@ namespace DRGNational
                 oleAdapter.Fill(dataSet);
 
                 // Only the first row of the filtered hospital list is compared. An empty table
-                // throws, which the catch turns into a plain false with no message to the user.
+                // throws, which the catch turns into false after showing the error.
                 if (dataSet.Tables[0].Rows[0]["CodSpital"].ToString() != codSpital)
                 {
                     Utils.IncompleteDataMessage("Spitalul selectat nu are acelasi cod ca cel din fisierul ales.");
@@ -97,6 +98,7 @@ namespace DRGNational
             {
                 string sInnerEx = ex.InnerException == null ? string.Empty : ex.InnerException.Message;
                 Trace.TraceInformation(string.Format("Eroare la import SC, Message:{0}; Inner:{1}", ex.Message, sInnerEx));
+                Utils.ErrorMessage(string.Format(oUtils.GetResxValue("sEroareIncarcare"), ex.Message, ex.Source));
                 return false;
             }
         }
@@ -208,7 +210,7 @@ namespace DRGNational
 					FROM   Pacient_Fisa___SZ a  
 					where a.CodSpital='{0}' and (a.DataInchidereFisa between #{1}# and #{2}# or a.DataInchidereFisa = #00:00:00# 
                                                 or a.DataInchidereFisa is null) ",
-                   codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"), Program.idUtilizator);
+                   codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), Program.idUtilizator);
 
                 dtImport.DestTableNames.Add("Table", "PacientFisaSZ");
                 dtImport.PkColumnNames.Add("CazID");
@@ -254,7 +256,7 @@ namespace DRGNational
 							Inner Join Pacient_Fisa___SZ a On b.CazID=a.CazID
 							where a.CodSpital='{0}' and (a.DataInchidereFisa between #{1}# and #{2}# or a.DataInchidereFisa = #00:00:00#  
                             or a.DataInchidereFisa is null)
-							Order By b.CazID, b.IdPacientDiagnosticSecundar", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"));
+							Order By b.CazID, b.IdPacientDiagnosticSecundar", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
                 dtImport.DestTableNames.Add("Table", "PacientDiagnosticeSecundareSZ");
                 dtImport.PkColumnNames.Add("CazID");
                 dtImport.PkColumnNames.Add("CodDiagnosticSecundar");
@@ -289,7 +291,7 @@ namespace DRGNational
 							b.VizID, b.IdStareValidare, 0 as AvizComisie FROM Pacient_Vizite___SZ b Inner Join Pacient_Fisa___SZ a On b.CazID=a.CazID 
 							where a.CodSpital='{0}' and (a.DataInchidereFisa between #{1}# and #{2}# or a.DataInchidereFisa = #00:00:00# 
                             or a.DataInchidereFisa is null)
-							Order By b.CazID, b.IdPacientVizita", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"));
+							Order By b.CazID, b.IdPacientVizita", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
                 dtImport.DestTableNames.Add("Table", "PacientViziteSZ");
                 // Visits are keyed by VizID alone, so a VizID that is already in the target is
                 // skipped rather than updated.
@@ -324,7 +326,7 @@ namespace DRGNational
 							FROM Pacient_Proceduri___SZ b Inner Join Pacient_Fisa___SZ a On b.CazID=a.CazID
 							where a.CodSpital='{0}' and (a.DataInchidereFisa between #{1}# and #{2}# or a.DataInchidereFisa = #00:00:00# 
                                                         or a.DataInchidereFisa is null) 
-							Order By b.CazID, b.IdPacientProcedura", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"));
+							Order By b.CazID, b.IdPacientProcedura", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
                 dtImport.DestTableNames.Add("Table", "PacientProceduriSZ");
                 dtImport.PkColumnNames.Add("VizID");
                 dtImport.PkColumnNames.Add("CodProcedura");
@@ -359,7 +361,7 @@ namespace DRGNational
 							FROM Pacient_AnalizeLaborator___SZ b Inner Join Pacient_Fisa___SZ a On b.CazID=a.CazID
 							where a.CodSpital='{0}' and (a.DataInchidereFisa between #{1}# and #{2}# or a.DataInchidereFisa = #00:00:00# 
                             or a.DataInchidereFisa is null) 
-							Order By b.CazID, b.IdPacientAnaliza", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"));
+							Order By b.CazID, b.IdPacientAnaliza", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
                 dtImport.DestTableNames.Add("Table", "PacientAnalizeLaboratorSZ");
                 dtImport.PkColumnNames.Add("VizID");
                 dtImport.PkColumnNames.Add("CodAnaliza");
@@ -393,7 +395,7 @@ namespace DRGNational
 							FROM Pacient_TipServicii___SZ b Inner Join Pacient_Fisa___SZ a On b.CazID=a.CazID
 							where a.CodSpital='{0}' and (a.DataInchidereFisa between #{1}# and #{2}# or a.DataInchidereFisa = #00:00:00# 
                             or a.DataInchidereFisa is null) 
-							Order By b.CazID, b.IdPacientTipServiciu", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"));
+							Order By b.CazID, b.IdPacientTipServiciu", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
                 dtImport.DestTableNames.Add("Table", "PacientTipServiciiSZ");
                 dtImport.PkColumnNames.Add("VizID");
                 dtImport.PkColumnNames.Add("IdTipServiciu");
@@ -433,7 +435,7 @@ namespace DRGNational
 							) On ps.CazID=pfz.CazID
 							where pfz.CodSpital='{0}' and (pfz.DataInchidereFisa between #{1}# and #{2}# or pfz.DataInchidereFisa = #00:00:00# 
                             or pfz.DataInchidereFisa is null) 
-							Order By ps.CazID, ps.IdPacientTipServiciu", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss"), dStop.ToString("MM/dd/yyyy HH:mm:ss"));
+							Order By ps.CazID, ps.IdPacientTipServiciu", codSpital, dStart.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture), dStop.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture));
                 dtImport.DestTableNames.Add("Table", "PacientTipServiciiCerinteSZ");
                 dtImport.PkColumnNames.Add("IdPacientTipServiciuGuid");
                 dtImport.PkColumnNames.Add("IdTipServiciuCerinta");

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DRGNational.DBModel;
 using MySqlConnector;
@@ -105,6 +107,7 @@ namespace DRGNational.Tests
             var mesaje = ImportaIntern(new frmImportInternSZ(), fisier, 1, false);
 
             Assert.Contains(mesaje, m => m.Contains("Total: 1, Succes: 1, Erori: 0"));
+            Assert.False(Fisiere.Deschis(fisier));
             object idMedicNou = Scalar("SELECT IdMedic FROM ListaMedici WHERE IdSpital=1 AND CodParafa=@p", ("@p", marca + "M"));
             object idSectieNoua = Scalar("SELECT IdSectie FROM ListaSectiiFiltrat WHERE IdSpital=1 AND CodSectie='1500' AND NumarSectie=@n", ("@n", nrSectie));
             var f = Row("SELECT * FROM PacientFisaSZ WHERE CazID=@c", ("@c", fisa.CazID));
@@ -169,6 +172,10 @@ namespace DRGNational.Tests
             Assert.Equal(new[] { goluri }, ImportaIntern(new frmImportInternSC(), "x.mdb", 1, false, golire));
             Assert.Equal(new[] { goluri }, ImportaIntern(new frmImportInternSZ(), "x.mdb", 1, false, golire));
 
+            // A file that cannot be opened is reported.
+            Assert.Contains(ImportaIntern(new frmImportInternSC(), Path.Combine(folder, "lipsa.mdb"), 1, false), m => m.StartsWith("Eroare"));
+            Assert.Contains(ImportaIntern(new frmImportInternSZ(), Path.Combine(folder, "lipsa.mdb"), 1, false), m => m.StartsWith("Eroare"));
+
             string cazSC = SalveazaSC("r", Start.AddDays(4), 1, 1).CazID;
             string cazSZ = SalveazaSZ("r", Start.AddDays(4), 4, 1).CazID;
             string fisierSC = Exporta(new frmExportIntern());
@@ -183,6 +190,28 @@ namespace DRGNational.Tests
             Assert.Equal(new[] { refuz }, mesajeSZ);
             Assert.Null(Scalar("SELECT IdPacientFisa FROM PacientFisa WHERE CazID=@c", ("@c", cazSC)));
             Assert.Null(Scalar("SELECT IdPacientFisa FROM PacientFisaSZ WHERE CazID=@c", ("@c", cazSZ)));
+        }
+
+        [Fact]
+        public void ImportIntern_SubCulturaRomana_ExportulSiImportulMerg()
+        {
+            // Romanian dates have dots (31.07.2003); Jet's #...# literals need slashes.
+            var cultura = Ui.Run(() => Thread.CurrentThread.CurrentCulture);
+            Ui.Run(() => { Thread.CurrentThread.CurrentCulture = new CultureInfo("ro-RO"); });
+            try
+            {
+                var sc = SalveazaSC("c", Stop.AddHours(20), 1, 1);
+                var sz = SalveazaSZ("c", Stop.AddHours(20), 4, 1);
+                string fisierSC = Exporta(new frmExportIntern());
+                string fisierSZ = Exporta(new frmExportIntern_SZ());
+                StergeFise();
+
+                Assert.Contains(ImportaIntern(new frmImportInternSC(), fisierSC, 1, false), m => m.Contains("Total: 1, Succes: 1, Erori: 0"));
+                Assert.Contains(ImportaIntern(new frmImportInternSZ(), fisierSZ, 1, false), m => m.Contains("Total: 1, Succes: 1, Erori: 0"));
+                Assert.Equal(Stop.AddHours(20), Scalar("SELECT DataExternare FROM PacientFisa WHERE CazID=@c", ("@c", sc.CazID)));
+                Assert.Equal(Stop.AddHours(20), Scalar("SELECT DataInchidereFisa FROM PacientFisaSZ WHERE CazID=@c", ("@c", sz.CazID)));
+            }
+            finally { Ui.Run(() => { Thread.CurrentThread.CurrentCulture = cultura; }); }
         }
 
         #endregion
