@@ -245,7 +245,7 @@ namespace DRGNational
         {
             // Default range is the whole previous month; the pickers start unchecked, so the user
             // must tick both dates before ValidData accepts an export.
-            dtpDataStart.Value = DateTime.Now.AddMonths(-1).AddDays(-DateTime.Now.Day + 1);
+            dtpDataStart.Value = DateTime.Now.AddDays(-DateTime.Now.Day + 1).AddMonths(-1);
             dtpDataStop.Value = DateTime.Now.AddDays(-DateTime.Now.Day);
             dtpDataStart.Checked = false;
             dtpDataStop.Checked = false;

@@ -217,7 +217,7 @@ namespace DRGNational
             // Defaults to the whole previous month: on 15.04 this gives 01.03 as the start and
             // 31.03 as the stop, because removing the current day number lands on the last day of
             // the previous month. Both values keep the current time of day.
-            dStart = DateTime.Now.AddMonths(-1).AddDays(-DateTime.Now.Day + 1);
+            dStart = DateTime.Now.AddDays(-DateTime.Now.Day + 1).AddMonths(-1);
             dStop = DateTime.Now.AddDays(-DateTime.Now.Day);
             dtpDataStart.Value = dStart;
             dtpDataStop.Value = dStop;
