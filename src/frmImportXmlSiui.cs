@@ -102,8 +102,9 @@ namespace DRGNational
             this.Cursor = Cursors.Default;
 
             // The totals count only records that passed the date filter and were processed;
-            // records outside the range are not counted.
-            Utils.SuccessMessage(string.Format("Importul a fost realizat: \r\nTotal: {0}, Succes: {1}, Erori: {2} \r\nConsultati fisierul \"Import\\LogImportIntern.txt\" pentru eventualele probleme aparute.", nSuccesses + nErrors, nSuccesses, nErrors));
+            // records outside the range are not counted. A failed import has shown its own message.
+            if (bSuccess)
+                Utils.SuccessMessage(string.Format("Importul a fost realizat: \r\nTotal: {0}, Succes: {1}, Erori: {2} \r\nConsultati fisierul \"Import\\LogImportIntern.txt\" pentru eventualele probleme aparute.", nSuccesses + nErrors, nSuccesses, nErrors));
         }
 
         /// <summary>
@@ -317,9 +318,10 @@ namespace DRGNational
                                 if (y.areAtribut("procedureCode"))
                                     proceduraPF.Set_IdProcedura(y.Attributes("procedureCode").FirstOrDefault() == null ? null : y.Attributes("procedureCode").First().Value);
 
-                                // The procedure date and hour variables are shared across all
-                                // procedures and entries, so a procedure without these attributes
-                                // keeps the values read for an earlier one.
+                                // The procedure date and hour variables are cleared for each
+                                // procedure, so one without these attributes gets no dates rather
+                                // than those of an earlier one.
+                                sDataInceputIC = sOraInceputIC = sDataSfarsitIC = sOraSfarsitIC = string.Empty;
                                 if (y.areAtribut("procedureDate"))
                                     sDataInceputIC = y.Attributes("procedureDate").FirstOrDefault() == null ? null : y.Attributes("procedureDate").First().Value;
 
@@ -345,8 +347,9 @@ namespace DRGNational
                     #endregion Fisa Spitalizare Continua
                 }
                 // Foreign persons use different attribute names (caseId, medicalSheetNo,
-                // personLastName) and have no pid or cid.
-                foreach (XElement xe in xDoc.Root.Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignPersons").First().Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignPerson"))
+                // personLastName) and have no pid or cid; a file without a ForeignPersons section
+                // has none.
+                foreach (XElement xe in xDoc.Root.Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignPersons").Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignPerson"))
                 {
                     XElement x = xe;
 
@@ -493,6 +496,7 @@ namespace DRGNational
                                 if (y.areAtribut("procedureCode"))
                                     proceduraPF.Set_IdProcedura(y.Attributes("procedureCode").FirstOrDefault() == null ? null : y.Attributes("procedureCode").First().Value);
 
+                                sDataInceputIC = sOraInceputIC = sDataSfarsitIC = sOraSfarsitIC = string.Empty;
                                 if (y.areAtribut("procedureDate"))
                                     sDataInceputIC = y.Attributes("procedureDate").FirstOrDefault() == null ? null : y.Attributes("procedureDate").First().Value;
 
@@ -561,10 +565,10 @@ namespace DRGNational
             int
                 IdPacientFisa;
 
-            // The person is matched on CNP alone; foreign entries have no CNP, so they all match a
-            // person whose CNP equals theirs as null in the mapped query.
+            // The person is matched on CNP alone; an entry without a CNP (foreign persons) gets a
+            // new person, since the mapped query would match any person whose CNP is null.
             Persoane
-                persoana = _oDC.Persoanes.FirstOrDefault(p => p.CNP == pidListPF.CNP);
+                persoana = string.IsNullOrEmpty(pidListPF.CNP) ? null : _oDC.Persoanes.FirstOrDefault(p => p.CNP == pidListPF.CNP);
 
             if (persoana == null)//nu exista persoana, se insereaza persoana
             {
@@ -583,7 +587,7 @@ namespace DRGNational
                     catch (Exception ex)
                     {
                         string
-                            sInnerException = ex.InnerException == null ? string.Empty : ex.InnerException.InnerException.Message;
+                            sInnerException = ex.InnerException == null ? string.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message;
                         Trace.TraceInformation(string.Format("A aparut eroarea la adaugarea unei persoane noi, CNP={0}: Message:{1}; Inner:{2}", persoana.CNP, ex.Message, sInnerException));
                         return false;
                     }
@@ -612,7 +616,7 @@ namespace DRGNational
                 catch (Exception ex)
                 {
                     string
-                        sInnerException = ex.InnerException == null ? string.Empty : ex.InnerException.InnerException.Message;
+                        sInnerException = ex.InnerException == null ? string.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message;
                     Trace.TraceInformation(string.Format("A aparut eroarea la adaugarea unei fise SC noi, CazID={0}: Message:{1}; Inner:{2}", pacientFisa.CazID, ex.Message, sInnerException));
                     return false;
                 }
@@ -644,7 +648,7 @@ namespace DRGNational
                 catch (Exception ex)
                 {
                     string
-                        sInnerException = ex.InnerException == null ? string.Empty : ex.InnerException.InnerException.Message;
+                        sInnerException = ex.InnerException == null ? string.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message;
                     Trace.TraceInformation(string.Format("A aparut eroarea la adaugarea de proceduri secundare noi, CazID={0}: Message:{1}; Inner:{2}", pidListPF.CazID, ex.Message, sInnerException));
                     return false;
                 }
@@ -677,7 +681,8 @@ namespace DRGNational
 
             List<string>
                 lstSuccesses = new List<string>(),
-                lstErrors = new List<string>();
+                lstErrors = new List<string>(),
+                lstErrorsSuprascriere = new List<string>();
 
             bool
                 blnResult;
@@ -730,12 +735,21 @@ namespace DRGNational
                         // still counted as a success.
                         if (rdbSuprascriere.Checked)
                         {
-                          // The old record is deleted and committed before the new one is
-                          // inserted, so if the insert fails the old record is already gone and
-                          // the case is listed as an error.
+                          // The old record is deleted and committed only after the new one is
+                          // inserted. If the insert fails, the old record stays: what the insert
+                          // left under this CazID is deleted here, and the case is counted as an
+                          // error only after the cleanup below, which deletes by CazID.
+                          blnResult = InsertFisaNoua(pidListPF);        //insert new
+                          if (!blnResult)
+                          {
+                              foreach (PacientFisa pfNoua in _oDC.PacientFisas.Where(pf => pf.CazID == pidListPF.CazID && pf.IdPacientFisa != pacientFisa.IdPacientFisa).ToList())
+                                  _oDC.PacientFisas.Remove(pfNoua);
+                              _oDC.SaveChanges();
+                              lstErrorsSuprascriere.Add(pidListPF.CazID);
+                              continue;
+                          }
                           _oDC.PacientFisas.Remove(pacientFisa);        // remove
                           _oDC.SaveChanges();                         // commit
-                          blnResult = InsertFisaNoua(pidListPF);        //insert new
                         }
                     }
                     if (blnResult)
@@ -744,9 +758,11 @@ namespace DRGNational
                         lstErrors.Add(pidListPF.CazID);
                 }
 
-                // Every CazID that failed is deleted from PacientFisa by CazID and dropped from
-                // the success list, so the final counts come from the lists after this cleanup.
+                // Every CazID that failed, but for a failed overwrite, is deleted from PacientFisa
+                // by CazID and dropped from the success list, so the final counts come from the
+                // lists after this cleanup.
                 CleanXMLImportErrors("PacientFisa", "CazID", lstSuccesses, lstErrors);
+                lstErrors.AddRange(lstErrorsSuprascriere);
                 nSuccesses = lstSuccesses.Count;
                 nErrors = lstErrors.Count;
 
@@ -756,6 +772,7 @@ namespace DRGNational
             {
                 Trace.TraceInformation("\r\nEroare import: {0} CazID: {1} ", ex.Message, sCazID);
                 Trace.Flush();
+                Utils.ErrorMessage(string.Format("Eroare import: {0}", ex.Message));
                 return false;
             }
 
@@ -795,6 +812,7 @@ namespace DRGNational
             catch (Exception ex)
             {
                 Trace.TraceInformation("\r\nEroare curatare import: {0}.", ex.Message);
+                throw;
             }
         }
 
