@@ -8,6 +8,8 @@ using System.Data.SqlClient;
 using System.Configuration;
 using AutoMapper;
 using System.Diagnostics;
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
 
 namespace DRGNational
 {
@@ -92,8 +94,10 @@ namespace DRGNational
             retImport = ImportFromXML(sFileName, sCodSpitalCNAS, dataStart, dataStop, idSpital, out nTotSuccesses, out nTotErrors);
 
             this.Cursor = Cursors.Default;
-            Utils.SuccessMessage(String.Format("Importul a fost realizat: \r\nTotal: {0}, Succes: {1}, Erori: {2} " +
-                "\r\nConsultati fisierul \"Import\\LogImportIntern.txt\" pentru eventualele probleme aparute.", (nTotSuccesses + nTotErrors), nTotSuccesses, nTotErrors));
+            // A failed import has shown its own message.
+            if (retImport)
+                Utils.SuccessMessage(String.Format("Importul a fost realizat: \r\nTotal: {0}, Succes: {1}, Erori: {2} " +
+                    "\r\nConsultati fisierul \"Import\\LogImportIntern.txt\" pentru eventualele probleme aparute.", (nTotSuccesses + nTotErrors), nTotSuccesses, nTotErrors));
         }
 
         private Boolean LoadObjectsFromXML(ref List<InternshipSZ> colInternships, int idSpital, DateTime dataStart, DateTime dataStop)
@@ -197,7 +201,7 @@ namespace DRGNational
 
                         if (xElement.areAtribut("deptCode"))
                         {
-                            sCodSectieSplit = (String.IsNullOrWhiteSpace(xElement.Attributes("deptCode").First().Value) ? null : xElement.Attributes("deptCode").First().Value);
+                            sCodSectieSplit = (String.IsNullOrWhiteSpace(xElement.Attributes("deptCode").First().Value) ? String.Empty : xElement.Attributes("deptCode").First().Value);
                             // nrSectie is shared across cases and passed by ref; GetCodSectie
                             // always sets it, so no value leaks from the previous case.
                             sCodSectie = GetCodSectie(sCodSectieSplit, ref nrSectie);
@@ -317,9 +321,9 @@ namespace DRGNational
         {
             int nIdPF;
 
-            // People are shared across sheets by CNP; a case with a null CNP matches an existing
-            // person only as Entity Framework translates the null comparison.
-            Persoane oPersoana = _oDC.Persoanes.FirstOrDefault(p => p.CNP == internshipSZ.CNP);
+            // People are shared across sheets by CNP; a case without a CNP gets a new person, since
+            // the mapped query would match any person whose CNP is null.
+            Persoane oPersoana = String.IsNullOrEmpty(internshipSZ.CNP) ? null : _oDC.Persoanes.FirstOrDefault(p => p.CNP == internshipSZ.CNP);
 
             if (oPersoana == null)
             {
@@ -333,9 +337,9 @@ namespace DRGNational
                 }
                 catch (Exception ex)
                 {
-                    // Only the second-level inner exception is read, since that is where the
-                    // database message usually sits under Entity Framework wrappers.
-                    String sInnerEx = (ex.InnerException == null ? String.Empty : ex.InnerException.InnerException.Message);
+                    // The second-level inner exception is read where there is one, since that is
+                    // where the database message usually sits under Entity Framework wrappers.
+                    String sInnerEx = (ex.InnerException == null ? String.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message);
                     Trace.TraceInformation(String.Format("A aparut eroarea la adaugarea unei persoane noi, CNP={0}: Message:{1}; Inner:{2}", oPersoana.CNP, ex.Message, sInnerEx));
                     return false;
                 }
@@ -355,7 +359,7 @@ namespace DRGNational
             }
             catch (Exception ex)
             {
-                String sInnerEx = (ex.InnerException == null ? String.Empty : ex.InnerException.InnerException.Message);
+                String sInnerEx = (ex.InnerException == null ? String.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message);
                 Trace.TraceInformation(String.Format("A aparut eroarea la adaugarea unei fise SC noi, CazID={0}: Message:{1}; Inner:{2}", oPacientFisaSZ.CazID, ex.Message, sInnerEx));
                 return false;
             }
@@ -378,7 +382,7 @@ namespace DRGNational
             }
             catch (Exception ex)
             {
-                String sInnerEx = (ex.InnerException == null ? String.Empty : ex.InnerException.InnerException.Message);
+                String sInnerEx = (ex.InnerException == null ? String.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message);
                 Trace.TraceInformation(String.Format("A aparut eroarea la adaugarea de diagnostice secundare, CazID={0}: Message:{1}; Inner:{2}", oPacientFisaSZ.CazID, ex.Message, sInnerEx));
                 return false;
             }
@@ -400,7 +404,7 @@ namespace DRGNational
                     }
                     catch (Exception ex)
                     {
-                        String sInnerEx = (ex.InnerException == null ? String.Empty : ex.InnerException.InnerException.Message);
+                        String sInnerEx = (ex.InnerException == null ? String.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message);
                         Trace.TraceInformation(String.Format("A aparut eroarea la adaugarea de vizite noi, CazID={0}: Message:{1}; Inner:{2}", oPacientFisaSZ.CazID, ex.Message, sInnerEx));
                         return false;
                     }
@@ -429,7 +433,7 @@ namespace DRGNational
                             }
                             catch (Exception ex)
                             {
-                                String sInnerEx = (ex.InnerException == null ? String.Empty : ex.InnerException.InnerException.Message);
+                                String sInnerEx = (ex.InnerException == null ? String.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message);
                                 Trace.TraceInformation(String.Format("A aparut eroarea la adaugarea de servicii noi, CazID={0}: Message:{1}; Inner:{2}", oPacientFisaSZ.CazID, ex.Message, sInnerEx));
                                 return false;
                             }
@@ -460,6 +464,7 @@ namespace DRGNational
                     oPFCR.DataInchidereFisa = internshipSZ.DataInchidereFisa;
                     _oDCF.SaveChanges();
                 }
+                _oDCF.Dispose();
             }
 
             foreach (VizitaSZ vizSZ in internshipSZ.ViziteSZ)
@@ -483,9 +488,13 @@ namespace DRGNational
                     }
                     catch (Exception ex)
                     {
-                        String sInnerEx = (ex.InnerException == null ? String.Empty : ex.InnerException.InnerException.Message);
+                        String sInnerEx = (ex.InnerException == null ? String.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message);
                         Trace.TraceInformation(String.Format("A aparut eroarea la adaugarea de vizite noi, CazID={0}: Message:{1}; Inner:{2}", oPF.CazID, ex.Message, sInnerEx));
                         return;
+                    }
+                    finally
+                    {
+                        _oDCV.Dispose();
                     }
                 }
 
@@ -508,9 +517,13 @@ namespace DRGNational
                             }
                             catch (Exception ex)
                             {
-                                String sInnerEx = (ex.InnerException == null ? String.Empty : ex.InnerException.InnerException.Message);
+                                String sInnerEx = (ex.InnerException == null ? String.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message);
                                 Trace.TraceInformation(String.Format("A aparut eroarea la adaugarea de servicii noi, CazID={0}: Message:{1}; Inner:{2}", oPF.CazID, ex.Message, sInnerEx));
                                 return;
+                            }
+                            finally
+                            {
+                                _oDCS.Dispose();
                             }
 
                         }
@@ -589,6 +602,11 @@ namespace DRGNational
                         }
                     }
 
+                    // A failed insert leaves what it added in _oDC; it is detached, so later
+                    // SaveChanges calls do not try to save it again.
+                    if (!ret)
+                        foreach (DbEntityEntry oEntry in _oDC.ChangeTracker.Entries().Where(en => en.State == EntityState.Added).ToList())
+                            oEntry.State = EntityState.Detached;
                     if (ret)
                         lstSuccesses.Add(internshipSZ.CazID);
                     else
@@ -610,6 +628,7 @@ namespace DRGNational
             {
                 Trace.TraceInformation("\r\nEroare import: {0} CazID: {1} ", ex.Message, sCazID);
                 Trace.Flush();
+                Utils.ErrorMessage(String.Format("Eroare import: {0}", ex.Message));
                 return false;
             }
             finally
@@ -632,8 +651,8 @@ namespace DRGNational
                     cmd.Connection = con;
 
                     // Every failed CazID gets its own delete; an empty error list opens the
-                    // connection and runs nothing. Any exception is only traced, so the counts are
-                    // still returned.
+                    // connection and runs nothing. An exception is traced and thrown on, so the
+                    // import reports a failure rather than the counts.
                     foreach (String cID in lstErrors)
                     {
                         cmd.CommandText = String.Format("delete from {0} where {1}=@cID", tableName, pkColumn);
@@ -651,6 +670,7 @@ namespace DRGNational
             catch (Exception ex)
             {
                 Trace.TraceInformation("\r\nEroare curatare import: {0}.", ex.Message);
+                throw;
             }
         }
 
