@@ -10,6 +10,8 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using DRGNational.DBModel;
 using System.Diagnostics;
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
 
 
 namespace DRGNational
@@ -115,7 +117,7 @@ namespace DRGNational
             }
             if (!Validate(txtFisierImp.Text, _XSDFile, out _strErr))
             {
-                Utils.ImpossibleOperationMessage("Fisierul XML nu corespunde specificatiilor.\\n" + _strErr);                
+                Utils.ImpossibleOperationMessage("Fisierul XML nu corespunde specificatiilor.\n" + _strErr);                
                 return false;           
             }
             else
@@ -168,8 +170,8 @@ namespace DRGNational
                 settings.Schemas.Add(xmlSchema);
                 //Call back registration with XSD file context
                 settings.ValidationEventHandler += new ValidationEventHandler(XSD_ValidationEventHandler);
-                XmlReader reader = XmlReader.Create(xmlPath, settings);
-                while (reader.Read()) ;
+                xmlReader = XmlReader.Create(xmlPath, settings);
+                while (xmlReader.Read()) ;
                 //If flag is false, then validation is failed.
                 return _blnSuccess;
             }
@@ -196,14 +198,13 @@ namespace DRGNational
         /// </summary>
         private bool LoadObjectsFromXML(ref List<Hospitalization> hospList)
         {
-            // The load sits outside the try, so a missing or malformed file throws to the caller
-            // instead of showing the read-error message.
-            XDocument doc = XDocument.Load(txtFisierImp.Text);
-
             string tmpString = string.Empty;
 
             try
             {
+                // A missing or malformed file shows the read-error message below.
+                XDocument doc = XDocument.Load(txtFisierImp.Text);
+
                 // Only the first Hospitalizations element is read. If the root holds none, First
                 // throws and the error is shown to the user with nothing imported.
                 foreach (XElement l in doc.Root.Descendants(doc.Root.GetDefaultNamespace() + "Hospitalizations").First()
@@ -301,58 +302,71 @@ namespace DRGNational
                 //iteram pachetele de date si facem UPDATE in baza de date
                 foreach (Hospitalization d in hospList)
                 {
-                    cnt++;
-                    txtProcesate.Text = cnt.ToString();
-                    txtProcesate.Refresh();
-
-                    // Case match ignores letter case because both sides are upper-cased. A
-                    // hospitalization with no case_id attribute has a null Case_id, which throws
-                    // here and ends the whole import, so the blank check further down comes too
-                    // late to protect this lookup.
-                    fisaPac = _oDC.PacientFisaSZs.FirstOrDefault(pf => pf.CazID.ToUpper() == d.Case_id.ToUpper());
-
-                    if (fisaPac != null)
+                    try
                     {
-                        if (!string.IsNullOrWhiteSpace(d.Case_id))
+                        cnt++;
+                        txtProcesate.Text = cnt.ToString();
+                        txtProcesate.Refresh();
+
+                        // Case match ignores letter case because both sides are upper-cased. A
+                        // hospitalization with no case_id attribute has a null Case_id, which throws
+                        // here and skips the case, so the blank check further down comes too late to
+                        // protect this lookup.
+                        fisaPac = _oDC.PacientFisaSZs.FirstOrDefault(pf => pf.CazID.ToUpper() == d.Case_id.ToUpper());
+
+                        if (fisaPac != null)
                         {
-                            cazIDStr =  d.Case_id;
-
-                            if (!string.IsNullOrWhiteSpace(d.StateCNAS))
-                                fisaPac.IdStareValidareCNAS = byte.Parse(d.StateCNAS);
-                            
-                            if (!string.IsNullOrWhiteSpace(d.StateZALTALIX))
-                                fisaPac.IdStareValidare = byte.Parse(d.StateZALTALIX);
-                           
-                            // A blank error line leaves the stored broken-rule text unchanged, so
-                            // a case that now passes keeps its earlier rules.
-                            if (!string.IsNullOrWhiteSpace(d.ErrorLine))
-                                fisaPac.RegulaIncalcata = d.ErrorLine;
-
-                            foreach (Service srv in d.Services)
+                            if (!string.IsNullOrWhiteSpace(d.Case_id))
                             {
-                                // Visits are matched by VisitID without regard to case and without
-                                // restricting to the current case, so the first row in the whole
-                                // table with that visit id is updated. A service with no visitID
-                                // attribute throws here.
-                                vizitaPac = _oDC.PacientViziteSZs.FirstOrDefault(v => v.VizID.ToUpper() == srv.VisitID.ToUpper());
+                                cazIDStr =  d.Case_id;
 
-                                if (vizitaPac != null)
+                                if (!string.IsNullOrWhiteSpace(d.StateCNAS))
+                                    fisaPac.IdStareValidareCNAS = byte.Parse(d.StateCNAS);
+                            
+                                if (!string.IsNullOrWhiteSpace(d.StateZALTALIX))
+                                    fisaPac.IdStareValidare = byte.Parse(d.StateZALTALIX);
+                           
+                                // A blank error line clears the stored broken-rule text, since the
+                                // case now passes.
+                                if (!string.IsNullOrWhiteSpace(d.ErrorLine))
+                                    fisaPac.RegulaIncalcata = d.ErrorLine;
+                                else
+                                    fisaPac.RegulaIncalcata = null;
+
+                                foreach (Service srv in d.Services)
                                 {
-                                    if (!string.IsNullOrWhiteSpace(srv.StateCNAS))
-                                        vizitaPac.IdStareValidareCNAS = byte.Parse(srv.StateCNAS);
-                                    if (!string.IsNullOrWhiteSpace(srv.StateZALTALIX))
-                                        vizitaPac.IdStareValidare = byte.Parse(srv.StateZALTALIX);
-                                    if (!string.IsNullOrWhiteSpace(srv.ErrorLine))
-                                        vizitaPac.RegulaIncalcata = srv.ErrorLine;
+                                    // Visits are matched by VisitID without regard to case and without
+                                    // restricting to the current case, so the first row in the whole
+                                    // table with that visit id is updated. A service with no visitID
+                                    // attribute throws here.
+                                    vizitaPac = _oDC.PacientViziteSZs.FirstOrDefault(v => v.VizID.ToUpper() == srv.VisitID.ToUpper());
+
+                                    if (vizitaPac != null)
+                                    {
+                                        if (!string.IsNullOrWhiteSpace(srv.StateCNAS))
+                                            vizitaPac.IdStareValidareCNAS = byte.Parse(srv.StateCNAS);
+                                        if (!string.IsNullOrWhiteSpace(srv.StateZALTALIX))
+                                            vizitaPac.IdStareValidare = byte.Parse(srv.StateZALTALIX);
+                                        if (!string.IsNullOrWhiteSpace(srv.ErrorLine))
+                                            vizitaPac.RegulaIncalcata = srv.ErrorLine;
+                                        else
+                                            vizitaPac.RegulaIncalcata = null;
+                                    }
                                 }
                             }
                         }
+                        // Saves once per hospitalization. Any exception, such as a state that is not
+                        // a number from 0 to 255 in byte.Parse, is handled below for this case only.
+                        _oDC.SaveChanges();
                     }
-                    // Saves once per hospitalization, so cases before a failing one stay written.
-                    // Any exception, such as a state that is not a number from 0 to 255 in
-                    // byte.Parse, stops the loop and is only logged with the last case id that got
-                    // past the blank check.
-                    _oDC.SaveChanges();
+                    catch (Exception ex)
+                    {
+                        // The case is logged and its changes are undone, so the following cases
+                        // are still imported.
+                        Trace.TraceInformation("\r\nEroare import: {0} CazID: {1} ", ex.Message, d.Case_id);
+                        foreach (DbEntityEntry oEntry in _oDC.ChangeTracker.Entries().Where(en => en.State == EntityState.Modified).ToList())
+                            oEntry.Reload();
+                    }
                 }
             }
             catch (Exception ex)
