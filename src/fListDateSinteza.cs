@@ -204,6 +204,7 @@ namespace DRGNational
         private void fListPersoane_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             _oDC.Dispose();
+            _sqlConn.Dispose();
             _reportDataSet.Dispose();
             Dispose();
         }
@@ -236,8 +237,11 @@ namespace DRGNational
             nume_fisier = folder + @"\" + tipagregare + "_" + DenRaport + DateTime.Now.ToString("ddMMyyyy_HHmm") + ".xls";
 
             // The query is rerun just before export so the file reflects the current filters, not
-            // what the grid last showed.
+            // what the grid last showed; a failed query leaves the grid unbound and nothing is
+            // exported.
             UmpleGridRapoarte();
+            if (grdRaport.DataSource == null)
+                return;
             _oUtils.ExcelExport_DS(_reportDataSet, nume_fisier);
 
             Utils.SuccessMessage("Exportul a fost realizat cu succes. Fisierul exportat: " + nume_fisier);

@@ -59,9 +59,9 @@ namespace DRGNational
             }
             catch (Exception ex)
             {
-                // The message is taken two levels down, where Entity Framework usually puts the
-                // database error.
-                var innerMessage = ex.InnerException == null ? string.Empty : ex.InnerException.InnerException.Message;
+                // The message is taken two levels down where there is one, since Entity Framework
+                // usually puts the database error there.
+                var innerMessage = ex.InnerException == null ? string.Empty : (ex.InnerException.InnerException ?? ex.InnerException).Message;
                 Utils.ErrorMessage(string.Format("Eroare la setare CID, Message:{0}; Inner:{1}", ex.Message, innerMessage));
             }
         }
@@ -221,8 +221,9 @@ namespace DRGNational
             DateTime dStop;
             // Defaults to the whole previous month: on 15.04 this gives 01.03 as the start and
             // 31.03 as the stop, because removing the current day number lands on the last day of
-            // the previous month. Both values keep the current time of day.
-            dStart = DateTime.Now.AddMonths(-1).AddDays(-DateTime.Now.Day + 1);
+            // the previous month; the start goes back a month from the 1st of this one, so the
+            // 31st gives the 1st as well. Both values keep the current time of day.
+            dStart = DateTime.Now.AddDays(-DateTime.Now.Day + 1).AddMonths(-1);
             dStop = DateTime.Now.AddDays(-DateTime.Now.Day);
             dtpDataStart.Value = dStart;
             dtpDataStop.Value = dStop;
@@ -268,6 +269,10 @@ namespace DRGNational
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (_oDC != null))
+            {
+                _oDC.Dispose();
             }
             base.Dispose(disposing);
         }
