@@ -220,8 +220,10 @@ namespace DRGNational.Tests
         public void ImportRezultateValidareSZ_SeteazaStarileSiRegulileFiseiSiVizitei()
         {
             var fisa = SalveazaSZ("v", Start.AddDays(2), 4, 1);
+            var rea = SalveazaSZ("w", Start.AddDays(2), 4, 1);
             string xml = Xml("Raspuns", "",
                 "<Hospitalizations>" +
+                "<Hospitalization case_id='" + rea.CazID + "' stateCNAS='2' stateZALTALIX='300'/>" +
                 "<Hospitalization medicalSheetNo='" + fisa.NFO + "' case_id='" + fisa.CazID + "' tariffType='1' stateCNAS='2' stateZALTALIX='3'>" +
                 "<error errorType='E' code='21'/>" +
                 "<Services serviceCode='B32' stateCNAS='3' stateZALTALIX='2' visitID='" + fisa.CazID + "-v'><error errorType='W' code='5'/></Services>" +
@@ -233,6 +235,9 @@ namespace DRGNational.Tests
             Assert.Equal(new object[] { (byte)2, (byte)3, "E|21#" }, new[] { f["IdStareValidareCNAS"], f["IdStareValidare"], f["RegulaIncalcata"] });
             var v = Row("SELECT * FROM PacientViziteSZ WHERE VizID=@v", ("@v", fisa.CazID + "-v"));
             Assert.Equal(new object[] { (byte)3, (byte)2, "W|5#" }, new[] { v["IdStareValidareCNAS"], v["IdStareValidare"], v["RegulaIncalcata"] });
+            // The case with a state out of range is skipped whole; a missing file is reported.
+            Assert.Null(Scalar("SELECT IdStareValidareCNAS FROM PacientFisaSZ WHERE CazID=@c", ("@c", rea.CazID)));
+            Assert.Contains(ImportaRaspuns(new frmImportCoduriDRG_SZ(), Path.Combine(folder, "lipsa.xml")), m => m.Contains("Eroare la citirea documentului XML"));
         }
 
         #endregion
@@ -252,6 +257,7 @@ namespace DRGNational.Tests
                 " hospitalDeptCode='1010' citizenship='ROM' serialCodeBi='SB' serialNoBi='5' mechanicalVentilationH='2.5' weightOnRelease='70'>" +
                 "<Procedure procedureCode='J13201' procedureDate='2003-07-05' procedureStartHour='9' procedureEndDate='2003-07-05' procedureEndHour='11'/>" +
                 "<Procedure procedureCode='H07002' procedureDate='2003-07-06' procedureStartHour='8' procedureEndDate='2003-07-06' procedureEndHour='8'/>" +
+                "<Procedure procedureCode='J13202'/>" +
                 "</PidList>" +
                 "<PidList case_id='" + marca + "s2' sheetNo='" + marca + "2' pid='" + Cnp() + "' lastName='" + marca + "' firstName='Dan'" +
                 " birthDate='1971-01-01' sex='1' internmentDate='2003-08-01' internmentHour='10' releaseDate='2003-08-05' releaseHour='12'" +
@@ -265,6 +271,8 @@ namespace DRGNational.Tests
                 "<ForeignProcedure procedureCode='J13202' procedureDate='2003-07-21' procedureStartHour='9' procedureEndDate='2003-07-21' procedureEndHour='10'/>" +
                 "</ForeignPerson>" +
                 "</ForeignPersons>");
+            // A person without a CNP, whom the foreign person must not be taken for.
+            Exec("INSERT INTO Persoane (Nume, IdLocalitate, DataNastere, IdTipCetatenie, IdStatutAsigurat) VALUES (@m, 1017, '1960-01-01', 1, 1)", ("@m", marca + "nul"));
 
             var mesaje = ImportaXml(new frmImportXmlSiui(), xml, 1);
 
@@ -281,15 +289,35 @@ namespace DRGNational.Tests
             Assert.Equal((byte)2, f["IdTipExternare"]);
             var p = Row("SELECT * FROM Persoane WHERE IdPersoana=@id", ("@id", f["IdPersoana"]));
             Assert.Equal(new object[] { cnp, marca, "Ion", new DateTime(1970, 5, 6) }, new[] { p["CNP"], p["Nume"], p["Prenume"], p["DataNastere"] });
-            Assert.Equal("2:2003-07-05 09:00|4:2003-07-06 08:00",
-                Scalar("SELECT GROUP_CONCAT(IdProcedura, ':', DATE_FORMAT(DataInceputIC, '%Y-%m-%d %H:%i') ORDER BY IdProcedura SEPARATOR '|') FROM PacientProceduri WHERE IdPacientFisa=@id", ("@id", f["IdPacientFisa"])));
+            Assert.Equal("2:2003-07-05 09:00|3:-|4:2003-07-06 08:00",
+                Scalar("SELECT GROUP_CONCAT(IdProcedura, ':', IFNULL(DATE_FORMAT(DataInceputIC, '%Y-%m-%d %H:%i'), '-') ORDER BY IdProcedura SEPARATOR '|') FROM PacientProceduri WHERE IdPacientFisa=@id", ("@id", f["IdPacientFisa"])));
 
             // Outside the chosen window: not imported.
             Assert.Null(Scalar("SELECT IdPacientFisa FROM PacientFisa WHERE CazID=@c", ("@c", marca + "s2")));
 
             var s = Row("SELECT * FROM PacientFisa WHERE CazID=@c", ("@c", marca + "f1"));
             Assert.Equal(new object[] { "P123", (byte)2, 2, 4 }, new[] { s["NrPasaport"], s["IdTipCetatenie"], s["IdSectieInternare"], s["IdDI"] });
+            Assert.Equal("Hans", Scalar("SELECT Prenume FROM Persoane WHERE IdPersoana=@id", ("@id", s["IdPersoana"])));
             Assert.Equal(3, Convert.ToInt32(Scalar("SELECT IdProcedura FROM PacientProceduri WHERE IdPacientFisa=@id", ("@id", s["IdPacientFisa"]))));
+        }
+
+        [Fact]
+        public void ImportXmlSiuiSC_SuprascriereaEsuataPastreazaFisaVeche()
+        {
+            var veche = SalveazaSC("x", Start.AddDays(5), 1, 1);
+            var inlocuita = SalveazaSC("y", Start.AddDays(5), 1, 1);
+            // The procedure code of x is unknown, so its insert fails; the file has no ForeignPersons section.
+            Func<string, string, string> pidList = (sufix, cod) => "<PidList case_id='" + marca + sufix + "' sheetNo='" + marca + sufix + "' pid='" + Cnp() + "'" +
+                " lastName='" + marca + "' birthDate='1970-05-06' sex='1' internmentType='1' internmentDate='2003-07-03' internmentHour='10' releaseDate='2003-07-08' releaseHour='12'" +
+                " internmentDiagCode='D_1_I10' mainDiagCode='D_1_I10' stencilNo='A12345' hospitalDeptCode='1010'><Procedure procedureCode='" + cod + "'/></PidList>";
+            string xml = Xml("Export", " hospitalCode='AB01'", "<PidLists>" + pidList("x", "Z99999") + pidList("y", "J13201") + "</PidLists>");
+
+            var mesaje = ImportaXml(new frmImportXmlSiui(), xml, 1, f => { Interval(f); Camp<RadioButton>(f, "rdbSuprascriere").Checked = true; });
+
+            Assert.Contains(mesaje, m => m.Contains("Total: 2, Succes: 1, Erori: 1"));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM PacientFisa WHERE CazID LIKE @m", ("@m", marca + "%"))));
+            Assert.Equal("1|2|2", Copii(true, veche.CazID));
+            Assert.Equal("0|1|0", Copii(true, inlocuita.CazID));
         }
 
         [Fact]
@@ -342,6 +370,26 @@ namespace DRGNational.Tests
         }
 
         [Fact]
+        public void ImportXmlSiuiSZ_OFisaEsuataNuLeOpresteCeleLalte()
+        {
+            Exec("INSERT INTO Persoane (Nume, IdLocalitate, DataNastere, IdTipCetatenie, IdStatutAsigurat) VALUES (@m, 1017, '1960-01-01', 1, 1)", ("@m", marca + "nul"));
+            // a: its person cannot be saved (the name is too long); b: an empty ward code; c: no CNP.
+            Func<string, string, string> internship = (sufix, atribute) => "<Internship caseId='" + marca + sufix + "' medicalSheetNo='" + marca + sufix + "' firstName='Ema'" +
+                " birthDate='1985-03-04' sex='2' insuranceType='1' intermentDate='2003-07-10' releasedDate='2003-07-12' stencilNo='A12345'" +
+                " orgUnitCode='CAS-AB' mainDiagCode='D_1_I10' hospitalizationForm='0' tariffType='1' citizenship='ROM'" + atribute + "/>";
+            string xml = Xml("Export", " hospitalCode='AB01'", "<Internships>" +
+                internship("a", " Pid='" + Cnp() + "' lastName='" + new string('x', 300) + "' deptCode='1500'") +
+                internship("b", " Pid='" + Cnp() + "' lastName='" + marca + "' deptCode=' '") +
+                internship("c", " lastName='" + marca + "' deptCode='1500'") + "</Internships>");
+
+            var mesaje = ImportaXml(new frmImportXmlSzSiui(), xml, 1);
+
+            Assert.Contains(mesaje, m => m.Contains("Total: 3, Succes: 1, Erori: 2"));
+            object idPersoana = Scalar("SELECT IdPersoana FROM PacientFisaSZ WHERE CazID=@c", ("@c", marca + "c"));
+            Assert.Equal("Ema", Scalar("SELECT Prenume FROM Persoane WHERE IdPersoana=@id", ("@id", idPersoana)));
+        }
+
+        [Fact]
         public void ImportXmlSiui_FisierulAltuiCodDeSpitalEsteRefuzat()
         {
             string xmlSC = Xml("Export", " hospitalCode='AB02'",
@@ -357,7 +405,7 @@ namespace DRGNational.Tests
             var mesajeSZ = ImportaXml(new frmImportXmlSzSiui(), xmlSZ, 1);
 
             string refuz = "Date incomplete sau incorecte: Codul spitalului din fisierul XML (atributul \"hospitalCode\") difera de codul spitalului selectat.";
-            Assert.Equal(refuz, mesajeSC.First());
+            Assert.Equal(new[] { refuz }, mesajeSC);
             Assert.Equal(refuz, mesajeSZ.First());
             Assert.Null(Scalar("SELECT IdPacientFisa FROM PacientFisa WHERE CazID=@c", ("@c", marca + "s1")));
             Assert.Null(Scalar("SELECT IdPacientFisa FROM PacientFisaSZ WHERE CazID=@c", ("@c", marca + "z1")));

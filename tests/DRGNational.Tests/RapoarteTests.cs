@@ -252,6 +252,9 @@ namespace DRGNational.Tests
 
                         Assert.Empty(answerer.Seen);
                         f.Close();
+                        // Closing the form releases its report connection.
+                        object con = Camp<object>(f, "_sqlConn");
+                        Assert.Equal(System.Data.ConnectionState.Closed, con.GetType().GetProperty("State").GetValue(con));
                     }
                 });
             }
