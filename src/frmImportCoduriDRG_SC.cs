@@ -161,6 +161,8 @@ namespace DRGNational
                         fisaPac.IdStareValidare = byte.Parse(d.StateZALTALIX);
                     if (!string.IsNullOrWhiteSpace(d.ErrorLine))
                         fisaPac.RegulaIncalcata = d.ErrorLine;
+                    else
+                        fisaPac.RegulaIncalcata = null;
 
                     if (!string.IsNullOrWhiteSpace(d.DrgGroupCode))
                     {
