@@ -99,10 +99,9 @@ namespace DRGNational
             // requires a CAS.
             if (_oPF.IdStatutAsigurat == 1 || _oPF.IdStatutAsigurat == 2) if (cboTipAsigurareCNAS.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Tip asigurare CNAS");
             if (_oPF.IdTipAsigurareCNAS == 1) if (cboCAS.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "CAS");
-            // Citizenship types 1 and 9 do not need a country selected. This reads SelectedValue
-            // without checking the selection, so it depends on a citizenship type already being
-            // chosen.
-            if (cboTipCetatenie.SelectedValue.ToString() != "1" && cboTipCetatenie.SelectedValue.ToString() != "9") if (cboCetatenie.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Cetatenie");
+            // Citizenship types 1 and 9 do not need a country selected. With no citizenship type
+            // chosen, only the missing type is reported above.
+            if (cboTipCetatenie.SelectedIndex != -1 && cboTipCetatenie.SelectedValue.ToString() != "1" && cboTipCetatenie.SelectedValue.ToString() != "9") if (cboCetatenie.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Cetatenie");
             if (cboDiagI.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Diagnostic de internare");
 
             if (_oPF.DataInternare != null)
@@ -118,7 +117,7 @@ namespace DRGNational
             
             // A CNP is optional, but when one is given it must have 13 characters, except for
             // citizenship type 2.
-            if (!string.IsNullOrWhiteSpace(mtxtCNP.Text) && mtxtCNP.Text.Length != 13 && cboTipCetatenie.SelectedValue.ToString() != "2") sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + (oUtils.GetResxValue("sCNPScurt"));
+            if (!string.IsNullOrWhiteSpace(mtxtCNP.Text) && mtxtCNP.Text.Length != 13 && Convert.ToString(cboTipCetatenie.SelectedValue) != "2") sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + (oUtils.GetResxValue("sCNPScurt"));
 
 
             if (_oPF.SerieBilet != null)

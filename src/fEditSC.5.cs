@@ -76,17 +76,16 @@ namespace DRGNational
 
                 if (!dtpInceputICP.Checked) _oPF.DataICP = null;
 
-                // The patient hash is computed only when CNP is present and CID is empty, so an
-                // existing CID is never recomputed. If CNP is later changed, the old CID stays.
-                // Clearing CNP clears CID too.
-                if (!string.IsNullOrWhiteSpace(_oPF.CNP) && string.IsNullOrWhiteSpace(_oPF.CID))
+                // The patient hash is computed from CNP on every save, so a corrected CNP gets its
+                // own CID. Clearing CNP clears CID too.
+                if (!string.IsNullOrWhiteSpace(_oPF.CNP))
                 {
                     _oPF.CID = CidGen.GetCidHash(_oPF.CNP);
                 }else{ if (string.IsNullOrWhiteSpace(_oPF.CNP)) _oPF.CID = null; }
 
                 // This uses IsNullOrEmpty, while the null branch uses IsNullOrWhiteSpace. That is
                 // harmless only because the text fields were trimmed earlier.
-                if (!string.IsNullOrEmpty(_oPF.CNPMama) && string.IsNullOrEmpty(_oPF.CIDMama))
+                if (!string.IsNullOrEmpty(_oPF.CNPMama))
                 {
                     _oPF.CIDMama = CidGen.GetCidHash(_oPF.CNPMama);
                 }
@@ -174,7 +173,7 @@ namespace DRGNational
         private void grdDiagSec_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No) return;
  
@@ -314,9 +313,9 @@ namespace DRGNational
 
             foreach (var ps in _oDC.PacientSectiis.Local.OrderBy(ps=>ps.IdPacientSectie))
             {
-                // Older rows with no order number get their position in Local, which is 0-based.
-                // That differs from the 1-based numbers given to new rows.
-                if (ps.NrOrdine == null) ps.NrOrdine = (short)_oDC.PacientSectiis.Local.IndexOf(ps);
+                // Older rows with no order number get their 1-based position in Local, as new rows
+                // are numbered from 1.
+                if (ps.NrOrdine == null) ps.NrOrdine = (short)(_oDC.PacientSectiis.Local.IndexOf(ps) + 1);
             }
 
 
@@ -473,7 +472,7 @@ namespace DRGNational
         private void grdProc_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No) return;
 

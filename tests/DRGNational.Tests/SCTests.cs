@@ -265,6 +265,8 @@ namespace DRGNational.Tests
             int id = InsertFisa(idPers, cnp, nume, "Radu", nfo, internare, internare.AddDays(2), Sectie1, false);
             Exec("INSERT INTO PacientSectii (IdPacientFisa, IdSectie, DataInternare, DataExternare, NrOrdine) VALUES (@f, 1, @i, @e, 1)",
                 ("@f", id), ("@i", internare), ("@e", internare.AddDays(2)));
+            Exec("UPDATE PacientFisa SET CID = 'CID VECHI' WHERE IdPacientFisa=@id", ("@id", id));
+            string cnpNou = UniqueCnp();
             var seen = new List<string>();
 
             Ui.Run(() =>
@@ -280,6 +282,7 @@ namespace DRGNational.Tests
 
                     ShowPage(Ctl<TextBox>(f, "txtStrada"));
                     Ctl<TextBox>(f, "txtStrada").Text = "  Strada Noua  ";
+                    Ctl<MaskedTextBox>(f, "mtxtCNP").Text = cnpNou;
                     ShowPage(Ctl<ComboBox>(f, "cboTipExternare"));
                     SelectValue(Ctl<ComboBox>(f, "cboTipExternare"), 2);
                     Click(f, "btnAdauga");
@@ -290,8 +293,10 @@ namespace DRGNational.Tests
             });
 
             Assert.Contains(seen, s => s.StartsWith("Operatie reusita"));
-            var row = Row("SELECT Strada, IdTipExternare, DataExternare, IdSectieExternare FROM PacientFisa WHERE IdPacientFisa=@id", ("@id", id));
+            var row = Row("SELECT Strada, IdTipExternare, DataExternare, IdSectieExternare, CID FROM PacientFisa WHERE IdPacientFisa=@id", ("@id", id));
             Assert.Equal("Strada Noua", row["Strada"]);
+            // The corrected CNP gets its own CID.
+            Assert.Equal(Cnas.Siui.CidGen.CidGen.GetCidHash(cnpNou), row["CID"]);
             Assert.Equal(2, Convert.ToInt32(row["IdTipExternare"]));
             // The fields that were not touched keep their values.
             Assert.Equal(internare.AddDays(2), Convert.ToDateTime(row["DataExternare"]));
@@ -318,6 +323,11 @@ namespace DRGNational.Tests
                     FillNewChart(f, nfo, internare);
                     ShowPage(Ctl<MaskedTextBox>(f, "mtxtNFO"));
                     Ctl<MaskedTextBox>(f, "mtxtNFO").Text = string.Empty;
+                    // The citizenship type left empty, as the box of a bound list can be.
+                    var cboTipCetatenie = Ctl<ComboBox>(f, "cboTipCetatenie");
+                    ShowPage(cboTipCetatenie);
+                    cboTipCetatenie.SelectedIndex = -1;
+                    cboTipCetatenie.SelectedIndex = -1;
                     Click(f, "btnAdauga");
                     Ui.Pump();
                     seen.AddRange(answerer.Seen);
@@ -325,8 +335,9 @@ namespace DRGNational.Tests
                 }
             });
 
-            // One message lists both missing fields.
-            Assert.Contains(seen, s => s.StartsWith("Date incomplete sau incorecte") && s.Contains("\"NFO\"") && s.Contains("\"Tip asigurare CNAS\""));
+            // One message lists the three missing fields.
+            Assert.Contains(seen, s => s.StartsWith("Date incomplete sau incorecte") && s.Contains("\"NFO\"") && s.Contains("\"Tip asigurare CNAS\"")
+                && s.Contains("\"Tip cetatenie\""));
             Assert.DoesNotContain(seen, s => s.StartsWith("Operatie reusita"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM PacientFisa WHERE IdPersoana=@p", ("@p", idPers)));
         }
