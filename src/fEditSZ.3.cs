@@ -257,9 +257,11 @@ namespace DRGNational
             if (!_oPFSZ.UPU && _oPFSZ.IdTipCetatenie == (int)TIP_CETATENIE.nestabilit)
                 sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + string.Format(oUtils.GetResxValue("sCampCompletatNA"), "Tip cetatenie");
 
-            // SelectedValue is dereferenced without a null check, so this line throws when no
-            // citizenship type is bound.
-            if (cboTipCetatenie.SelectedValue.ToString() != ((int)TIP_CETATENIE.roman).ToString() && cboTipCetatenie.SelectedValue.ToString() != ((int)TIP_CETATENIE.nestabilit).ToString())            
+            // With no citizenship type chosen, the missing type is reported; otherwise a type other
+            // than Romanian or unknown needs a country.
+            if (cboTipCetatenie.SelectedIndex == -1)
+                sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Tip cetatenie");
+            else if (cboTipCetatenie.SelectedValue.ToString() != ((int)TIP_CETATENIE.roman).ToString() && cboTipCetatenie.SelectedValue.ToString() != ((int)TIP_CETATENIE.nestabilit).ToString())            
                 if (cboCetatenie.SelectedIndex == -1)
                     sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Cetatenie");
 
@@ -299,7 +301,7 @@ namespace DRGNational
 
             // The CNP length is enforced only when a CNP is entered and the citizenship type value
             // is not "2".
-            if (!string.IsNullOrWhiteSpace(mtxtCNP.Text) && mtxtCNP.Text.Length != Constants.MARIME_CNP && cboTipCetatenie.SelectedValue.ToString() != "2")
+            if (!string.IsNullOrWhiteSpace(mtxtCNP.Text) && mtxtCNP.Text.Length != Constants.MARIME_CNP && Convert.ToString(cboTipCetatenie.SelectedValue) != "2")
                 sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + oUtils.GetResxValue("sCNPScurt");
 
             // The record number must be unique per hospital and opening year, checked separately

@@ -64,10 +64,9 @@ namespace DRGNational
                     _oPFSZ.CazID = strID;
                 }
 
-                // The patient hash follows the CNP: it is computed only when a CNP exists and no
-                // hash is stored yet, and cleared when the CNP is blank. Changing a CNP that
-                // already has a hash leaves the old hash in place.
-                if (!string.IsNullOrWhiteSpace(_oPFSZ.CNP) && string.IsNullOrWhiteSpace(_oPFSZ.CID))
+                // The patient hash follows the CNP: it is computed from the CNP on every save, so a
+                // corrected CNP gets its own hash, and cleared when the CNP is blank.
+                if (!string.IsNullOrWhiteSpace(_oPFSZ.CNP))
                 {
                     _oPFSZ.CID = Cnas.Siui.CidGen.CidGen.GetCidHash( _oPFSZ.CNP);
                 }
@@ -143,11 +142,10 @@ namespace DRGNational
         {
             int nIdJudet = int.Parse(cboJudet.SelectedValue.ToString());
             UmpleComboLocalitati(nIdJudet);
-            // Throws when the record's locality is not in the list, because oL is then null; this
-            // happens for a new record whose IdLocalitate is 0.
             ListaLocalitati oL = _oDC.ListaLocalitatis.SingleOrDefault(l => l.IdLocalitate == _oPFSZ.IdLocalitate);
-            // The locality selection is kept only when it belongs to the newly chosen county.
-            if (nIdJudet != oL.IdJudet)
+            // The locality selection is kept only when it belongs to the newly chosen county; a
+            // locality not found, such as a new record's 0, is not kept.
+            if (oL == null || nIdJudet != oL.IdJudet)
                 cboLocalitate.SelectedIndex = -1;
         }
         #endregion
@@ -208,8 +206,8 @@ namespace DRGNational
 
         private void grdDiagSec_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 0 holds the delete button.
-            if (e.ColumnIndex == 0)
+            // Column 0 holds the delete button; a header click (row -1) deletes nothing.
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
 
                 if (Utils.DeleteConfirm() == DialogResult.No)
@@ -303,7 +301,9 @@ namespace DRGNational
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
                 
-                var oV = _oDC.PacientViziteSZs.Local.FirstOrDefault((v) => v.IdPacientVizita == nIdPacientVizita);
+                // Unsaved visits all have ID 0, so the visit is matched on its VizID as well.
+                string sVizID = grdVizite.CurrentRow.Cells[GetColumnIndexByName(grdVizite, colgrdVizite.colVVizID.ToString())].Value as string;
+                var oV = _oDC.PacientViziteSZs.Local.FirstOrDefault((v) => v.IdPacientVizita == nIdPacientVizita && v.VizID == sVizID);
                 if (oV != null)
                     _oDC.PacientViziteSZs.Remove(oV);
                 UmpleGridVizite(false);
@@ -316,9 +316,9 @@ namespace DRGNational
                 {
                     var frmVizita = new fEditVizita(nIdPacientVizita, _oPFSZ);
                     frmVizita.ShowDialog();
-                    // The details form saves through its own context, so every tracked visit is
-                    // reloaded here to show its changes.
-                    foreach (var q in _oDC.PacientViziteSZs.Local)
+                    // The details form saves through its own context, so the visits saved here are
+                    // reloaded to show its changes; unsaved visits and unsaved edits are kept.
+                    foreach (var q in _oDC.PacientViziteSZs.Local.Where(v => _oDC.Entry(v).State == System.Data.Entity.EntityState.Unchanged))
                     {
                        _oDC.Entry(q).Reload();
                     }
@@ -618,8 +618,8 @@ namespace DRGNational
 
             DateTime dParseIntrare;
             DateTime dParseIesire;
-            DateTime.TryParse(dtpDataDeschidereFisa.Value.ToString(), new CultureInfo("en-GB"), DateTimeStyles.NoCurrentDateDefault, out dParseIntrare);
-            DateTime.TryParse(dtpDataInchidereFisa.Value.ToString(), new CultureInfo("en-GB"), DateTimeStyles.NoCurrentDateDefault, out dParseIesire);
+            DateTime.TryParse(dtpDataDeschidereFisa.Value.ToString(), CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out dParseIntrare);
+            DateTime.TryParse(dtpDataInchidereFisa.Value.ToString(), CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out dParseIesire);
             if (dParseIntrare!=DateTime.MinValue && dParseIesire!=DateTime.MinValue )
             {
                 // Only the dates count, times are ignored. Example: open 3rd, close 5th gives 2

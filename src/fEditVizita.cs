@@ -46,8 +46,11 @@ namespace DRGNational
             {
                 // Prepopulare date.
                 _oV = new PacientViziteSZ();
-                // A new visit starts with record state 1.
+                // A new visit starts with record state 1. It belongs to the case file it is opened
+                // from and is added to the context, so the save inserts it with its rows.
                 _oV.IdStareRecord = 1;
+                _oV.IdPacientFisa = _oPFSZ.IdPacientFisa;
+                _oDC.PacientViziteSZs.Add(_oV);
             }
 
             if (_formStatus == 1)
@@ -509,11 +512,15 @@ namespace DRGNational
 
             // A service not yet saved still has IdPacientTipServiciu 0, and requirements are found
             // by that id, so the user is asked to save before another service is added; answering
-            // No cancels the add.
+            // No, or a save that fails, cancels the add.
             if (_oDC.PacientTipServiciiSZs.Local.FirstOrDefault(pts => pts.IdPacientTipServiciu == 0) != null)
             {
                 if (DialogResult.Yes == MessageBox.Show("Aveti servicii nesalvate, doriti salvarea lor ?", "Confirmare salvare", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
-                    btnSalveazaVizita_Click(sender, e);
+                {
+                    ResetUncheckedDTP();
+                    if (!SaveEntity(false))
+                        return;
+                }
                 else
                     return;
             }
@@ -761,8 +768,8 @@ namespace DRGNational
         }
 
         /// <summary>
-        /// Removes the requirement with the clicked type from the context; the grid is then
-        /// reloaded for the selected service.
+        /// Removes the clicked requirement, of the selected service, from the context; the grid is
+        /// then reloaded for the selected service.
         /// </summary>
         private void grdTipServiciiCerinte_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -774,8 +781,9 @@ namespace DRGNational
 
                 int columnIndex = GetColumnIndexByName(grdTipServiciiCerinte, colgrdVizitaServiciiCerinte.colSCIdTipServiciuCerinta.ToString());
                 int nIdTipServiciuCerinta = int.Parse(grdTipServiciiCerinte.CurrentRow.Cells[columnIndex].Value.ToString());
+                int nIdPacientTipServiciu = int.Parse(grdTipServiciiCerinte.CurrentRow.Cells[GetColumnIndexByName(grdTipServiciiCerinte, colgrdVizitaServiciiCerinte.colSCIdPacientTipServiciu.ToString())].Value.ToString());
              
-                PacientTipServiciiCerinteSZ a = _oDC.PacientTipServiciiCerinteSZs.Local.FirstOrDefault(ptsc => ptsc.IdTipServiciuCerinta == nIdTipServiciuCerinta);
+                PacientTipServiciiCerinteSZ a = _oDC.PacientTipServiciiCerinteSZs.Local.FirstOrDefault(ptsc => ptsc.IdTipServiciuCerinta == nIdTipServiciuCerinta && ptsc.IdPacientTipServiciu == nIdPacientTipServiciu);
                 if (a != null)
                     _oDC.PacientTipServiciiCerinteSZs.Remove(a);
 

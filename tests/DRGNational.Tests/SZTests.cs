@@ -152,6 +152,8 @@ namespace DRGNational.Tests
             Scalar("UPDATE PacientFisaSZ SET IdDP1 = 6, IdDP2 = 5 WHERE IdPacientFisa=@id", ("@id", id));
             InsertVizita(id, "Dimineata", deschidere.AddHours(1), 0);
             InsertVizita(id, "Dupa-amiaza", deschidere.AddHours(5), 1);
+            Scalar("UPDATE PacientFisaSZ SET CID = 'CID VECHI' WHERE IdPacientFisa=@id", ("@id", id));
+            string cnpNou = "185061201" + new Random().Next(1000, 9999);
 
             List<string> seen = new List<string>();
             Ui.Run(() =>
@@ -171,6 +173,7 @@ namespace DRGNational.Tests
                             Assert.Equal(Sectie, Convert.ToInt32(Ctl<ComboBox>(f, "cboSectie").SelectedValue));
                             Assert.Equal(5, Convert.ToInt32(Ctl<ComboBox>(f, "cboDiagPrincCod2").SelectedValue));
                             Ctl<TextBox>(f, "txtStrada").Text = "  Strada Noua  ";
+                            Ctl<MaskedTextBox>(f, "mtxtCNP").Text = cnpNou;
 
                             var grid = Ctl<DataGridView>(f, "grdVizite");
                             Assert.Equal(2, grid.Rows.Count);
@@ -178,6 +181,19 @@ namespace DRGNational.Tests
                             grid.CurrentCell = grid.Rows[1].Cells["colVDescriere"];
                             Click(f, "btnUp");
                             Assert.Equal(new[] { "Dupa-amiaza", "Dimineata" }, Column(grid, "colVDescriere"));
+
+                            // Of two unsaved visits the one deleted goes; opening a saved visit keeps
+                            // the other and the move.
+                            void ClickVisit(string descriere, int col)
+                            {
+                                var r = grid.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells["colVDescriere"].Value == descriere);
+                                grid.CurrentCell = r.Cells["colVDescriere"];
+                                Invoke(f, "grdVizite_CellClick", grid, new DataGridViewCellEventArgs(col, r.Index));
+                            }
+                            AddVisit((fEditSZ)f, "Seara", deschidere.AddDays(1));
+                            AddVisit((fEditSZ)f, "Noaptea", deschidere.AddDays(2));
+                            ClickVisit("Noaptea", 0);
+                            ClickVisit("Dimineata", 1);
 
                             Click(f, "btnAdauga");
                             Ui.Pump();
@@ -197,7 +213,8 @@ namespace DRGNational.Tests
             Assert.Contains(seen, s => s.StartsWith("Operatie reusita"));
 
             Assert.Equal("Strada Noua 6/5", Scalar("SELECT CONCAT(Strada, ' ', IdDP1, '/', IdDP2) FROM PacientFisaSZ WHERE IdPacientFisa=@id", ("@id", id)));
-            Assert.Equal("Dupa-amiaza|Dimineata", Scalar("SELECT GROUP_CONCAT(Descriere ORDER BY NrOrdine SEPARATOR '|') FROM PacientViziteSZ WHERE IdPacientFisa=@id", ("@id", id)));
+            Assert.Equal(Cnas.Siui.CidGen.CidGen.GetCidHash(cnpNou), Scalar("SELECT CID FROM PacientFisaSZ WHERE IdPacientFisa=@id", ("@id", id)));
+            Assert.Equal("Dupa-amiaza|Dimineata|Seara", Scalar("SELECT GROUP_CONCAT(Descriere ORDER BY NrOrdine SEPARATOR '|') FROM PacientViziteSZ WHERE IdPacientFisa=@id", ("@id", id)));
         }
 
         [Fact]
@@ -223,6 +240,10 @@ namespace DRGNational.Tests
                     ShowPage(f, cboMedic);
                     Invoke(f, "cboMedicCurant_KeyUp", cboMedic, new KeyEventArgs(Keys.Delete));
                     Assert.Equal(-1, cboMedic.SelectedIndex);
+                    // And the citizenship type.
+                    var cboTipCetatenie = Ctl<ComboBox>(f, "cboTipCetatenie");
+                    ShowPage(f, cboTipCetatenie);
+                    Invoke(f, "cboTipCetatenie_KeyUp", cboTipCetatenie, new KeyEventArgs(Keys.Delete));
                     Click(f, "btnAdauga");
                     Ui.Pump();
                     seen = answerer.Seen.ToList();
@@ -230,7 +251,7 @@ namespace DRGNational.Tests
                 }
             });
 
-            Assert.Contains(seen, s => s.StartsWith("Date incomplete sau incorecte") && s.Contains("Medic"));
+            Assert.Contains(seen, s => s.StartsWith("Date incomplete sau incorecte") && s.Contains("Medic") && s.Contains("Tip cetatenie"));
             Assert.DoesNotContain(seen, s => s.StartsWith("Operatie reusita"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM PacientFisaSZ WHERE NFO=@nfo", ("@nfo", nfo)));
         }
@@ -304,6 +325,64 @@ namespace DRGNational.Tests
             Assert.Equal(1L, Convert.ToInt64(Scalar(
                 "SELECT c.IdTipServiciuCerinta FROM PacientTipServiciiCerinteSZ c JOIN PacientTipServiciiSZ s ON s.IdPacientTipServiciu = c.IdPacientTipServiciu WHERE s.IdPacientVizita=@v",
                 ("@v", idVizita))));
+        }
+
+        [Fact]
+        public void EditVizita_NewVisitIsInserted_RequirementIsDeletedUnderItsService()
+        {
+            string nume = Unique("W");
+            int idPers = InsertPersoana(nume);
+            DateTime deschidere = DateTime.Today.AddDays(-4).AddHours(8);
+            int id = InsertFisa(idPers, nume, "Wilhelm", "W" + nume.Substring(1, 7), deschidere, 1);
+            // A saved visit with two services, each with requirement 1.
+            int idVizita = InsertVizita(id, "Consult", deschidere.AddHours(1), 0, false);
+            foreach (int tip in new[] { 1, 3 })
+                Insert("INSERT INTO PacientTipServiciiCerinteSZ (IdPacientTipServiciu, IdTipServiciuCerinta, IdPacientTipServiciuGuid) VALUES (@s, 1, UUID())",
+                    ("@s", Insert("INSERT INTO PacientTipServiciiSZ (IdPacientVizita, IdTipServiciu, IdPacientTipServiciuGuid) VALUES (@v, @t, UUID())", ("@v", idVizita), ("@t", tip))));
+            var seen = new List<string>();
+
+            Ui.Run(() =>
+            {
+                var fisa = new DBModel.DRGNationalDBEntities().PacientFisaSZs.Find(id);
+                using (var answerer = new DialogAnswerer { Answer = dlg => DialogResult.Yes })
+                {
+                    // A new visit: a second service asks to save the first; that save fails (a start
+                    // before the chart opens), so the second service is not added.
+                    var v = new fEditVizita(-1, fisa);
+                    v.Show();
+                    Ui.Pump();
+                    var inceput = Ctl<DateTimePicker>(v, "dtpDataInceputVizita");
+                    inceput.Value = deschidere.AddDays(-1);
+                    SelectValue(Ctl<ComboBox>(v, "cboTipServiciu"), 1);
+                    Click(v, "btnAdaugaServiciu");
+                    SelectValue(Ctl<ComboBox>(v, "cboTipServiciu"), 3);
+                    Click(v, "btnAdaugaServiciu");
+                    Assert.Equal(1, Ctl<DataGridView>(v, "grdTipServicii").Rows.Count);
+                    inceput.Value = deschidere.AddHours(3);
+                    Click(v, "btnSalveazaVizita");
+                    v.Close();
+
+                    // The saved visit: the requirement deleted under the first service is its own.
+                    v = new fEditVizita(idVizita, fisa);
+                    v.Show();
+                    Ui.Pump();
+                    var servicii = Ctl<DataGridView>(v, "grdTipServicii");
+                    servicii.CurrentCell = servicii.Rows[0].Cells[5];
+                    Invoke(v, "grdTipServicii_CellClick", servicii, new DataGridViewCellEventArgs(5, 0));
+                    var cerinte = Ctl<DataGridView>(v, "grdTipServiciiCerinte");
+                    cerinte.CurrentCell = cerinte.Rows[0].Cells["colSCDenTipServiciuCerinta"];
+                    Invoke(v, "grdTipServiciiCerinte_CellClick", cerinte, new DataGridViewCellEventArgs(0, 0));
+                    Click(v, "btnSalveazaVizita");
+                    v.Close();
+                    seen.AddRange(answerer.Seen);
+                }
+            });
+
+            Assert.Equal(2, seen.Count(s => s.StartsWith("Operatie reusita")));
+            Assert.Equal("1", Scalar("SELECT GROUP_CONCAT(s.IdTipServiciu) FROM PacientViziteSZ v JOIN PacientTipServiciiSZ s ON s.IdPacientVizita = v.IdPacientVizita WHERE v.IdPacientFisa=@f AND v.IdPacientVizita<>@v",
+                ("@f", id), ("@v", idVizita)));
+            Assert.Equal("3", Scalar("SELECT GROUP_CONCAT(s.IdTipServiciu) FROM PacientTipServiciiSZ s JOIN PacientTipServiciiCerinteSZ c ON c.IdPacientTipServiciu = s.IdPacientTipServiciu WHERE s.IdPacientVizita=@v",
+                ("@v", idVizita)));
         }
 
         #region form helpers
