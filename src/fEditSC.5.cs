@@ -335,7 +335,7 @@ namespace DRGNational
         private void grdSectii_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No) return;
 

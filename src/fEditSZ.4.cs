@@ -291,6 +291,9 @@ namespace DRGNational
 
         private void grdVizite_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A header click (row -1) neither deletes nor opens a visit.
+            if (e.RowIndex < 0)
+                return;
             int colIndex = GetColumnIndexByName(grdVizite, colgrdVizite.colVIdPacientVizita.ToString());
             // Read before the column test, so a click on any cell parses the ID; a blank or null
             // cell throws here.

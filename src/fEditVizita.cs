@@ -300,7 +300,7 @@ namespace DRGNational
         /// </summary>
         private void grdProc_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -391,7 +391,7 @@ namespace DRGNational
         }
         private void grdAnalize_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -570,7 +570,7 @@ namespace DRGNational
         private void grdTipServicii_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -774,7 +774,7 @@ namespace DRGNational
         private void grdTipServiciiCerinte_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;

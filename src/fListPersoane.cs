@@ -239,7 +239,7 @@ namespace DRGNational
     {
       string sDataNastere = string.Empty;
 
-      if (grdPersoane.CurrentRow == null)
+      if (grdPersoane.CurrentRow == null || e.RowIndex < 0)
         return;
 
       int nIdPersoana;
