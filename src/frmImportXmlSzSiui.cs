@@ -602,15 +602,16 @@ namespace DRGNational
                         }
                     }
 
-                    // A failed insert leaves what it added in _oDC; it is detached, so later
-                    // SaveChanges calls do not try to save it again.
-                    if (!ret)
-                        foreach (DbEntityEntry oEntry in _oDC.ChangeTracker.Entries().Where(en => en.State == EntityState.Added).ToList())
-                            oEntry.State = EntityState.Detached;
                     if (ret)
                         lstSuccesses.Add(internshipSZ.CazID);
                     else
+                    {
+                        // A failed insert leaves what it added in _oDC; it is detached, so later
+                        // SaveChanges calls do not try to save it again.
+                        foreach (DbEntityEntry oEntry in _oDC.ChangeTracker.Entries().Where(en => en.State == EntityState.Added).ToList())
+                            oEntry.State = EntityState.Detached;
                         lstErrors.Add(internshipSZ.CazID);
+                    }
                 }
 
                 // Runs after the whole loop: every CazID that failed is deleted from PacientFisaSZ
