@@ -13,7 +13,7 @@ using Xunit;
 namespace DRGNational.Tests
 {
     /// <summary>
-    /// Persons and settings (issue 7): fListPersoane with fEditPersoane, fListSpitaleFiltrat with
+    /// Persons and settings: fListPersoane with fEditPersoane, fListSpitaleFiltrat with
     /// fEditSpitalFiltrat, fListSectiiFiltrat with fEditSectiiFiltrat, fListMedici with
     /// fEditMedici, and fUsersList. Every row these tests make is marked "P7" (hospital codes,
     /// person names, stamp codes) or "p7" (user names) and removed before and after each test.

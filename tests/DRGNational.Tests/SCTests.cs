@@ -10,7 +10,7 @@ using Xunit;
 namespace DRGNational.Tests
 {
     /// <summary>
-    /// Continuous-stay charts (SC, issue 5): the list fListSC, the person picker fListPersoanePopup and the
+    /// Continuous-stay charts (SC): the list fListSC, the person picker fListPersoanePopup and the
     /// chart editor fEditSC, driven under Xvfb against the seeded database. Each test makes its own person
     /// and charts, named with a fresh suffix, so it does not depend on the rows of other tests.
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace DRGNational.Tests
 {
     /// <summary>
-    /// Start (issue 11): login, the main window's menu, the deselect jobs, the version check,
+    /// Start: login, the main window's menu, the deselect jobs, the version check,
     /// backup and restore, and the diagnosis and procedure look-ups.
     /// </summary>
     public class StartTests
