@@ -5,8 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using Utilities = DRGNational;
-using Common = DRGNational;
 
 namespace DRGNational
 {
@@ -37,7 +35,7 @@ namespace DRGNational
             _conStr = ConfigurationManager.ConnectionStrings["conDRGNational"].ToString();
             _conStrDBEntities = ConfigurationManager.ConnectionStrings["DRGNationalDBEntities"].ToString();
             // The local is never used; only the read of Instance matters here.
-            Common.Cache appCache = Common.Cache.Instance;
+            Cache appCache = Cache.Instance;
             InitializeComponent();
         }
 
@@ -66,7 +64,7 @@ namespace DRGNational
             // Settings (hospitals, wards, doctors, users) are enabled only for the exact,
             // case-sensitive user name "admin".
             setariToolStripMenuItem.Enabled = Program.sUser == "admin";
-            using (var ut = new Utilities.Utils())
+            using (var ut = new Utils())
             {
                 // If the SQL Server cannot be reached, the main form is closed.
                 if (!ut.IsSQLServerAlive())
@@ -260,12 +258,12 @@ namespace DRGNational
                 sqlCmd.ExecuteNonQuery();
                 this.Cursor = Cursors.Default;
 
-                Utilities.Utils.SuccessMessage("Deselectarea a fost realizata cu succes.");
+                Utils.SuccessMessage("Deselectarea a fost realizata cu succes.");
             }
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                Utilities.Utils.ErrorMessage(ex.Message);
+                Utils.ErrorMessage(ex.Message);
                 return;
             }
             finally
@@ -297,12 +295,12 @@ namespace DRGNational
                 sqlCmd.ExecuteNonQuery();
                 this.Cursor = Cursors.Default;
 
-                Utilities.Utils.SuccessMessage("Deselectarea a fost realizata cu succes.");
+                Utils.SuccessMessage("Deselectarea a fost realizata cu succes.");
             }
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                Utilities.Utils.ErrorMessage(ex.Message);
+                Utils.ErrorMessage(ex.Message);
                 return;
             }
             finally
@@ -338,7 +336,7 @@ namespace DRGNational
                 {
                     string warningUpdate = string.Format("Versiunea de aplicatie instalata {0} este diferita de cea curenta {1}. \r Vizitati 'www.updates.example/index.php?p=resurse' pentru a instala versiunea curenta.",
                         installedVersionExe, newVersionExe);
-                    Utilities.Utils.IncompleteDataMessage(warningUpdate);
+                    Utils.IncompleteDataMessage(warningUpdate);
                 }
 
                 // GetInstalledDbVersion returns "-1" when the table is empty or unreadable, so
@@ -347,13 +345,13 @@ namespace DRGNational
                 {
                     string warningUpdate = string.Format("Versiunea de baza de date instalata {0} este diferita de cea curenta {1}. \r Vizitati 'www.updates.example/index.php?p=resurse' pentru a instala versiunea curenta.",
                         installedVersionDb, newVersionDb);
-                    Utilities.Utils.IncompleteDataMessage(warningUpdate);
+                    Utils.IncompleteDataMessage(warningUpdate);
                 }
             }
 
             catch (Exception ex)
             {
-                Utilities.Utils.ErrorMessage(string.Format("Eroare la verificarea versiunii curente:{0}", ex.Message));
+                Utils.ErrorMessage(string.Format("Eroare la verificarea versiunii curente:{0}", ex.Message));
                 lblVerificareVersiune.Visible = false;
                 return;
             }
@@ -438,7 +436,7 @@ namespace DRGNational
             }
             catch (Exception ex)
             {
-                Utilities.Utils.ErrorMessage(ex.Message);
+                Utils.ErrorMessage(ex.Message);
                 return "-1";
             }
             finally
