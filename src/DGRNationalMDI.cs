@@ -111,8 +111,8 @@ namespace DRGNational
 
         private void sectiiToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            fListSectiiFiltrat fListSpitaleEF = new fListSectiiFiltrat { MdiParent = this, StartPosition = FormStartPosition.CenterScreen };
-            fListSpitaleEF.Show();
+            fListSectiiFiltrat fListSectiiFiltrat = new fListSectiiFiltrat { MdiParent = this, StartPosition = FormStartPosition.CenterScreen };
+            fListSectiiFiltrat.Show();
         }
 
         private void exportSZCatreSNSPMPDSPToolStripMenuItem_Click(object sender, EventArgs e)
