@@ -117,9 +117,9 @@ namespace DRGNational
     /// An id with an enum member, for combos filled through Items: ValueMember "IdTipAgregare",
     /// DisplayMember "DenTipAgregare" (the member's name).
     /// </summary>
-    internal class bm<TId, TEnum>
+    internal class ComboItem<TId, TEnum>
     {
-        public bm(TId id, TEnum valoare)
+        public ComboItem(TId id, TEnum valoare)
         {
             IdTipAgregare = id;
             Valoare = valoare;

@@ -73,8 +73,8 @@ namespace DRGNational
 
             // Both inserts go at index 0, so the second one lands first: Spital (1) is shown above
             // Sectie (2).
-            cboTipAgregare.Items.Insert(0, new bm<int, enumTipAgregare>(2, enumTipAgregare.Sectie));
-            cboTipAgregare.Items.Insert(0, new bm<int, enumTipAgregare>(1, enumTipAgregare.Spital));
+            cboTipAgregare.Items.Insert(0, new ComboItem<int, enumTipAgregare>(2, enumTipAgregare.Sectie));
+            cboTipAgregare.Items.Insert(0, new ComboItem<int, enumTipAgregare>(1, enumTipAgregare.Spital));
         }
 
         /// <summary>
