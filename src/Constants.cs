@@ -99,7 +99,7 @@ namespace DRGNational
         PSIHIATRIE = 4
     }
 
-    public static class G
+    public static class Nomenclatoare
     {
         /// <summary>
         /// IdTipSectie of the wards a day-stay chart may use.

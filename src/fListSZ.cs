@@ -368,8 +368,8 @@ namespace DRGNational
             // Wards are limited to the chosen hospital and to the ATI and day-hospitalization
             // section types, sorted by name.
             cboSectie.DataSource = Cache.Instance._listaSectiiFiltrate.Where(l => l.IdSpital == idSpital &&
-                                                                                  (l.IdTipSectie == (byte)G.TipSectieSpital.ATI ||
-                                                                                   l.IdTipSectie == (byte)G.TipSectieSpital.Spitalizare_de_zi))
+                                                                                  (l.IdTipSectie == (byte)Nomenclatoare.TipSectieSpital.ATI ||
+                                                                                   l.IdTipSectie == (byte)Nomenclatoare.TipSectieSpital.Spitalizare_de_zi))
                                                                       .OrderBy(l => l.DenNrSectie).ToList();
             // This drops any ward from the previous hospital, so it cannot be combined with a new
             // hospital id.
