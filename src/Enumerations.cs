@@ -125,9 +125,9 @@ namespace DRGNational {
     }
 
     enum colgrdLProc {
-        colIdDiagnostic = 0,
-        colCodDiagnostic = 1,
-        colDenDiagnostic = 2
+        colIdProcedura = 0,
+        colCodProcedura = 1,
+        colDenProcedura = 2
     }
 
     enum colgrdSectie {

@@ -18,7 +18,7 @@ namespace DRGNational
         private void fListProceduri_Load(object sender, EventArgs e)
         {
             grdProceduri.AutoGenerateColumns = false;
-            grdProceduri.Columns[(int)colgrdLProc.colIdDiagnostic].Visible = false;
+            grdProceduri.Columns[(int)colgrdLProc.colIdProcedura].Visible = false;
             UmpleListaProceduri();
         }
 
