@@ -151,7 +151,7 @@ namespace DRGNational
 
             if (!string.IsNullOrEmpty(mtxtCNP.Text))
             {
-                if (mtxtCNP.Text.Length == 13)
+                if (mtxtCNP.Text.Length == Constants.MARIME_CNP)
                 {
                     if (oUtils.VerificaCNP(mtxtCNP.Text) == true)
                         mtxtCNP.ForeColor = Color.Green;
@@ -396,7 +396,7 @@ namespace DRGNational
 
             // When _formStatus is 0 the bound lists would otherwise preselect their first item.
             // Clearing the selections leaves them blank.
-            if (_formStatus == 0)
+            if (_formStatus == FormStatus.AddingNew)
             {
                 cboSectieInternare.SelectedIndex = -1;
                 cboSectieExternare.SelectedIndex = -1;
@@ -463,10 +463,10 @@ namespace DRGNational
             if (cboTipCetatenie.SelectedIndex == -1)
                 return;
 
-            if (cboTipCetatenie.SelectedValue.ToString() == "1" || cboTipCetatenie.SelectedValue.ToString() == "9")
+            if (cboTipCetatenie.SelectedValue.ToString() == ((int)TIP_CETATENIE.roman).ToString() || cboTipCetatenie.SelectedValue.ToString() == ((int)TIP_CETATENIE.nestabilit).ToString())
                 cboCetatenie.SelectedIndex = -1;
 
-            cboCetatenie.Enabled = cboTipCetatenie.SelectedValue.ToString() != "1";
+            cboCetatenie.Enabled = cboTipCetatenie.SelectedValue.ToString() != ((int)TIP_CETATENIE.roman).ToString();
         }
 
         /// <summary>
@@ -475,7 +475,7 @@ namespace DRGNational
         /// </summary>
         private void cboStatutAsigurat_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cboStatutAsigurat.SelectedValue != null && (cboStatutAsigurat.SelectedValue.ToString() == "1" || cboStatutAsigurat.SelectedValue.ToString() == "2"))
+            if (cboStatutAsigurat.SelectedValue != null && (cboStatutAsigurat.SelectedValue.ToString() == ((int)STATUT_ASIGURAT.asigurat).ToString() || cboStatutAsigurat.SelectedValue.ToString() == ((int)STATUT_ASIGURAT.neasigurat).ToString()))
             {
                 cboTipAsigurareCNAS.Enabled = true;
             }
@@ -494,7 +494,7 @@ namespace DRGNational
         /// </summary>
         private void cboTipAsigurareCNAS_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cboTipAsigurareCNAS.SelectedValue != null && cboTipAsigurareCNAS.SelectedValue.ToString() == "1")
+            if (cboTipAsigurareCNAS.SelectedValue != null && cboTipAsigurareCNAS.SelectedValue.ToString() == ((int)TIP_ASIGURARE_CNAS.asigurat).ToString())
                 cboCAS.Enabled = true;
             else
             {
@@ -607,7 +607,7 @@ namespace DRGNational
         /// </summary>
         private void grdProc_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (_bLoading || e.ColumnIndex != 5 /* coloana cantitate */) return;
+            if (_bLoading || e.ColumnIndex != (int)colgrdProc.colCantitate) return;
 
             int idProcedura = GetColumnIndexByName(this.grdProc, colgrdProc.colIdProcedura.ToString());
             int nIdProcedura = int.Parse(grdProc.CurrentRow.Cells[idProcedura].Value.ToString());

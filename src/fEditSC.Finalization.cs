@@ -116,7 +116,7 @@ namespace DRGNational
 
             if (cboLocalitate.SelectedIndex != -1)
             {
-                if (_oPF.IdLocalitate == 3434)
+                if (_oPF.IdLocalitate == (int)LOCALITATE.NECUNOSCUTA)
                 {
                     if ((cboTipCetatenie.SelectedIndex != -1) && (cboTipCetatenie.SelectedValue.ToString() != "2")) sErrorMessage += (sErrorMessage == string.Empty ? string.Empty : Environment.NewLine) + (string.Format(oUtils.GetResxValue("sCampCompletatNA"), "Localitate"));
                 }
@@ -124,13 +124,13 @@ namespace DRGNational
 
             // These ids mark a "not applicable" entry, which may not remain on a record being
             // marked final.
-            if (_oPF.IdTipCetatenie == 9) sErrorMessage += (sErrorMessage == string.Empty ? string.Empty : Environment.NewLine) + (string.Format(oUtils.GetResxValue("sCampCompletatNA"), "Tip cetatenie"));
-            if (_oPF.IdStatutAsigurat == 9) sErrorMessage += (sErrorMessage == string.Empty ? string.Empty : Environment.NewLine) + (string.Format(oUtils.GetResxValue("sCampCompletatNA"), "Statut asigurat"));
+            if (_oPF.IdTipCetatenie == (int)TIP_CETATENIE.nestabilit) sErrorMessage += (sErrorMessage == string.Empty ? string.Empty : Environment.NewLine) + (string.Format(oUtils.GetResxValue("sCampCompletatNA"), "Tip cetatenie"));
+            if (_oPF.IdStatutAsigurat == (int)STATUT_ASIGURAT.NU_SE_STIE) sErrorMessage += (sErrorMessage == string.Empty ? string.Empty : Environment.NewLine) + (string.Format(oUtils.GetResxValue("sCampCompletatNA"), "Statut asigurat"));
             if (_oPF.IdDP1 == 99999) sErrorMessage += (sErrorMessage == string.Empty ? string.Empty : Environment.NewLine) + (string.Format(oUtils.GetResxValue("sCampCompletatNA"), "Diagnostic principal cod 1"));
             //diagnostic internare
             if (_oPF.IdDI == 99999) sErrorMessage += (sErrorMessage == string.Empty ? string.Empty : Environment.NewLine) + (string.Format(oUtils.GetResxValue("sCampCompletatNA"), "Diagnostic de internare"));
             //tip internare
-            if (_oPF.IdTipInternare == 99) sErrorMessage += (sErrorMessage == string.Empty ? string.Empty : Environment.NewLine) + (string.Format(oUtils.GetResxValue("sCampCompletatNA"), "Tip de internare"));
+            if (_oPF.IdTipInternare == (int)TIP_INTERNARE.NU_SE_STIE) sErrorMessage += (sErrorMessage == string.Empty ? string.Empty : Environment.NewLine) + (string.Format(oUtils.GetResxValue("sCampCompletatNA"), "Tip de internare"));
 
             /*verificari referitoare la transferuri*/
             if (cboSectieInternare.SelectedIndex != -1 && cboSectieExternare.SelectedIndex != -1)

@@ -68,7 +68,7 @@ namespace DRGNational
                 if (!dtpDataExternare.Checked) _oPF.DataExternare = null;
 
                 // A state of 0 means none was set, so a new record starts in state 1.
-                if (_oPF.IdStareRecord == 0) _oPF.IdStareRecord = 1;
+                if (_oPF.IdStareRecord == 0) _oPF.IdStareRecord = (byte)Enums.StareRecord.Normala;
 
                 // Each save stamps the record with the current user, even when only an edit is
                 // made.
@@ -173,7 +173,7 @@ namespace DRGNational
         private void grdDiagSec_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdDS.colBtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No) return;
  
@@ -335,7 +335,7 @@ namespace DRGNational
         private void grdSectii_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdSectie.colBtnStergeSectie && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No) return;
 
@@ -472,7 +472,7 @@ namespace DRGNational
         private void grdProc_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdProc.colBtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No) return;
 

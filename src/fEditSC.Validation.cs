@@ -97,11 +97,11 @@ namespace DRGNational
             if (cboStatutAsigurat.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Statut asigurat");
             // Only statuses 1 and 2 require a CNAS insurance type, and only insurance type 1
             // requires a CAS.
-            if (_oPF.IdStatutAsigurat == 1 || _oPF.IdStatutAsigurat == 2) if (cboTipAsigurareCNAS.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Tip asigurare CNAS");
-            if (_oPF.IdTipAsigurareCNAS == 1) if (cboCAS.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "CAS");
+            if (_oPF.IdStatutAsigurat == (int)STATUT_ASIGURAT.asigurat || _oPF.IdStatutAsigurat == (int)STATUT_ASIGURAT.neasigurat) if (cboTipAsigurareCNAS.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Tip asigurare CNAS");
+            if (_oPF.IdTipAsigurareCNAS == (int)TIP_ASIGURARE_CNAS.asigurat) if (cboCAS.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "CAS");
             // Citizenship types 1 and 9 do not need a country selected. With no citizenship type
             // chosen, only the missing type is reported above.
-            if (cboTipCetatenie.SelectedIndex != -1 && cboTipCetatenie.SelectedValue.ToString() != "1" && cboTipCetatenie.SelectedValue.ToString() != "9") if (cboCetatenie.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Cetatenie");
+            if (cboTipCetatenie.SelectedIndex != -1 && cboTipCetatenie.SelectedValue.ToString() != ((int)TIP_CETATENIE.roman).ToString() && cboTipCetatenie.SelectedValue.ToString() != ((int)TIP_CETATENIE.nestabilit).ToString()) if (cboCetatenie.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Cetatenie");
             if (cboDiagI.SelectedIndex == -1) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Diagnostic de internare");
 
             if (_oPF.DataInternare != null)
@@ -117,7 +117,7 @@ namespace DRGNational
             
             // A CNP is optional, but when one is given it must have 13 characters, except for
             // citizenship type 2.
-            if (!string.IsNullOrWhiteSpace(mtxtCNP.Text) && mtxtCNP.Text.Length != 13 && Convert.ToString(cboTipCetatenie.SelectedValue) != "2") sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + (oUtils.GetResxValue("sCNPScurt"));
+            if (!string.IsNullOrWhiteSpace(mtxtCNP.Text) && mtxtCNP.Text.Length != Constants.MARIME_CNP && Convert.ToString(cboTipCetatenie.SelectedValue) != "2") sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + (oUtils.GetResxValue("sCNPScurt"));
 
 
             if (_oPF.SerieBilet != null)
@@ -133,7 +133,7 @@ namespace DRGNational
                 // Record numbers must be unique per hospital and admission year. Status 0 checks
                 // against all records. When editing, the record itself is left out so saving
                 // unchanged data does not count as a duplicate.
-                if (_formStatus == 0)
+                if (_formStatus == FormStatus.AddingNew)
                 {
                     // The stored number is trimmed but the typed text is not, so leading or
                     // trailing spaces in the input would prevent a match.
@@ -146,7 +146,7 @@ namespace DRGNational
             }
 
             // Admission types 2 and 3 require both ticket series and ticket number.
-            if (((_oPF.IdTipInternare == 2) || (_oPF.IdTipInternare == 3)) && (string.IsNullOrWhiteSpace(_oPF.SerieBilet) || string.IsNullOrWhiteSpace(_oPF.NumarBilet)))
+            if (((_oPF.IdTipInternare == (int)TIP_INTERNARE.cazRezolvat) || (_oPF.IdTipInternare == (int)TIP_INTERNARE.cazAccidentat)) && (string.IsNullOrWhiteSpace(_oPF.SerieBilet) || string.IsNullOrWhiteSpace(_oPF.NumarBilet)))
                 sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + (oUtils.GetResxValue("sSerieNrBiletIncomplete"));
 
 

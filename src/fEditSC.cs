@@ -231,14 +231,14 @@ namespace DRGNational
 		/// </summary>
 		public fEditSC (int nIdPF, int nIdPersoana)
 		{
-            _formStatus = 0;
+            _formStatus = FormStatus.AddingNew;
             if (nIdPF == -1)
             {
-                _formStatus = 0;
+                _formStatus = FormStatus.AddingNew;
             }
             else
             {
-                _formStatus = 1;
+                _formStatus = FormStatus.Edit;
                 _IDPF = nIdPF;
             }
             // This is assigned on both branches, so _IDPF is -1 for a new record.
@@ -251,7 +251,7 @@ namespace DRGNational
             // edits bound to _oPF can be saved through the same context.
             _oDC = new DRGNationalDBEntities();
 
-            if (_formStatus == 0)
+            if (_formStatus == FormStatus.AddingNew)
             {
                 _oPF = new PacientFisa();
                 // SingleOrDefault throws if more than one person has this id. When no person is
@@ -260,10 +260,10 @@ namespace DRGNational
                 if (oPersoana != null) InitializarePersoana(oPersoana);
                     // This line is not under the if above; every new record starts with
                     // IdStareRecord 1, whether or not a person was found.
-                    _oPF.IdStareRecord = 1;
+                    _oPF.IdStareRecord = (byte)Enums.StareRecord.Normala;
             }
 
-            if (_formStatus == 1)
+            if (_formStatus == FormStatus.Edit)
             {
                 PacientFisa oFisa = _oDC.PacientFisas.FirstOrDefault(oPF => oPF.IdPacientFisa == _IDPF);
                 // If no record has this id, _oPF stays null and later code that uses _oPF will
@@ -310,7 +310,7 @@ namespace DRGNational
             InitializareControale();
             lblTitlu.Text = GetFormTitle();
             this.Cursor = Cursors.Default;
-            if (_formStatus == 0)
+            if (_formStatus == FormStatus.AddingNew)
             {
                 foreach (ListaSectiiFiltrat oSpital in Cache.Instance._listaSectiiFiltrate)
                 {
@@ -318,7 +318,7 @@ namespace DRGNational
                     // types 1 and 3 are never taken as the default. The loop does not stop at the
                     // first match, so when several implicit sections qualify, the last one in the
                     // cache list wins.
-                    if (oSpital.Implicit == true & oSpital.IdTipSectie != 1 & oSpital.IdTipSectie != 3)
+                    if (oSpital.Implicit == true & oSpital.IdTipSectie != 1 & oSpital.IdTipSectie != (byte)G.TipSectieSpital.Spitalizare_de_zi)
                     {
                         // This runs after InitializareControale, so for a new record it replaces
                         // the hospital chosen there from ListaSpitaleFiltrats, but only if some
@@ -405,7 +405,7 @@ namespace DRGNational
                 cboTipDecesICP.DataSource = Cache.Instance._listaTipDeces;
                 cboSpital.DataSource = Cache.Instance._listaSpitale;
 
-                if (_formStatus == 0)
+                if (_formStatus == FormStatus.AddingNew)
                 {
                     // SingleOrDefault throws if more than one hospital is marked as the default.
                     // That exception goes to the catch below, and the grids and bindings are then
@@ -437,7 +437,7 @@ namespace DRGNational
                 rdbF.Checked = !rdbM.Checked;
 
                 
-                if (_formStatus == 0)
+                if (_formStatus == FormStatus.AddingNew)
                 {
                     // This is written to _oPF directly as well, since a value set in code on a new
                     // record may not be pushed through the binding.
