@@ -46,11 +46,11 @@ namespace DRGNational
 
         private void grdTransferSectie_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdSectie.colBtnStergeSectie && e.RowIndex >= 0)
             {
-                // Cells[1] by position must be the IdPacientSectie column, matching the name
-                // lookup in btnModifica_Click.
-                int idPacientSectie = int.Parse(grdTransferSectie.CurrentRow.Cells[1].Value.ToString());
+                // The cell is taken by position (colgrdSectie), so it must be the IdPacientSectie
+                // column, matching the name lookup in btnModifica_Click.
+                int idPacientSectie = int.Parse(grdTransferSectie.CurrentRow.Cells[(int)colgrdSectie.colIdPacientSectie].Value.ToString());
                 var oTransferSectie = _oDC.PacientSectiis.FirstOrDefault(oTS => oTS.IdPacientSectie == idPacientSectie);
                 // When no row matches, this helper is given the motive-9 message before Remove
                 // runs.

@@ -19,7 +19,7 @@ namespace DRGNational
         private DBModel.DRGNationalDBEntities _oDC;
         public int _IdPersoana;
         private Utils oUtils = new Utils();
-        int sortColIndex = 9; // se sorteaza implicit in grid dupa data exteranare
+        int sortColIndex = (int)colgrdLIC.colDataExternare; // se sorteaza implicit in grid dupa data exteranare
         int sortColOrder = 1; // 0 - ascendent, 1 - descendent
 
         public fListSC()
@@ -140,62 +140,62 @@ namespace DRGNational
                                                    oIC.SelectieExport
                                                });
 
-                // The case numbers are grid column indexes and must follow the column order in the
+                // The colgrdLIC cases are grid column indexes and must follow the column order in the
                 // Designer. Indexes 0 and 1 are the hidden ID columns and fall to the unsorted
                 // default.
                 switch (sortColIndex)
                 {
-                    case 2: // DenSpital
+                    case (int)colgrdLIC.colDenSpital:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.DenSpital).ToList() :
                                                   query.OrderByDescending(oIC => oIC.DenSpital).ToList();
                         break;
-                    case 3: // Nume
+                    case (int)colgrdLIC.colNume:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.Nume).ToList() :
                                                   query.OrderByDescending(oIC => oIC.Nume).ToList();
                         break;
-                    case 4: // Prenume
+                    case (int)colgrdLIC.colPrenume:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.Prenume).ToList() :
                                                   query.OrderByDescending(oIC => oIC.Prenume).ToList();
                         break;
-                    case 5: // CNP
+                    case (int)colgrdLIC.colCNP:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.CNP).ToList() :
                                                   query.OrderByDescending(oIC => oIC.CNP).ToList();
                         break;
-                    case 6: // NFO
+                    case (int)colgrdLIC.colNFO:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.NFO).ToList() :
                                                   query.OrderByDescending(oIC => oIC.NFO).ToList();
                         break;
-                    case 7: // DenNrSectie
+                    case (int)colgrdLIC.colDenSectie:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.DenNrSectie).ToList() :
                                                   query.OrderByDescending(oIC => oIC.DenNrSectie).ToList();
                         break;
-                    case 8: // DataInternare
+                    case (int)colgrdLIC.colDataInternare:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.DataInternare).ToList() :
                                                   query.OrderByDescending(oIC => oIC.DataInternare).ToList();
                         break;
-                    case 9: // DataExternare
+                    case (int)colgrdLIC.colDataExternare:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.DataExternare).ToList() :
                                                   query.OrderByDescending(oIC => oIC.DataExternare).ToList();
                         break;
-                    case 10: // CID
+                    case (int)colgrdLIC.colCID:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.CID).ToList() :
                                                   query.OrderByDescending(oIC => oIC.CID).ToList();
                         break;
-                    case 11: // DenStareValidare
+                    case (int)colgrdLIC.colConfirmare:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.DenStareValidare).ToList() :
                                                   query.OrderByDescending(oIC => oIC.DenStareValidare).ToList();
                         break;
-                    case 12: // SelectieExport
+                    case (int)colgrdLIC.colSelectieExport:
                         grdInternariC.DataSource = sortColOrder == 0 ?
                                                   query.OrderBy(oIC => oIC.SelectieExport).ToList() :
                                                   query.OrderByDescending(oIC => oIC.SelectieExport).ToList();
@@ -279,10 +279,10 @@ namespace DRGNational
         {
             if (grdInternariC.CurrentRow == null) return;
 
-            // Cells[1] is IdPacientFisa and Cells[0] is IdPersoana, following the Designer column
-            // order and the projection above.
-            int nIC = int.Parse(grdInternariC.CurrentRow.Cells[1].Value.ToString());
-            int nPersoana = int.Parse(grdInternariC.CurrentRow.Cells[0].Value.ToString());
+            // The colgrdLIC cell indexes follow the Designer column order and the projection
+            // above.
+            int nIC = int.Parse(grdInternariC.CurrentRow.Cells[(int)colgrdLIC.colIdPacientFisa].Value.ToString());
+            int nPersoana = int.Parse(grdInternariC.CurrentRow.Cells[(int)colgrdLIC.colIdPersoana].Value.ToString());
 
             fEditSC frmEditSC = new fEditSC(nIC, nPersoana); // incarca PacientFisa
             frmEditSC.StartPosition = FormStartPosition.CenterScreen;
@@ -317,7 +317,7 @@ namespace DRGNational
             chkDoublePSNonIC.Checked = false;
             // Only the column goes back to DataExternare. The current sortColOrder is kept.
             grdInternariC.Columns[sortColIndex].HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.None;
-            sortColIndex = 9; // DataExternare
+            sortColIndex = (int)colgrdLIC.colDataExternare;
             dtpDataStart.Checked = false;
             dtpDataStop.Checked = false;
 
@@ -330,8 +330,8 @@ namespace DRGNational
 
             // Same cell layout as in btnModifica_Click: index 1 is the record and index 0 is the
             // person.
-            int nIC = int.Parse(grdInternariC.CurrentRow.Cells[1].Value.ToString());
-            int nPersoana = int.Parse(grdInternariC.CurrentRow.Cells[0].Value.ToString());
+            int nIC = int.Parse(grdInternariC.CurrentRow.Cells[(int)colgrdLIC.colIdPacientFisa].Value.ToString());
+            int nPersoana = int.Parse(grdInternariC.CurrentRow.Cells[(int)colgrdLIC.colIdPersoana].Value.ToString());
 
             fEditSC frmEditSC = new fEditSC(nIC, nPersoana); // incarca PacientFisa
             frmEditSC.StartPosition = FormStartPosition.CenterScreen;
@@ -373,7 +373,7 @@ namespace DRGNational
             {
                 // The record is loaded again by id. If it is already gone nothing is removed, and
                 // the grid is still refreshed.
-                int nIdPF = int.Parse(grdInternariC.CurrentRow.Cells[1].Value.ToString());
+                int nIdPF = int.Parse(grdInternariC.CurrentRow.Cells[(int)colgrdLIC.colIdPacientFisa].Value.ToString());
                 DBModel.PacientFisa oPacientFisa = _oDC.PacientFisas.FirstOrDefault(pf => pf.IdPacientFisa == nIdPF);
                 if (oPacientFisa != null)
                 {
@@ -401,7 +401,7 @@ namespace DRGNational
             // name. The selection is then cleared, so a ward from another hospital cannot stay
             // selected.
             cboSectieExternare.DataSource = Cache.Instance._listaSectiiFiltrateInt
-                .Where(l => l.IdSpital == idSpital && (l.IdTipSectie == 1 || l.IdTipSectie == 3))
+                .Where(l => l.IdSpital == idSpital && (l.IdTipSectie == 1 || l.IdTipSectie == (byte)G.TipSectieSpital.Spitalizare_de_zi))
                 .OrderBy(l => l.DenNrSectie).ToList();
             cboSectieExternare.SelectedIndex = -1;
         }
