@@ -227,10 +227,6 @@ namespace DRGNational
         /// </summary>
         private double GetZileSp()
         {
-            DateTime dtInt, dtExt;
-            dtInt = dtpDataInternare.Value;
-            dtExt = dtpDataExternare.Value;
-
             if (!dtpDataExternare.Checked)
                 return 0;
 
@@ -296,7 +292,7 @@ namespace DRGNational
                                 where oDC1C2.CodDiagnostic1 == selectedDiag.CodDiagnostic
                                 select oDC1C2;
 
-                var xio = from oD in Cache.Instance._listaDiagnostice
+                var oDiagnosticeCod2 = from oD in Cache.Instance._listaDiagnostice
                           join oc1c2 in oCod1Cod2
                           on oD.CodDiagnostic equals oc1c2.CodDiagnostic2
                           select new { IdDiagnostic = oD.IdDiagnostic, CodDenDiagnostic = oD.CodDenDiagnostic };
@@ -305,7 +301,7 @@ namespace DRGNational
                 // IdDP2. The value is saved first and written back afterwards.
                 int? iSelected = _oPF.IdDP2;
 
-                cboDiagPrincCod2.DataSource = xio.ToList();
+                cboDiagPrincCod2.DataSource = oDiagnosticeCod2.ToList();
 
                 _oPF.IdDP2 = iSelected;
                 if (iSelected.HasValue)
@@ -609,11 +605,11 @@ namespace DRGNational
         {
             if (_bLoading || e.ColumnIndex != (int)colgrdProc.colCantitate) return;
 
-            int idProcedura = GetColumnIndexByName(this.grdProc, colgrdProc.colIdProcedura.ToString());
-            int nIdProcedura = int.Parse(grdProc.CurrentRow.Cells[idProcedura].Value.ToString());
-            int cantitate = GetColumnIndexByName(this.grdProc, colgrdProc.colCantitate.ToString());
+            int idProceduraCol = GetColumnIndexByName(this.grdProc, colgrdProc.colIdProcedura.ToString());
+            int nIdProcedura = int.Parse(grdProc.CurrentRow.Cells[idProceduraCol].Value.ToString());
+            int cantitateCol = GetColumnIndexByName(this.grdProc, colgrdProc.colCantitate.ToString());
             // short.Parse throws on empty or non-numeric text and on values above 32767.
-            short nCantitate = short.Parse(grdProc.CurrentRow.Cells[cantitate].Value.ToString());
+            short nCantitate = short.Parse(grdProc.CurrentRow.Cells[cantitateCol].Value.ToString());
 
             DBModel.PacientProceduri pp =
                     _oDC.PacientProceduris.Local.FirstOrDefault(d => d.IdProcedura == nIdProcedura);

@@ -43,31 +43,28 @@ namespace DRGNational
             // Each name falls back to the cached list when the navigation property is not loaded;
             // Find returns null for an unknown id, so the fallback throws rather than leaving the
             // text blank.
-            var customDS = new CustomDS()
+            return new CustomDS()
             {
                 IdPacientDiagnosticSecundar = oDS.IdPacientDiagnosticSecundar,
                 IdDiagnosticSecundar = oDS.IdDiagnosticSecundar,
                 CodDiagnostic = oDS.ListaDiagnostice != null ? oDS.ListaDiagnostice.CodDiagnostic : Cache.Instance._listaDiagnostice.Find(d => d.IdDiagnostic == oDS.IdDiagnosticSecundar).CodDiagnostic,
                 DenDiagnostic = oDS.ListaDiagnostice != null ? oDS.ListaDiagnostice.DenDiagnostic : Cache.Instance._listaDiagnostice.Find(d => d.IdDiagnostic == oDS.IdDiagnosticSecundar).DenDiagnostic
             };
-
-            return customDS;
         }
 
         /// <summary>
-        /// Despite the name, this returns the row id, not NrOrdine; ordering by it follows
-        /// insertion order of rows.
+        /// Returns the row id, not NrOrdine; ordering by it follows insertion order of rows.
         /// </summary>
-        private static int GetNrOrdinePacientSectie(PacientSectii ps)
+        private static int GetIdPacientSectie(PacientSectii ps)
         {
-            return (int)ps.IdPacientSectie;
+            return ps.IdPacientSectie;
         }
 
         private static CustomTransferSectie ConvertPacientSectie(PacientSectii oS)
         {
             // Dates are formatted with "/" as a custom separator, which the current culture may
             // replace, e.g. 05/03/2024 14:30 or 05.03.2024 14:30.
-            var customS = new CustomTransferSectie()
+            return new CustomTransferSectie()
             {
                 IdPacientSectie = oS.IdPacientSectie,
                 IdSectie = oS.IdSectie,
@@ -77,8 +74,6 @@ namespace DRGNational
                 DataExternare = oS.DataExternare.ToString("dd/MM/yyyy HH:mm"),
                 NrOrdine = oS.NrOrdine
             };
-
-            return customS;
         }
 
         private static short? getNrOrdineTransferSectie(CustomTransferSectie s)
@@ -90,7 +85,7 @@ namespace DRGNational
         {
             // Procedure names fall back to the secondary procedure cache, so an id absent from
             // that list throws here.
-            var customP = new CustomProc()
+            return new CustomProc()
             {
                 IdPacientProcedura = oP.IdPacientProcedura,
                 IdProcedura = oP.IdProcedura,
@@ -101,8 +96,6 @@ namespace DRGNational
                 DataInceputIC = (oP.DataInceputIC.HasValue) ? oP.DataInceputIC.Value.ToString("dd/MM/yyyy HH:mm") : string.Empty,
                 DataSfarsitIC = (oP.DataSfarsitIC.HasValue) ? oP.DataSfarsitIC.Value.ToString("dd/MM/yyyy HH:mm") : string.Empty
             };
-
-            return customP;
         }
     }
 }

@@ -47,10 +47,8 @@ namespace DRGNational
                     CazIDMaker.CazIDGenerator cazIDGenerator = new CazIDMaker.CazIDGenerator();
                     // CreateCazID takes this string by ref. Whatever it writes back is not used
                     // here.
-                    string hcJson = "{}";
-                    string cazId = cazIDGenerator.CreateCazID(ref hcJson);
-
-                    _oPF.CazID = cazId;
+                    string strRemoveChars = "{}";
+                    _oPF.CazID = cazIDGenerator.CreateCazID(ref strRemoveChars);
 
                 }
 
@@ -93,7 +91,7 @@ namespace DRGNational
 
                 // Only a new record is attached to the context. An edited record is already
                 // tracked, and child rows were added to the context directly.
-                if (_formStatus == (byte)FormStatus.AddingNew)
+                if (_formStatus == FormStatus.AddingNew)
 				{
                     _oDC.PacientFisas.Add(_oPF);
 
@@ -105,7 +103,7 @@ namespace DRGNational
 				// After the first save, the form switches to edit mode with the database id. A
 				// second save then updates the record instead of inserting a duplicate.
 				_IDPF = _oPF.IdPacientFisa;
-				_formStatus = (byte)FormStatus.Edit;
+				_formStatus = FormStatus.Edit;
                 Utils.SuccessMessage(oUtils.GetResxValue("sMsgSalvareEditOK"));
                 if (bCloseForm) DialogResult = DialogResult.OK;
 				return true;
@@ -528,9 +526,9 @@ namespace DRGNational
                 UmpleComboLocalitati(nIdJudet);
                 // If the current locality belongs to another county, the selection is cleared so
                 // the record never pairs a county with a locality from somewhere else.
-                var oTemp = Cache.Instance._listaLocalitati.SingleOrDefault(oL => oL.IdLocalitate == _oPF.IdLocalitate);
-                if (oTemp != null)
-                if (nIdJudet != oTemp.IdJudet || oTemp.IdJudet == null )
+                var oLocalitate = Cache.Instance._listaLocalitati.SingleOrDefault(oL => oL.IdLocalitate == _oPF.IdLocalitate);
+                if (oLocalitate != null)
+                if (nIdJudet != oLocalitate.IdJudet || oLocalitate.IdJudet == null )
                 {
                     cboLocalitate.SelectedIndex = -1;
                 }

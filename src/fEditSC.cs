@@ -281,18 +281,18 @@ namespace DRGNational
             // Resets the loading flag that fEditInternariC_Load sets, because this method is the
             // last step of loading.
             _bLoading = false;
-            foreach(TabPage AllTabs in this.tabEditIntC.TabPages)
+            foreach(TabPage tp in this.tabEditIntC.TabPages)
             {
-                if (!AllTabs.Created)
+                if (!tp.Created)
                 {
-                    if (AllTabs.Name != "tabPageDatePersonale")
+                    if (tp.Name != "tabPageDatePersonale")
                     {
                         // DoEvents lets pending messages run around each Show/Hide, so the page is
                         // really created before the loop moves on. Other queued events, such as
                         // clicks, can also run here.
                         Application.DoEvents();
-                        AllTabs.Show();
-                        AllTabs.Hide();
+                        tp.Show();
+                        tp.Hide();
                         Application.DoEvents();
                     }
                 }
@@ -312,19 +312,19 @@ namespace DRGNational
             this.Cursor = Cursors.Default;
             if (_formStatus == FormStatus.AddingNew)
             {
-                foreach (ListaSectiiFiltrat oSpital in Cache.Instance._listaSectiiFiltrate)
+                foreach (ListaSectiiFiltrat oSectie in Cache.Instance._listaSectiiFiltrate)
                 {
                     // Plain & evaluates every operand; with bools the result matches &&. Section
                     // types 1 and 3 are never taken as the default. The loop does not stop at the
                     // first match, so when several implicit sections qualify, the last one in the
                     // cache list wins.
-                    if (oSpital.Implicit == true & oSpital.IdTipSectie != 1 & oSpital.IdTipSectie != (byte)G.TipSectieSpital.Spitalizare_de_zi)
+                    if (oSectie.Implicit == true & oSectie.IdTipSectie != 1 & oSectie.IdTipSectie != (byte)G.TipSectieSpital.Spitalizare_de_zi)
                     {
                         // This runs after InitializareControale, so for a new record it replaces
                         // the hospital chosen there from ListaSpitaleFiltrats, but only if some
                         // cached section qualifies.
-                        _oPF.IdSpital = oSpital.IdSpital;
-                        _oPF.IdSectieInternare = oSpital.IdSectie;
+                        _oPF.IdSpital = oSectie.IdSpital;
+                        _oPF.IdSectieInternare = oSectie.IdSectie;
                     }
                 }
             }
