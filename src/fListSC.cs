@@ -64,7 +64,7 @@ namespace DRGNational
             grdInternariC.AutoGenerateColumns = false;
 
             int nIdSpital;
-            DBModel.ListaSectiiFiltrat hospital = _oDC.ListaSectiiFiltrats
+            DBModel.ListaSectiiFiltrat sectieImplicita = _oDC.ListaSectiiFiltrats
                                                       .Where(sf => sf.Implicit == true)
                                                       .FirstOrDefault();
             // No hospital chosen means the row marked Implicit is selected here, and that
@@ -73,10 +73,10 @@ namespace DRGNational
             // holds only when no Implicit row exists and nIdSpital stays -1.
             if (cboSpital.SelectedIndex == -1) // -1 inseamna toate spitale
             {
-                if (hospital != null)
+                if (sectieImplicita != null)
                 {
-                    cboSpital.SelectedValue = hospital.IdSpital;
-                    nIdSpital = hospital.IdSpital;
+                    cboSpital.SelectedValue = sectieImplicita.IdSpital;
+                    nIdSpital = sectieImplicita.IdSpital;
                 }
                 else
                 {
