@@ -46,9 +46,9 @@ namespace DRGNational
             {
                 // The length limit is checked on the bound record value, not on the text box, so
                 // the two must already be in sync when this runs.
-                if (_oPF.NFO.ToString().Trim().Length > 10) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampPreaMare"), "Numar foaie observatie", 10);
+                if (_oPF.NFO.Trim().Length > 10) sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampPreaMare"), "Numar foaie observatie", 10);
             }
-            if (!string.IsNullOrWhiteSpace(_oPF.NFOMama)) if (_oPF.NFOMama.ToString().Trim().Length > 10)
+            if (!string.IsNullOrWhiteSpace(_oPF.NFOMama)) if (_oPF.NFOMama.Trim().Length > 10)
             {
                 sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampPreaMare"), "Numar foaie observatie mama", 10);
             }
@@ -188,10 +188,10 @@ namespace DRGNational
             IEnumerable<PacientSectii> pss = _oPF.PacientSectiis.Where(ps => ps.IdPacientFisa == _oPF.IdPacientFisa);
             foreach (PacientSectii ps in pss)
             {
-                ListaSectiiFiltrat sla = Cache.Instance._listaSectiiFiltrate.SingleOrDefault(s => s.IdSectie == ps.IdSectie);
-                if (sla.ListaSectii.DataExpirare != null && (ps.DataInternare >= sla.ListaSectii.DataExpirare || ps.DataExternare >= sla.ListaSectii.DataExpirare))
+                ListaSectiiFiltrat sLST = Cache.Instance._listaSectiiFiltrate.SingleOrDefault(s => s.IdSectie == ps.IdSectie);
+                if (sLST.ListaSectii.DataExpirare != null && (ps.DataInternare >= sLST.ListaSectii.DataExpirare || ps.DataExternare >= sLST.ListaSectii.DataExpirare))
                 {
-                    sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + (string.Format("Sectia de transfer {0} are valabilitate doar pana la data {1}. Verificati in Setari->Sectii.", sla.DenNrSectie, sla.ListaSectii.DataExpirare.Value.Date.ToString("dd/MM/yyyy")));
+                    sErrorMsg += (!string.IsNullOrEmpty(sErrorMsg) ? Environment.NewLine : string.Empty) + (string.Format("Sectia de transfer {0} are valabilitate doar pana la data {1}. Verificati in Setari->Sectii.", sLST.DenNrSectie, sLST.ListaSectii.DataExpirare.Value.Date.ToString("dd/MM/yyyy")));
                 }
             }
 
