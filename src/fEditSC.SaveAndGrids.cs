@@ -47,10 +47,8 @@ namespace DRGNational
                     CazIDMaker.CazIDGenerator cazIDGenerator = new CazIDMaker.CazIDGenerator();
                     // CreateCazID takes this string by ref. Whatever it writes back is not used
                     // here.
-                    string hcJson = "{}";
-                    string cazId = cazIDGenerator.CreateCazID(ref hcJson);
-
-                    _oPF.CazID = cazId;
+                    string strRemoveChars = "{}";
+                    _oPF.CazID = cazIDGenerator.CreateCazID(ref strRemoveChars);
 
                 }
 
@@ -68,7 +66,7 @@ namespace DRGNational
                 if (!dtpDataExternare.Checked) _oPF.DataExternare = null;
 
                 // A state of 0 means none was set, so a new record starts in state 1.
-                if (_oPF.IdStareRecord == 0) _oPF.IdStareRecord = 1;
+                if (_oPF.IdStareRecord == 0) _oPF.IdStareRecord = (byte)Enums.StareRecord.Normala;
 
                 // Each save stamps the record with the current user, even when only an edit is
                 // made.
@@ -93,7 +91,7 @@ namespace DRGNational
 
                 // Only a new record is attached to the context. An edited record is already
                 // tracked, and child rows were added to the context directly.
-                if (_formStatus == (byte)FormStatus.AddingNew)
+                if (_formStatus == FormStatus.AddingNew)
 				{
                     _oDC.PacientFisas.Add(_oPF);
 
@@ -105,7 +103,7 @@ namespace DRGNational
 				// After the first save, the form switches to edit mode with the database id. A
 				// second save then updates the record instead of inserting a duplicate.
 				_IDPF = _oPF.IdPacientFisa;
-				_formStatus = (byte)FormStatus.Edit;
+				_formStatus = FormStatus.Edit;
                 Utils.SuccessMessage(oUtils.GetResxValue("sMsgSalvareEditOK"));
                 if (bCloseForm) DialogResult = DialogResult.OK;
 				return true;
@@ -173,7 +171,7 @@ namespace DRGNational
         private void grdDiagSec_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdDS.colBtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No) return;
  
@@ -335,7 +333,7 @@ namespace DRGNational
         private void grdSectii_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdSectie.colBtnStergeSectie && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No) return;
 
@@ -472,7 +470,7 @@ namespace DRGNational
         private void grdProc_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdProc.colBtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No) return;
 
@@ -528,9 +526,9 @@ namespace DRGNational
                 UmpleComboLocalitati(nIdJudet);
                 // If the current locality belongs to another county, the selection is cleared so
                 // the record never pairs a county with a locality from somewhere else.
-                var oTemp = Cache.Instance._listaLocalitati.SingleOrDefault(oL => oL.IdLocalitate == _oPF.IdLocalitate);
-                if (oTemp != null)
-                if (nIdJudet != oTemp.IdJudet || oTemp.IdJudet == null )
+                var oLocalitate = Cache.Instance._listaLocalitati.SingleOrDefault(oL => oL.IdLocalitate == _oPF.IdLocalitate);
+                if (oLocalitate != null)
+                if (nIdJudet != oLocalitate.IdJudet || oLocalitate.IdJudet == null )
                 {
                     cboLocalitate.SelectedIndex = -1;
                 }

@@ -151,7 +151,7 @@ namespace DRGNational
 
             if (!string.IsNullOrEmpty(mtxtCNP.Text))
             {
-                if (mtxtCNP.Text.Length == 13)
+                if (mtxtCNP.Text.Length == Constants.MARIME_CNP)
                 {
                     if (oUtils.VerificaCNP(mtxtCNP.Text) == true)
                         mtxtCNP.ForeColor = Color.Green;
@@ -227,10 +227,6 @@ namespace DRGNational
         /// </summary>
         private double GetZileSp()
         {
-            DateTime dtInt, dtExt;
-            dtInt = dtpDataInternare.Value;
-            dtExt = dtpDataExternare.Value;
-
             if (!dtpDataExternare.Checked)
                 return 0;
 
@@ -296,7 +292,7 @@ namespace DRGNational
                                 where oDC1C2.CodDiagnostic1 == selectedDiag.CodDiagnostic
                                 select oDC1C2;
 
-                var xio = from oD in Cache.Instance._listaDiagnostice
+                var oDiagnosticeCod2 = from oD in Cache.Instance._listaDiagnostice
                           join oc1c2 in oCod1Cod2
                           on oD.CodDiagnostic equals oc1c2.CodDiagnostic2
                           select new { IdDiagnostic = oD.IdDiagnostic, CodDenDiagnostic = oD.CodDenDiagnostic };
@@ -305,7 +301,7 @@ namespace DRGNational
                 // IdDP2. The value is saved first and written back afterwards.
                 int? iSelected = _oPF.IdDP2;
 
-                cboDiagPrincCod2.DataSource = xio.ToList();
+                cboDiagPrincCod2.DataSource = oDiagnosticeCod2.ToList();
 
                 _oPF.IdDP2 = iSelected;
                 if (iSelected.HasValue)
@@ -396,7 +392,7 @@ namespace DRGNational
 
             // When _formStatus is 0 the bound lists would otherwise preselect their first item.
             // Clearing the selections leaves them blank.
-            if (_formStatus == 0)
+            if (_formStatus == FormStatus.AddingNew)
             {
                 cboSectieInternare.SelectedIndex = -1;
                 cboSectieExternare.SelectedIndex = -1;
@@ -463,10 +459,10 @@ namespace DRGNational
             if (cboTipCetatenie.SelectedIndex == -1)
                 return;
 
-            if (cboTipCetatenie.SelectedValue.ToString() == "1" || cboTipCetatenie.SelectedValue.ToString() == "9")
+            if (cboTipCetatenie.SelectedValue.ToString() == ((int)TIP_CETATENIE.roman).ToString() || cboTipCetatenie.SelectedValue.ToString() == ((int)TIP_CETATENIE.nestabilit).ToString())
                 cboCetatenie.SelectedIndex = -1;
 
-            cboCetatenie.Enabled = cboTipCetatenie.SelectedValue.ToString() != "1";
+            cboCetatenie.Enabled = cboTipCetatenie.SelectedValue.ToString() != ((int)TIP_CETATENIE.roman).ToString();
         }
 
         /// <summary>
@@ -475,7 +471,7 @@ namespace DRGNational
         /// </summary>
         private void cboStatutAsigurat_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cboStatutAsigurat.SelectedValue != null && (cboStatutAsigurat.SelectedValue.ToString() == "1" || cboStatutAsigurat.SelectedValue.ToString() == "2"))
+            if (cboStatutAsigurat.SelectedValue != null && (cboStatutAsigurat.SelectedValue.ToString() == ((int)STATUT_ASIGURAT.asigurat).ToString() || cboStatutAsigurat.SelectedValue.ToString() == ((int)STATUT_ASIGURAT.neasigurat).ToString()))
             {
                 cboTipAsigurareCNAS.Enabled = true;
             }
@@ -494,7 +490,7 @@ namespace DRGNational
         /// </summary>
         private void cboTipAsigurareCNAS_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cboTipAsigurareCNAS.SelectedValue != null && cboTipAsigurareCNAS.SelectedValue.ToString() == "1")
+            if (cboTipAsigurareCNAS.SelectedValue != null && cboTipAsigurareCNAS.SelectedValue.ToString() == ((int)TIP_ASIGURARE_CNAS.asigurat).ToString())
                 cboCAS.Enabled = true;
             else
             {
@@ -607,13 +603,13 @@ namespace DRGNational
         /// </summary>
         private void grdProc_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (_bLoading || e.ColumnIndex != 5 /* coloana cantitate */) return;
+            if (_bLoading || e.ColumnIndex != (int)colgrdProc.colCantitate) return;
 
-            int idProcedura = GetColumnIndexByName(this.grdProc, colgrdProc.colIdProcedura.ToString());
-            int nIdProcedura = int.Parse(grdProc.CurrentRow.Cells[idProcedura].Value.ToString());
-            int cantitate = GetColumnIndexByName(this.grdProc, colgrdProc.colCantitate.ToString());
+            int idProceduraCol = GetColumnIndexByName(this.grdProc, colgrdProc.colIdProcedura.ToString());
+            int nIdProcedura = int.Parse(grdProc.CurrentRow.Cells[idProceduraCol].Value.ToString());
+            int cantitateCol = GetColumnIndexByName(this.grdProc, colgrdProc.colCantitate.ToString());
             // short.Parse throws on empty or non-numeric text and on values above 32767.
-            short nCantitate = short.Parse(grdProc.CurrentRow.Cells[cantitate].Value.ToString());
+            short nCantitate = short.Parse(grdProc.CurrentRow.Cells[cantitateCol].Value.ToString());
 
             DBModel.PacientProceduri pp =
                     _oDC.PacientProceduris.Local.FirstOrDefault(d => d.IdProcedura == nIdProcedura);
