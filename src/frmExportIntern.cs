@@ -60,7 +60,7 @@ namespace DRGNational
             if (!ValidData()) return;
 
 
-            DialogResult result = fbDialog.ShowDialog(((IWin32Window)(this)));
+            DialogResult result = fbDialog.ShowDialog(this);
             if (result == DialogResult.Cancel)
                 return;
 
