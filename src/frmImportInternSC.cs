@@ -204,15 +204,13 @@ namespace DRGNational
                 _currentAutoImport = dtImport;
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -241,15 +239,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -274,15 +270,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -310,15 +304,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }

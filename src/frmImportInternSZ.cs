@@ -228,15 +228,13 @@ namespace DRGNational
 
                 // Keys are lower-cased and kept only once. A case reported by several tables is
                 // counted once in the totals shown to the user.
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -267,15 +265,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -301,15 +297,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -338,15 +332,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -371,15 +363,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -405,15 +395,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -442,15 +430,13 @@ namespace DRGNational
                 dtImport.Suprascriere = false;
 
                 dtImport.ImportMdb2Sql();
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
