@@ -40,8 +40,8 @@ namespace DRGNational
         {
             string strMesaj = string.Empty;
 
-            string sMdbFileName = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
-            string sMdbConString = string.Format(sMdbFileName, sourceMDBFileName);
+            string sMDBTemplateConnString = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
+            string sMdbConString = string.Format(sMDBTemplateConnString, sourceMDBFileName);
             if (string.IsNullOrWhiteSpace(txtFisierImp.Text))
                 strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Fisier");
             if (cboSpital.SelectedIndex == -1)
@@ -137,8 +137,8 @@ namespace DRGNational
         private void ExecutaImportIntern(string sourceMDBFileName, string codSpital, DateTime dStart, DateTime dStop, int idSpital,
             out int nSuccesses, out int nErrors)
         {
-            string sMdbFileName = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
-            string sMdbConString = string.Format(sMdbFileName, sourceMDBFileName);
+            string sMDBTemplateConnString = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
+            string sMdbConString = string.Format(sMDBTemplateConnString, sourceMDBFileName);
             string sSqlConString = ConfigurationManager.ConnectionStrings["conDRGNational"].ConnectionString;
             List<string> lstSuccesses = new List<string>();
             List<string> lstErrors = new List<string>();
