@@ -198,8 +198,7 @@ namespace DRGNational
         }
         private String CriptareCodParafa(string sir)
         {
-            System.Type tip = System.Type.GetTypeFromCLSID(new System.Guid("8BA807B2-DC3D-47ED-A5CD-36D29174FD42"));
-            CriptareDate.CriptareInformatii oCriptareInf = (CriptareDate.CriptareInformatii)System.Activator.CreateInstance(tip);
+            CriptareDate.CriptareInformatii oCriptareInf = (CriptareDate.CriptareInformatii)System.Activator.CreateInstance(System.Type.GetTypeFromCLSID(new System.Guid("8BA807B2-DC3D-47ED-A5CD-36D29174FD42")));
             return oCriptareInf.CriptareCodParafa(sir);           
         }               
         #endregion

@@ -466,10 +466,8 @@ namespace DRGNational
         /// </summary>
         private string CriptareCodParafa(string sir)
         {
-            Type ty = System.Type.GetTypeFromCLSID(new Guid("8BA807B2-DC3D-47ED-A5CD-36D29174FD42"));
-            Object neObj = Activator.CreateInstance(ty);
-            CriptareDate.CriptareInformatii neClase = (CriptareDate.CriptareInformatii)neObj;
-            return neClase.CriptareCodParafa(sir);
+            CriptareDate.CriptareInformatii oCriptare = (CriptareDate.CriptareInformatii)Activator.CreateInstance(System.Type.GetTypeFromCLSID(new Guid("8BA807B2-DC3D-47ED-A5CD-36D29174FD42")));
+            return oCriptare.CriptareCodParafa(sir);
         }
 
         private void InitializareControale()
