@@ -119,7 +119,7 @@ namespace DRGNational
             XDocument xDoc = XDocument.Load(txtFisierImp.Text);
             string codSectie = string.Empty;
             string codSectieREL = string.Empty;
-            string paraph = string.Empty;
+            string sCodSectie = string.Empty;
             string sDataInceputIC = string.Empty;
             string sOraInceputIC = string.Empty;
             string sDataSfarsitIC = string.Empty;
@@ -256,17 +256,17 @@ namespace DRGNational
                                 codSectie = x.Attributes("hospitalDeptCode").FirstOrDefault() == null ? null : x.Attributes("hospitalDeptCode").First().Value;
                                 // GetCodSectie updates nrSectie through ref, and that value is
                                 // passed with the code to the setter.
-                                paraph = GetCodSectie(codSectie, ref nrSectie);
+                                sCodSectie = GetCodSectie(codSectie, ref nrSectie);
 
-                                PidListPF.Set_IdSectieInternare(idSpital, paraph, nrSectie);
+                                PidListPF.Set_IdSectieInternare(idSpital, sCodSectie, nrSectie);
                             }
 
                             if (x.areAtribut("hospitalDeptCode"))
                             {
                                 codSectieREL = x.Attributes("hospitalDeptCode").FirstOrDefault() == null ? null : x.Attributes("hospitalDeptCode").First().Value;
-                                paraph = GetCodSectie(codSectieREL, ref nrSectie);
+                                sCodSectie = GetCodSectie(codSectieREL, ref nrSectie);
 
-                                PidListPF.Set_IdSectieExternare(idSpital, paraph, nrSectie);
+                                PidListPF.Set_IdSectieExternare(idSpital, sCodSectie, nrSectie);
                             }
 
 
@@ -441,18 +441,18 @@ namespace DRGNational
                             if (x.areAtribut("hospitalDeptCode"))
                             {
                                 codSectie = x.Attributes("hospitalDeptCode").FirstOrDefault() == null ? null : x.Attributes("hospitalDeptCode").First().Value;
-                                paraph = GetCodSectie(codSectie, ref nrSectie);
+                                sCodSectie = GetCodSectie(codSectie, ref nrSectie);
 
-                                PidListPF.Set_IdSectieInternare(idSpital, paraph, nrSectie);
+                                PidListPF.Set_IdSectieInternare(idSpital, sCodSectie, nrSectie);
 
                             }
 
                             if (x.areAtribut("hospitalDeptCode"))
                             {
                                 codSectieREL = x.Attributes("hospitalDeptCode").FirstOrDefault() == null ? null : x.Attributes("hospitalDeptCode").First().Value;
-                                paraph = GetCodSectie(codSectieREL, ref nrSectie);
+                                sCodSectie = GetCodSectie(codSectieREL, ref nrSectie);
 
-                                PidListPF.Set_IdSectieExternare(idSpital, paraph, nrSectie);
+                                PidListPF.Set_IdSectieExternare(idSpital, sCodSectie, nrSectie);
                             }
 
                             if (x.areAtribut("serialCodeBi"))
