@@ -131,9 +131,8 @@ namespace DRGNational
 
             try
             {
-                foreach (XElement xe in xDoc.Root.Descendants(xDoc.Root.GetDefaultNamespace() + "PidLists").First().Descendants(xDoc.Root.GetDefaultNamespace() + "PidList"))
+                foreach (XElement x in xDoc.Root.Descendants(xDoc.Root.GetDefaultNamespace() + "PidLists").First().Descendants(xDoc.Root.GetDefaultNamespace() + "PidList"))
                 {
-                    XElement x = xe;
 
                     #region Fisa Spitalizare Continua
 
@@ -307,9 +306,8 @@ namespace DRGNational
 
                             #region Proceduri
 
-                            foreach (XElement xp in x.Descendants(xDoc.Root.GetDefaultNamespace() + "Procedure"))
+                            foreach (XElement y in x.Descendants(xDoc.Root.GetDefaultNamespace() + "Procedure"))
                             {
-                                XElement y = xp;
                                 ProceduraPF proceduraPF = new ProceduraPF();
 
                                 if (y.areAtribut("procedureCode"))
@@ -349,9 +347,8 @@ namespace DRGNational
                 // Foreign persons use different attribute names (caseId, medicalSheetNo,
                 // personLastName) and have no pid or cid; a file without a ForeignPersons section
                 // has none.
-                foreach (XElement xe in xDoc.Root.Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignPersons").Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignPerson"))
+                foreach (XElement x in xDoc.Root.Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignPersons").Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignPerson"))
                 {
-                    XElement x = xe;
 
                     #region Fisa Spitalizare Continua
 
@@ -488,9 +485,8 @@ namespace DRGNational
                             PidListPF.IdStareValidare = null;
 
                             #region Proceduri
-                            foreach (XElement xp in x.Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignProcedure"))
+                            foreach (XElement y in x.Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignProcedure"))
                             {
-                                XElement y = xp;
                                 ProceduraPF proceduraPF = new ProceduraPF();
 
                                 if (y.areAtribut("procedureCode"))

@@ -227,9 +227,8 @@ namespace DRGNational
                         oInternshipSZ.IdUtilizator = Program.idUtilizator;
 
                         ///Diagnostice Secundare
-                        foreach (XElement xElement2 in xElement.Descendants(xmlDocument.Root.GetDefaultNamespace() + "secondaryDiagnostics"))
+                        foreach (XElement xElementChild in xElement.Descendants(xmlDocument.Root.GetDefaultNamespace() + "secondaryDiagnostics"))
                         {
-                            XElement xElementChild = xElement2;
                             DiagSecSZ oDiagSecSZ = new DiagSecSZ();
 
                             if (xElementChild.areAtribut("secondaryDiagnostic"))
@@ -238,9 +237,8 @@ namespace DRGNational
                         }
 
                         /// Vizite
-                        foreach (XElement xElement2 in xElement.Descendants(xmlDocument.Root.GetDefaultNamespace() + "Services"))
+                        foreach (XElement xElementChild in xElement.Descendants(xmlDocument.Root.GetDefaultNamespace() + "Services"))
                         {
-                            XElement xElementChild = xElement2;
                             VizitaSZ oVizita = new VizitaSZ();
 
                             if (xElementChild.areAtribut("visitId"))
