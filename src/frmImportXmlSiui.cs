@@ -147,105 +147,105 @@ namespace DRGNational
                     if (bParsed)//nu fac nimic in afara datelor ceruta la import
                         if (dtExternare >= dataStart && dtExternare <= dataStop)//se sare peste record daca nu e in intervalul specificat 2.1.1
                         {
-                            PidListPF PidListPF = new PidListPF();
-                            PidListPF.IdSpital = idSpital;
+                            PidListPF pidListPF = new PidListPF();
+                            pidListPF.IdSpital = idSpital;
 
                             if (x.areAtribut("codeCAS"))
-                                PidListPF.IdCas = PidListPF.GetIdCAS(x.Attributes("codeCAS").FirstOrDefault() == null ? null : x.Attributes("codeCAS").First().Value);
+                                pidListPF.IdCas = pidListPF.GetIdCAS(x.Attributes("codeCAS").FirstOrDefault() == null ? null : x.Attributes("codeCAS").First().Value);
 
                             if (x.areAtribut("weightOnRelease"))
-                                PidListPF.Set_GreutateInternare(x.Attributes("weightOnRelease").FirstOrDefault() == null ? null : x.Attributes("weightOnRelease").First().Value);
+                                pidListPF.Set_GreutateInternare(x.Attributes("weightOnRelease").FirstOrDefault() == null ? null : x.Attributes("weightOnRelease").First().Value);
 
                             if (x.areAtribut("weightOnBirth"))
-                                PidListPF.Set_GreutateNastere(x.Attributes("weightOnBirth").FirstOrDefault() == null ? null : x.Attributes("weightOnBirth").First().Value);
+                                pidListPF.Set_GreutateNastere(x.Attributes("weightOnBirth").FirstOrDefault() == null ? null : x.Attributes("weightOnBirth").First().Value);
 
                             if (x.areAtribut("releaseType"))
-                                PidListPF.Set_IdTipExternare(x.Attributes("releaseType").FirstOrDefault() == null ? null : x.Attributes("releaseType").First().Value);
+                                pidListPF.Set_IdTipExternare(x.Attributes("releaseType").FirstOrDefault() == null ? null : x.Attributes("releaseType").First().Value);
 
                             if (x.areAtribut("releaseState"))
-                                PidListPF.Set_IdStareExternare(x.Attributes("releaseState").FirstOrDefault() == null ? null : x.Attributes("releaseState").First().Value);
+                                pidListPF.Set_IdStareExternare(x.Attributes("releaseState").FirstOrDefault() == null ? null : x.Attributes("releaseState").First().Value);
 
                             if (x.areAtribut("internmentDiagCode"))
                             {
-                                PidListPF.Set_IdDI(x.Attributes("internmentDiagCode").FirstOrDefault() == null ? null : x.Attributes("internmentDiagCode").First().Value);
+                                pidListPF.Set_IdDI(x.Attributes("internmentDiagCode").FirstOrDefault() == null ? null : x.Attributes("internmentDiagCode").First().Value);
 
                             }
                             else
                             {
-                                PidListPF.Set_IdDI(string.Empty);
+                                pidListPF.Set_IdDI(string.Empty);
                             }
 
                             if (x.areAtribut("mainDiagCode"))
                             {
-                                PidListPF.Set_IdDP1(x.Attributes("mainDiagCode").FirstOrDefault() == null ? null : x.Attributes("mainDiagCode").First().Value);
+                                pidListPF.Set_IdDP1(x.Attributes("mainDiagCode").FirstOrDefault() == null ? null : x.Attributes("mainDiagCode").First().Value);
 
                             }
                             else
                             {
-                                PidListPF.Set_IdDP1(string.Empty);
+                                pidListPF.Set_IdDP1(string.Empty);
                             }
 
                             if (x.areAtribut("internmentType"))
-                                PidListPF.Set_IdTipInternare(x.Attributes("internmentType").FirstOrDefault() == null ? null : x.Attributes("internmentType").First().Value);
+                                pidListPF.Set_IdTipInternare(x.Attributes("internmentType").FirstOrDefault() == null ? null : x.Attributes("internmentType").First().Value);
 
                             if (x.areAtribut("insuranceType"))
                             {
-                                PidListPF.Set_IdTipAsigurareCNAS(x.Attributes("insuranceType").FirstOrDefault() == null ? null : x.Attributes("insuranceType").First().Value);
+                                pidListPF.Set_IdTipAsigurareCNAS(x.Attributes("insuranceType").FirstOrDefault() == null ? null : x.Attributes("insuranceType").First().Value);
                             }
                             else
                             {
                                 // With no insuranceType the record gets status and insurance type
                                 // 1 by default.
-                                PidListPF.IdStatutAsigurat = 1;
-                                PidListPF.IdTipAsigurareCNAS = 1;
+                                pidListPF.IdStatutAsigurat = 1;
+                                pidListPF.IdTipAsigurareCNAS = 1;
                             }
 
 
                             if (x.areAtribut("sex"))
-                                PidListPF.Set_Sex(x.Attributes("sex").FirstOrDefault() == null ? null : x.Attributes("sex").First().Value);
+                                pidListPF.Set_Sex(x.Attributes("sex").FirstOrDefault() == null ? null : x.Attributes("sex").First().Value);
 
 
 
                             if (x.areAtribut("lastName"))
-                                PidListPF.Nume = x.Attributes("lastName").FirstOrDefault() == null ? string.Empty : x.Attributes("lastName").First().Value;
+                                pidListPF.Nume = x.Attributes("lastName").FirstOrDefault() == null ? string.Empty : x.Attributes("lastName").First().Value;
 
                             if (x.areAtribut("firstName"))
-                                PidListPF.Prenume = x.Attributes("firstName").FirstOrDefault() == null ? string.Empty : x.Attributes("firstName").First().Value;
+                                pidListPF.Prenume = x.Attributes("firstName").FirstOrDefault() == null ? string.Empty : x.Attributes("firstName").First().Value;
 
                             if (x.areAtribut("birthDate"))
-                                PidListPF.Set_DataNastere(x.Attributes("birthDate").FirstOrDefault() == null ? null : x.Attributes("birthDate").First().Value);
+                                pidListPF.Set_DataNastere(x.Attributes("birthDate").FirstOrDefault() == null ? null : x.Attributes("birthDate").First().Value);
 
                             if (x.areAtribut("stencilNo"))
-                                PidListPF.Set_IdMedicCurant(x.Attributes("stencilNo").FirstOrDefault() == null ? null : x.Attributes("stencilNo").First().Value);
+                                pidListPF.Set_IdMedicCurant(x.Attributes("stencilNo").FirstOrDefault() == null ? null : x.Attributes("stencilNo").First().Value);
 
                             if (x.areAtribut("surgeonStencilNo"))
-                                PidListPF.Set_IdMedicOperator(x.Attributes("surgeonStencilNo").FirstOrDefault() == null ? null : x.Attributes("surgeonStencilNo").First().Value);
+                                pidListPF.Set_IdMedicOperator(x.Attributes("surgeonStencilNo").FirstOrDefault() == null ? null : x.Attributes("surgeonStencilNo").First().Value);
 
                             if (x.areAtribut("internmentCriteriaCode"))
-                                PidListPF.Set_IdCriteriuInternare(x.Attributes("internmentCriteriaCode").FirstOrDefault() == null ? null : x.Attributes("internmentCriteriaCode").First().Value);
+                                pidListPF.Set_IdCriteriuInternare(x.Attributes("internmentCriteriaCode").FirstOrDefault() == null ? null : x.Attributes("internmentCriteriaCode").First().Value);
 
                             if (x.areAtribut("case_id"))
-                                caseID = PidListPF.CazID = x.Attributes("case_id").FirstOrDefault() == null ? null : x.Attributes("case_id").First().Value;
+                                caseID = pidListPF.CazID = x.Attributes("case_id").FirstOrDefault() == null ? null : x.Attributes("case_id").First().Value;
 
                             if (x.areAtribut("sheetNo"))
-                                PidListPF.NFO = x.Attributes("sheetNo").FirstOrDefault() == null ? null : x.Attributes("sheetNo").First().Value;
+                                pidListPF.NFO = x.Attributes("sheetNo").FirstOrDefault() == null ? null : x.Attributes("sheetNo").First().Value;
 
                             if (x.areAtribut("releaseDate"))
-                                PidListPF.Set_DataExternare(x.Attributes("releaseDate").FirstOrDefault() == null ? null : x.Attributes("releaseDate").First().Value, x.Attributes("releaseHour").First().Value);
+                                pidListPF.Set_DataExternare(x.Attributes("releaseDate").FirstOrDefault() == null ? null : x.Attributes("releaseDate").First().Value, x.Attributes("releaseHour").First().Value);
 
                             if (x.areAtribut("internmentDate"))
-                                PidListPF.Set_DataInternare(x.Attributes("internmentDate").FirstOrDefault() == null ? null : x.Attributes("internmentDate").First().Value, x.Attributes("internmentHour").First().Value);
+                                pidListPF.Set_DataInternare(x.Attributes("internmentDate").FirstOrDefault() == null ? null : x.Attributes("internmentDate").First().Value, x.Attributes("internmentHour").First().Value);
 
                             if (x.areAtribut("pid"))
-                                PidListPF.CNP = x.Attributes("pid").FirstOrDefault() == null ? null : x.Attributes("pid").First().Value;
+                                pidListPF.CNP = x.Attributes("pid").FirstOrDefault() == null ? null : x.Attributes("pid").First().Value;
 
                             if (x.areAtribut("cid"))
-                                PidListPF.CID = x.Attributes("cid").FirstOrDefault() == null ? null : x.Attributes("cid").First().Value;
+                                pidListPF.CID = x.Attributes("cid").FirstOrDefault() == null ? null : x.Attributes("cid").First().Value;
 
                             if (x.areAtribut("citizenship"))
-                                PidListPF.Set_IdTipCetatenie(x.Attributes("citizenship").FirstOrDefault() == null ? null : x.Attributes("citizenship").First().Value);
+                                pidListPF.Set_IdTipCetatenie(x.Attributes("citizenship").FirstOrDefault() == null ? null : x.Attributes("citizenship").First().Value);
                             else
-                                PidListPF.IdTipCetatenie = (byte)1;
+                                pidListPF.IdTipCetatenie = (byte)1;
 
 
                             // The same hospitalDeptCode sets both the admission and the discharge
@@ -257,7 +257,7 @@ namespace DRGNational
                                 // passed with the code to the setter.
                                 sCodSectie = GetCodSectie(codSectie, ref nrSectie);
 
-                                PidListPF.Set_IdSectieInternare(idSpital, sCodSectie, nrSectie);
+                                pidListPF.Set_IdSectieInternare(idSpital, sCodSectie, nrSectie);
                             }
 
                             if (x.areAtribut("hospitalDeptCode"))
@@ -265,30 +265,30 @@ namespace DRGNational
                                 codSectieREL = x.Attributes("hospitalDeptCode").FirstOrDefault() == null ? null : x.Attributes("hospitalDeptCode").First().Value;
                                 sCodSectie = GetCodSectie(codSectieREL, ref nrSectie);
 
-                                PidListPF.Set_IdSectieExternare(idSpital, sCodSectie, nrSectie);
+                                pidListPF.Set_IdSectieExternare(idSpital, sCodSectie, nrSectie);
                             }
 
 
                             if (x.areAtribut("serialCodeBi"))
-                                PidListPF.SerieBilet = x.Attributes("serialCodeBi").FirstOrDefault() == null ? null : x.Attributes("serialCodeBi").First().Value;
+                                pidListPF.SerieBilet = x.Attributes("serialCodeBi").FirstOrDefault() == null ? null : x.Attributes("serialCodeBi").First().Value;
 
                             if (x.areAtribut("serialNoBi"))
-                                PidListPF.NumarBilet = x.Attributes("serialNoBi").FirstOrDefault() == null ? null : x.Attributes("serialNoBi").First().Value;
+                                pidListPF.NumarBilet = x.Attributes("serialNoBi").FirstOrDefault() == null ? null : x.Attributes("serialNoBi").First().Value;
 
                             if (x.areAtribut("mechanicalVentilationH"))
                                 if (x.Attributes("mechanicalVentilationH").FirstOrDefault() != null)
-                                    PidListPF.OreVentilatie = Int16.Parse(Math.Ceiling(Decimal.Parse(x.Attributes("mechanicalVentilationH").First().Value)).ToString());
+                                    pidListPF.OreVentilatie = Int16.Parse(Math.Ceiling(Decimal.Parse(x.Attributes("mechanicalVentilationH").First().Value)).ToString());
 
                             if (x.areAtribut("cardNo"))
-                                PidListPF.NrCardNational = x.Attributes("cardNo").FirstOrDefault() == null ? string.Empty : x.Attributes("cardNo").First().Value;
+                                pidListPF.NrCardNational = x.Attributes("cardNo").FirstOrDefault() == null ? string.Empty : x.Attributes("cardNo").First().Value;
 
 
 
                             if (x.areAtribut("deceaseDate") && x.areAtribut("deceaseHour"))
-                                PidListPF.Set_DataDeces(x.Attributes("deceaseDate").FirstOrDefault() == null ? null : x.Attributes("deceaseDate").First().Value, x.Attributes("deceaseHour").First().Value);
+                                pidListPF.Set_DataDeces(x.Attributes("deceaseDate").FirstOrDefault() == null ? null : x.Attributes("deceaseDate").First().Value, x.Attributes("deceaseHour").First().Value);
 
                             if (x.areAtribut("motherSheetNo"))
-                                PidListPF.NFOMama = x.Attributes("motherSheetNo").FirstOrDefault() == null ? null : x.Attributes("motherSheetNo").First().Value;
+                                pidListPF.NFOMama = x.Attributes("motherSheetNo").FirstOrDefault() == null ? null : x.Attributes("motherSheetNo").First().Value;
 
 
 
@@ -296,13 +296,13 @@ namespace DRGNational
 
                             // Imported records get locality 999999, record state 1 and source 1 as
                             // fixed values.
-                            PidListPF.IdLocalitate = 999999;
-                            PidListPF.IdStareRecord = 1;
-                            PidListPF.IdUtilizator = Program.idUtilizator;
+                            pidListPF.IdLocalitate = 999999;
+                            pidListPF.IdStareRecord = 1;
+                            pidListPF.IdUtilizator = Program.idUtilizator;
 
-                            PidListPF.IdSursaInternare = 1;//date importate din HIS
+                            pidListPF.IdSursaInternare = 1;//date importate din HIS
 
-                            PidListPF.IdStareValidare = null;
+                            pidListPF.IdStareValidare = null;
 
                             #region Proceduri
 
@@ -336,11 +336,11 @@ namespace DRGNational
 
                                 proceduraPF.Cantitate = 1;
                                 proceduraPF.EsteIC = false;
-                                PidListPF.ListProceduriPF.Add(proceduraPF);
+                                pidListPF.ListProceduriPF.Add(proceduraPF);
                             }
                             #endregion Proceduri
 
-                            colPidList.Add(PidListPF);
+                            colPidList.Add(pidListPF);
                         }
                     #endregion Fisa Spitalizare Continua
                 }
@@ -361,86 +361,86 @@ namespace DRGNational
                     if (bParsed)//nu fac nimic in afara datelor ceruta la import
                         if (dtExternare >= dataStart && dtExternare <= dataStop)//se sare peste record daca nu e in intervalul specificat 2.1.1
                         {
-                            PidListPF PidListPF = new PidListPF();
-                            PidListPF.IdSpital = idSpital;
+                            PidListPF pidListPF = new PidListPF();
+                            pidListPF.IdSpital = idSpital;
 
                             if (x.areAtribut("weightOnRelease"))
-                                PidListPF.Set_GreutateInternare(x.Attributes("weightOnRelease").FirstOrDefault() == null ? null : x.Attributes("weightOnRelease").First().Value);
+                                pidListPF.Set_GreutateInternare(x.Attributes("weightOnRelease").FirstOrDefault() == null ? null : x.Attributes("weightOnRelease").First().Value);
 
                             if (x.areAtribut("weightOnBirth"))
-                                PidListPF.Set_GreutateNastere(x.Attributes("weightOnBirth").FirstOrDefault() == null ? null : x.Attributes("weightOnBirth").First().Value);
+                                pidListPF.Set_GreutateNastere(x.Attributes("weightOnBirth").FirstOrDefault() == null ? null : x.Attributes("weightOnBirth").First().Value);
 
                             if (x.areAtribut("internmentDiagCode"))
                             {
-                                PidListPF.Set_IdDI(x.Attributes("internmentDiagCode").FirstOrDefault() == null ? null : x.Attributes("internmentDiagCode").First().Value);
+                                pidListPF.Set_IdDI(x.Attributes("internmentDiagCode").FirstOrDefault() == null ? null : x.Attributes("internmentDiagCode").First().Value);
 
                             }
                             else
                             {
-                                PidListPF.Set_IdDI(string.Empty);
+                                pidListPF.Set_IdDI(string.Empty);
                             }
 
                             if (x.areAtribut("mainDiagCode"))
                             {
-                                PidListPF.Set_IdDP1(x.Attributes("mainDiagCode").FirstOrDefault() == null ? null : x.Attributes("mainDiagCode").First().Value);
+                                pidListPF.Set_IdDP1(x.Attributes("mainDiagCode").FirstOrDefault() == null ? null : x.Attributes("mainDiagCode").First().Value);
 
                             }
                             else
                             {
-                                PidListPF.Set_IdDP1(string.Empty);
+                                pidListPF.Set_IdDP1(string.Empty);
                             }
 
                             if (x.areAtribut("internmentType"))
-                                PidListPF.Set_IdTipInternare(x.Attributes("internmentType").FirstOrDefault() == null ? null : x.Attributes("internmentType").First().Value);
+                                pidListPF.Set_IdTipInternare(x.Attributes("internmentType").FirstOrDefault() == null ? null : x.Attributes("internmentType").First().Value);
 
                             if (x.areAtribut("insuranceType"))
                             {
-                                PidListPF.Set_IdTipAsigurareCNAS(x.Attributes("insuranceType").FirstOrDefault() == null ? null : x.Attributes("insuranceType").First().Value);
+                                pidListPF.Set_IdTipAsigurareCNAS(x.Attributes("insuranceType").FirstOrDefault() == null ? null : x.Attributes("insuranceType").First().Value);
                             }
                             else
                             {
-                                PidListPF.IdStatutAsigurat = 1;
-                                PidListPF.IdTipAsigurareCNAS = 1;
+                                pidListPF.IdStatutAsigurat = 1;
+                                pidListPF.IdTipAsigurareCNAS = 1;
                             }
 
                             if (x.areAtribut("personLastName"))
-                                PidListPF.Nume = x.Attributes("personLastName").FirstOrDefault() == null ? string.Empty : x.Attributes("personLastName").First().Value;
+                                pidListPF.Nume = x.Attributes("personLastName").FirstOrDefault() == null ? string.Empty : x.Attributes("personLastName").First().Value;
 
                             if (x.areAtribut("personFirstName"))
-                                PidListPF.Prenume = x.Attributes("personFirstName").FirstOrDefault() == null ? string.Empty : x.Attributes("personFirstName").First().Value;
+                                pidListPF.Prenume = x.Attributes("personFirstName").FirstOrDefault() == null ? string.Empty : x.Attributes("personFirstName").First().Value;
 
                             if (x.areAtribut("birthDate"))
-                                PidListPF.Set_DataNastere(x.Attributes("birthDate").FirstOrDefault() == null ? null : x.Attributes("birthDate").First().Value);
+                                pidListPF.Set_DataNastere(x.Attributes("birthDate").FirstOrDefault() == null ? null : x.Attributes("birthDate").First().Value);
 
                             if (x.areAtribut("stencilNo"))
-                                PidListPF.Set_IdMedicCurant(x.Attributes("stencilNo").FirstOrDefault() == null ? null : x.Attributes("stencilNo").First().Value);
+                                pidListPF.Set_IdMedicCurant(x.Attributes("stencilNo").FirstOrDefault() == null ? null : x.Attributes("stencilNo").First().Value);
 
                             if (x.areAtribut("internmentCriteriaCode"))
-                                PidListPF.Set_IdCriteriuInternare(x.Attributes("internmentCriteriaCode").FirstOrDefault() == null ? null : x.Attributes("internmentCriteriaCode").First().Value);
+                                pidListPF.Set_IdCriteriuInternare(x.Attributes("internmentCriteriaCode").FirstOrDefault() == null ? null : x.Attributes("internmentCriteriaCode").First().Value);
 
                             if (x.areAtribut("caseId"))
-                                caseID = PidListPF.CazID = x.Attributes("caseId").FirstOrDefault() == null ? null : x.Attributes("caseId").First().Value;
+                                caseID = pidListPF.CazID = x.Attributes("caseId").FirstOrDefault() == null ? null : x.Attributes("caseId").First().Value;
 
                             if (x.areAtribut("medicalSheetNo"))
-                                PidListPF.NFO = x.Attributes("medicalSheetNo").FirstOrDefault() == null ? null : x.Attributes("medicalSheetNo").First().Value;
+                                pidListPF.NFO = x.Attributes("medicalSheetNo").FirstOrDefault() == null ? null : x.Attributes("medicalSheetNo").First().Value;
 
                             if (x.areAtribut("releaseDate"))
-                                PidListPF.Set_DataExternare(x.Attributes("releaseDate").FirstOrDefault() == null ? null : x.Attributes("releaseDate").First().Value, x.Attributes("releaseHour").First().Value);
+                                pidListPF.Set_DataExternare(x.Attributes("releaseDate").FirstOrDefault() == null ? null : x.Attributes("releaseDate").First().Value, x.Attributes("releaseHour").First().Value);
 
                             if (x.areAtribut("internmentDate"))
-                                PidListPF.Set_DataInternare(x.Attributes("internmentDate").FirstOrDefault() == null ? null : x.Attributes("internmentDate").First().Value, x.Attributes("internmentHour").First().Value);
+                                pidListPF.Set_DataInternare(x.Attributes("internmentDate").FirstOrDefault() == null ? null : x.Attributes("internmentDate").First().Value, x.Attributes("internmentHour").First().Value);
 
                             if (x.areAtribut("citizenship"))
-                                PidListPF.Set_IdTipCetatenie(x.Attributes("citizenship").FirstOrDefault() == null ? null : x.Attributes("citizenship").First().Value);
+                                pidListPF.Set_IdTipCetatenie(x.Attributes("citizenship").FirstOrDefault() == null ? null : x.Attributes("citizenship").First().Value);
                             else
-                                PidListPF.IdTipCetatenie = 2;
+                                pidListPF.IdTipCetatenie = 2;
 
                             if (x.areAtribut("hospitalDeptCode"))
                             {
                                 codSectie = x.Attributes("hospitalDeptCode").FirstOrDefault() == null ? null : x.Attributes("hospitalDeptCode").First().Value;
                                 sCodSectie = GetCodSectie(codSectie, ref nrSectie);
 
-                                PidListPF.Set_IdSectieInternare(idSpital, sCodSectie, nrSectie);
+                                pidListPF.Set_IdSectieInternare(idSpital, sCodSectie, nrSectie);
 
                             }
 
@@ -449,40 +449,40 @@ namespace DRGNational
                                 codSectieREL = x.Attributes("hospitalDeptCode").FirstOrDefault() == null ? null : x.Attributes("hospitalDeptCode").First().Value;
                                 sCodSectie = GetCodSectie(codSectieREL, ref nrSectie);
 
-                                PidListPF.Set_IdSectieExternare(idSpital, sCodSectie, nrSectie);
+                                pidListPF.Set_IdSectieExternare(idSpital, sCodSectie, nrSectie);
                             }
 
                             if (x.areAtribut("serialCodeBi"))
-                                PidListPF.SerieBilet = x.Attributes("serialCodeBi").FirstOrDefault() == null ? null : x.Attributes("serialCodeBi").First().Value;
+                                pidListPF.SerieBilet = x.Attributes("serialCodeBi").FirstOrDefault() == null ? null : x.Attributes("serialCodeBi").First().Value;
 
                             if (x.areAtribut("serialNoBi"))
-                                PidListPF.NumarBilet = x.Attributes("serialNoBi").FirstOrDefault() == null ? null : x.Attributes("serialNoBi").First().Value;
+                                pidListPF.NumarBilet = x.Attributes("serialNoBi").FirstOrDefault() == null ? null : x.Attributes("serialNoBi").First().Value;
 
                             if (x.areAtribut("mechanicalVentilationH"))
                                 if (x.Attributes("mechanicalVentilationH").FirstOrDefault() != null)
-                                    PidListPF.OreVentilatie = Int16.Parse(Math.Ceiling(Decimal.Parse(x.Attributes("mechanicalVentilationH").First().Value)).ToString());
+                                    pidListPF.OreVentilatie = Int16.Parse(Math.Ceiling(Decimal.Parse(x.Attributes("mechanicalVentilationH").First().Value)).ToString());
 
                             if (x.areAtribut("cardCode"))
-                                PidListPF.NrCardEuropean = x.Attributes("cardCode").FirstOrDefault() == null ? string.Empty : x.Attributes("cardCode").First().Value;
+                                pidListPF.NrCardEuropean = x.Attributes("cardCode").FirstOrDefault() == null ? string.Empty : x.Attributes("cardCode").First().Value;
 
                             if (x.areAtribut("deceaseDate") && x.areAtribut("deceaseHour"))
-                                PidListPF.Set_DataDeces(x.Attributes("deceaseDate").FirstOrDefault() == null ? null : x.Attributes("deceaseDate").First().Value, x.Attributes("deceaseHour").First().Value);
+                                pidListPF.Set_DataDeces(x.Attributes("deceaseDate").FirstOrDefault() == null ? null : x.Attributes("deceaseDate").First().Value, x.Attributes("deceaseHour").First().Value);
 
                             if (x.areAtribut("passportNo"))
-                                PidListPF.NrPasaport = x.Attributes("passportNo").FirstOrDefault() == null ? string.Empty : x.Attributes("passportNo").First().Value;
+                                pidListPF.NrPasaport = x.Attributes("passportNo").FirstOrDefault() == null ? string.Empty : x.Attributes("passportNo").First().Value;
 
                             if (x.areAtribut("motherSheetNo"))
-                                PidListPF.NFOMama = x.Attributes("motherSheetNo").FirstOrDefault() == null ? null : x.Attributes("motherSheetNo").First().Value;
+                                pidListPF.NFOMama = x.Attributes("motherSheetNo").FirstOrDefault() == null ? null : x.Attributes("motherSheetNo").First().Value;
 
 
 
-                            PidListPF.IdLocalitate = 999999;
-                            PidListPF.IdStareRecord = 1;
-                            PidListPF.IdUtilizator = Program.idUtilizator;
+                            pidListPF.IdLocalitate = 999999;
+                            pidListPF.IdStareRecord = 1;
+                            pidListPF.IdUtilizator = Program.idUtilizator;
 
-                            PidListPF.IdSursaInternare = 1;//date importate din HIS
+                            pidListPF.IdSursaInternare = 1;//date importate din HIS
 
-                            PidListPF.IdStareValidare = null;
+                            pidListPF.IdStareValidare = null;
 
                             #region Proceduri
                             foreach (XElement y in x.Descendants(xDoc.Root.GetDefaultNamespace() + "ForeignProcedure"))
@@ -508,12 +508,12 @@ namespace DRGNational
                                 proceduraPF.Set_DataSfarsitIC(sDataSfarsitIC, sOraSfarsitIC);
                                 proceduraPF.Cantitate = 1;
                                 proceduraPF.EsteIC = false;
-                                PidListPF.ListProceduriPF.Add(proceduraPF);
+                                pidListPF.ListProceduriPF.Add(proceduraPF);
 
                             }
                             #endregion Proceduri
 
-                            colPidList.Add(PidListPF);
+                            colPidList.Add(pidListPF);
                         }
                     #endregion Fisa Spitalizare Continua
                 }
