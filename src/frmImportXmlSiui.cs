@@ -568,17 +568,17 @@ namespace DRGNational
 
             if (persoana == null)//nu exista persoana, se insereaza persoana
             {
-                DRGNationalDBEntities ODC = new DRGNationalDBEntities();
+                DRGNationalDBEntities _oDCPersoana = new DRGNationalDBEntities();
                 try
                 {
                     // The map is recreated on every call through the static Mapper.
                     Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<PidListPF, Persoane>());
                     persoana = Mapper.Map<Persoane>(pidListPF);
 
-                    ODC.Persoanes.Add(persoana);
+                    _oDCPersoana.Persoanes.Add(persoana);
                     try
                     {
-                        ODC.SaveChanges();
+                        _oDCPersoana.SaveChanges();
                     }
                     catch (Exception ex)
                     {
@@ -590,11 +590,11 @@ namespace DRGNational
                 }
                 finally
                 {
-                    if (ODC != null)
-                        ODC.Dispose();
+                    if (_oDCPersoana != null)
+                        _oDCPersoana.Dispose();
                 }
             }
-            DRGNationalDBEntities _ODC = new DRGNationalDBEntities();
+            DRGNationalDBEntities _oDCFisa = new DRGNationalDBEntities();
             try
             {
                 PacientFisa pacientFisa = new PacientFisa();
@@ -603,10 +603,10 @@ namespace DRGNational
                 // The person id comes either from the existing row or from the key set on the new
                 // entity after SaveChanges.
                 pacientFisa.IdPersoana = persoana.IdPersoana;
-                _ODC.PacientFisas.Add(pacientFisa);
+                _oDCFisa.PacientFisas.Add(pacientFisa);
                 try
                 {
-                    _ODC.SaveChanges();
+                    _oDCFisa.SaveChanges();
                     IdPacientFisa = pacientFisa.IdPacientFisa;
                 }
                 catch (Exception ex)
@@ -619,11 +619,11 @@ namespace DRGNational
             }
             finally
             {
-                if (_ODC != null)
-                    _ODC.Dispose();
+                if (_oDCFisa != null)
+                    _oDCFisa.Dispose();
             }
 
-            DRGNationalDBEntities ODSR = new DRGNationalDBEntities();
+            DRGNationalDBEntities _oDCProceduri = new DRGNationalDBEntities();
             try
             {
                 foreach (ProceduraPF proceduraPF in pidListPF.ListProceduriPF)
@@ -635,11 +635,11 @@ namespace DRGNational
                     // Procedures are linked to the new record through the key read back after its
                     // save.
                     pacientProceduri.IdPacientFisa = IdPacientFisa;
-                    ODSR.PacientProceduris.Add(pacientProceduri);
+                    _oDCProceduri.PacientProceduris.Add(pacientProceduri);
                 }
                 try
                 {
-                    ODSR.SaveChanges();
+                    _oDCProceduri.SaveChanges();
                 }
                 catch (Exception ex)
                 {
@@ -651,8 +651,8 @@ namespace DRGNational
             }
             finally
             {
-                if (ODSR != null)
-                    ODSR.Dispose();
+                if (_oDCProceduri != null)
+                    _oDCProceduri.Dispose();
             }
             return true;
         }
