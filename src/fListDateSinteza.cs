@@ -201,7 +201,7 @@ namespace DRGNational
             grdRaport.DataSource = null;
         }
 
-        private void fListPersoane_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void fListDateSinteza_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             _oDC.Dispose();
             _sqlConn.Dispose();
@@ -513,7 +513,7 @@ namespace DRGNational
             this.Name = "fListDateSinteza";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Date de sinteza/Rapoarte";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fListPersoane_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fListDateSinteza_FormClosing);
             this.Load += new System.EventHandler(this.Rapoarte_Load);
             ((System.ComponentModel.ISupportInitialize)(this.grdRaport)).EndInit();
             this.GroupBox1.ResumeLayout(false);
