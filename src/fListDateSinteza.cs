@@ -221,7 +221,7 @@ namespace DRGNational
 
             byte nIdRaport = byte.Parse(cboRaport.SelectedValue.ToString());
 
-            string DenRaport = FisierExportat(nIdRaport);
+            string fisierExportat = FisierExportat(nIdRaport);
 
             DialogResult dr;
             String nume_fisier, folder, tipagregare;
@@ -234,7 +234,7 @@ namespace DRGNational
             tipagregare = cboTipAgregare.Text;
             // Example: aggregation "Spital", FisierExportat "R1", run at 14:05 on 3 March 2024
             // gives "Spital_R103032024_1405.xls" in the chosen folder.
-            nume_fisier = folder + @"\" + tipagregare + "_" + DenRaport + DateTime.Now.ToString("ddMMyyyy_HHmm") + ".xls";
+            nume_fisier = folder + @"\" + tipagregare + "_" + fisierExportat + DateTime.Now.ToString("ddMMyyyy_HHmm") + ".xls";
 
             // The query is rerun just before export so the file reflects the current filters, not
             // what the grid last showed; a failed query leaves the grid unbound and nothing is
