@@ -182,7 +182,7 @@ namespace DRGNational
             this.Controls.Add(this.groupBox1);
             this.Name = "frmImportCoduriDRG_SZ";
             this.Text = "Export";
-            this.Load += new System.EventHandler(this.frmImportCoduriDRG_SC_Load);
+            this.Load += new System.EventHandler(this.frmImportCoduriDRG_SZ_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

@@ -83,7 +83,7 @@ namespace DRGNational
         {
         }
 
-        private void frmImportCoduriDRG_SC_Load(object sender, EventArgs e)
+        private void frmImportCoduriDRG_SZ_Load(object sender, EventArgs e)
         {           
             InitializareControale();
         }
