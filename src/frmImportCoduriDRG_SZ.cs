@@ -73,7 +73,7 @@ namespace DRGNational
         /// <summary>
         /// The parameter is not used; the path is read from the text box.
         /// </summary>
-        private void ExecutaImportCoduriDRG(string destMDBFileName)
+        private void ExecutaImportCoduriDRG(string sourceXMLFileName)
         {
             ImportFromXML();
 
