@@ -201,10 +201,10 @@ namespace DRGNational
                 case "CodSectieInternare":
                     codSpital = dr["CodSpital"].ToString();
                     numarSectie = int.Parse(dr["NrSectieInternare"].ToString());
-                    var cfstInternare = Cache.Instance._listaSpitale.FirstOrDefault(sp => sp.CodSpital == codSpital);
-                    if (cfstInternare != null)
+                    var spitalInternare = Cache.Instance._listaSpitale.FirstOrDefault(sp => sp.CodSpital == codSpital);
+                    if (spitalInternare != null)
                     {
-                        var scI = Cache.Instance._listaSectiiFiltrate.FirstOrDefault(sc => sc.IdSpital == cfstInternare.IdSpital && sc.CodSectie == codeColumnValue && sc.NumarSectie == numarSectie);
+                        var scI = Cache.Instance._listaSectiiFiltrate.FirstOrDefault(sc => sc.IdSpital == spitalInternare.IdSpital && sc.CodSectie == codeColumnValue && sc.NumarSectie == numarSectie);
                         if (scI != null)
                         {
                             idColumnValue = scI.IdSectie.ToString();
@@ -214,10 +214,10 @@ namespace DRGNational
                 case "CodSectieExternare":
                     codSpital = dr["CodSpital"].ToString();
                     numarSectie = int.Parse(dr["NrSectieExternare"].ToString());
-                    var cfstExternare = Cache.Instance._listaSpitale.FirstOrDefault(sp => sp.CodSpital == codSpital);
-                    if (cfstExternare != null)
+                    var spitalExternare = Cache.Instance._listaSpitale.FirstOrDefault(sp => sp.CodSpital == codSpital);
+                    if (spitalExternare != null)
                     {
-                        var scE = Cache.Instance._listaSectiiFiltrate.FirstOrDefault(sc => sc.IdSpital == cfstExternare.IdSpital && sc.CodSectie == codeColumnValue && sc.NumarSectie == numarSectie);
+                        var scE = Cache.Instance._listaSectiiFiltrate.FirstOrDefault(sc => sc.IdSpital == spitalExternare.IdSpital && sc.CodSectie == codeColumnValue && sc.NumarSectie == numarSectie);
                         if (scE != null)
                         {
                             idColumnValue = scE.IdSectie.ToString();
