@@ -418,8 +418,8 @@ namespace DRGNational
 		{
 			// Both fields are reset to 1 before parsing, so a blank, unlisted or unparsable type
 			// still yields 1. IdStatutAsigurat is always 1 after this call, whatever the input.
-			IdTipAsigurareCNAS = 1;
-			IdStatutAsigurat   = 1;
+			IdTipAsigurareCNAS = (byte)TIP_ASIGURARE_CNAS.asigurat;
+			IdStatutAsigurat   = (byte)STATUT_ASIGURAT.asigurat;
 			if (!string.IsNullOrWhiteSpace(insuranceType))
 			{
 				try
@@ -442,7 +442,7 @@ namespace DRGNational
 		public void Set_IdTipInternare(string internmentType)
 		{
 			// 99 is the value kept when the type is blank, unlisted or fails to parse.
-			IdTipInternare = 99;
+			IdTipInternare = (byte)TIP_INTERNARE.NU_SE_STIE;
 			if (!string.IsNullOrWhiteSpace(internmentType))
 			{
 				try
@@ -619,9 +619,9 @@ namespace DRGNational
 					// IdTipFinantare unchanged.
 					if (tariffType == "0")
 					{
-						IdTipFinantare = 2;
+						IdTipFinantare = (short)Enums.TipFinantare.CazRezolvat;
 					}
-					else if (tariffType == "1") IdTipFinantare = 1;
+					else if (tariffType == "1") IdTipFinantare = (short)Enums.TipFinantare.Serviciu;
 				}
 				catch (Exception ex)
 				{
@@ -658,7 +658,7 @@ namespace DRGNational
 					// Only the exact uppercase "ROM" gives 1; "rom" or any other text gives 2,
 					// while blank input also gives 1.
 					if (citizenship == "ROM")
-						IdTipCetatenie = 1;
+						IdTipCetatenie = (byte)TIP_CETATENIE.roman;
 					else
 						IdTipCetatenie = 2;
 				}
@@ -670,7 +670,7 @@ namespace DRGNational
 			}
 			else
 			{
-				IdTipCetatenie = 1;
+				IdTipCetatenie = (byte)TIP_CETATENIE.roman;
 			}
 		}
 

@@ -229,7 +229,7 @@ namespace DRGNational
         {
             // Default 99. It is replaced only by an id whose exact text appears in the cached
             // admission-type list.
-            IdTipInternare = 99;
+            IdTipInternare = (byte)TIP_INTERNARE.NU_SE_STIE;
             if (!string.IsNullOrWhiteSpace(internmentType))
             {
                 try
@@ -251,8 +251,8 @@ namespace DRGNational
         {
             // Both insurance fields default to 1. Only IdTipAsigurareCNAS can change from the
             // input, and IdStatutAsigurat is always reset to 1 here.
-            IdTipAsigurareCNAS = 1;
-            IdStatutAsigurat = 1;
+            IdTipAsigurareCNAS = (byte)TIP_ASIGURARE_CNAS.asigurat;
+            IdStatutAsigurat = (byte)STATUT_ASIGURAT.asigurat;
             if (!string.IsNullOrWhiteSpace(insuranceType))
             {
                 try
@@ -457,7 +457,7 @@ namespace DRGNational
                     // Only the exact code "ROM" maps to 1, and any other non-blank code maps to 2.
                     // A blank value also gives 1.
                     if (citizenship == "ROM")
-                        IdTipCetatenie = 1;
+                        IdTipCetatenie = (byte)TIP_CETATENIE.roman;
                     else
                         IdTipCetatenie = 2;
                 }
@@ -469,7 +469,7 @@ namespace DRGNational
             }
             else
             {
-                IdTipCetatenie = 1;
+                IdTipCetatenie = (byte)TIP_CETATENIE.roman;
             }
         }
         public void Set_IdSectieInternare(int idSpital, string codSectie, int nrSectie)

@@ -136,9 +136,9 @@ namespace DRGNational
             // The aggregation byte is derived from the displayed text matching the enum name; text
             // matching neither leaves 0.
             if (cboTipAgregare.Text == enumTipAgregare.Spital.ToString())
-                byteTipAgregare = 1;
+                byteTipAgregare = (byte)enumTipAgregare.Spital;
             if (cboTipAgregare.Text == enumTipAgregare.Sectie.ToString())
-                byteTipAgregare = 2;
+                byteTipAgregare = (byte)enumTipAgregare.Sectie;
 
             var cmd = new System.Data.SqlClient.SqlCommand(sProcedura, _sqlConn);
             cmd.CommandType = System.Data.CommandType.StoredProcedure;

@@ -122,7 +122,7 @@ namespace DRGNational
                         Atribut(x, "cid", pf.CID);
                         Atribut(x, "cardNo", pf.NrCardNational);
                         // Without citizenship the import takes a Romanian citizen.
-                        if (pf.IdTipCetatenie == 1) Atribut(x, "citizenship", "ROM");
+                        if (pf.IdTipCetatenie == (byte)TIP_CETATENIE.roman) Atribut(x, "citizenship", "ROM");
                     }
                     else
                     {

@@ -196,8 +196,8 @@ namespace DRGNational
                             {
                                 // With no insuranceType the record gets status and insurance type
                                 // 1 by default.
-                                pidListPF.IdStatutAsigurat = 1;
-                                pidListPF.IdTipAsigurareCNAS = 1;
+                                pidListPF.IdStatutAsigurat = (byte)STATUT_ASIGURAT.asigurat;
+                                pidListPF.IdTipAsigurareCNAS = (byte)TIP_ASIGURARE_CNAS.asigurat;
                             }
 
 
@@ -245,7 +245,7 @@ namespace DRGNational
                             if (x.areAtribut("citizenship"))
                                 pidListPF.Set_IdTipCetatenie(x.Attributes("citizenship").FirstOrDefault() == null ? null : x.Attributes("citizenship").First().Value);
                             else
-                                pidListPF.IdTipCetatenie = (byte)1;
+                                pidListPF.IdTipCetatenie = (byte)TIP_CETATENIE.roman;
 
 
                             // The same hospitalDeptCode sets both the admission and the discharge
@@ -297,7 +297,7 @@ namespace DRGNational
                             // Imported records get locality 999999, record state 1 and source 1 as
                             // fixed values.
                             pidListPF.IdLocalitate = 999999;
-                            pidListPF.IdStareRecord = 1;
+                            pidListPF.IdStareRecord = (byte)Enums.StareRecord.Normala;
                             pidListPF.IdUtilizator = Program.idUtilizator;
 
                             pidListPF.IdSursaInternare = 1;//date importate din HIS
@@ -399,8 +399,8 @@ namespace DRGNational
                             }
                             else
                             {
-                                pidListPF.IdStatutAsigurat = 1;
-                                pidListPF.IdTipAsigurareCNAS = 1;
+                                pidListPF.IdStatutAsigurat = (byte)STATUT_ASIGURAT.asigurat;
+                                pidListPF.IdTipAsigurareCNAS = (byte)TIP_ASIGURARE_CNAS.asigurat;
                             }
 
                             if (x.areAtribut("personLastName"))
@@ -477,7 +477,7 @@ namespace DRGNational
 
 
                             pidListPF.IdLocalitate = 999999;
-                            pidListPF.IdStareRecord = 1;
+                            pidListPF.IdStareRecord = (byte)Enums.StareRecord.Normala;
                             pidListPF.IdUtilizator = Program.idUtilizator;
 
                             pidListPF.IdSursaInternare = 1;//date importate din HIS

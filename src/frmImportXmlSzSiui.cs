@@ -158,8 +158,8 @@ namespace DRGNational
                         }
                         else
                         {
-                            oInternshipSZ.IdStatutAsigurat = 1; //A
-                            oInternshipSZ.IdTipAsigurareCNAS = 1; //DA
+                            oInternshipSZ.IdStatutAsigurat = (byte)STATUT_ASIGURAT.asigurat; //A
+                            oInternshipSZ.IdTipAsigurareCNAS = (byte)TIP_ASIGURARE_CNAS.asigurat; //DA
                         }
                         
                         if (xElement.areAtribut("releasedDate") && ok)
@@ -213,7 +213,7 @@ namespace DRGNational
                         if (xElement.areAtribut("citizenship"))
                             oInternshipSZ.Set_IdTipCetatenie(String.IsNullOrWhiteSpace(xElement.Attributes("citizenship").First().Value) ? null : xElement.Attributes("citizenship").First().Value);
                         else
-                            oInternshipSZ.IdTipCetatenie = 1; //ROMANA
+                            oInternshipSZ.IdTipCetatenie = (byte)TIP_CETATENIE.roman; //ROMANA
 
                         if (xElement.areAtribut("serialCodeBi"))
                             oInternshipSZ.SerieBilet = (String.IsNullOrWhiteSpace(xElement.Attributes("serialCodeBi").First().Value) ? null : xElement.Attributes("serialCodeBi").First().Value);
@@ -223,7 +223,7 @@ namespace DRGNational
                         // Every imported case gets these fixed locality, record-state and user
                         // values, since the file does not supply them.
                         oInternshipSZ.IdLocalitate = 999999;
-                        oInternshipSZ.IdStareRecord = 1;
+                        oInternshipSZ.IdStareRecord = (byte)Enums.StareRecord.Normala;
                         oInternshipSZ.IdUtilizator = Program.idUtilizator;
 
                         ///Diagnostice Secundare
@@ -257,7 +257,7 @@ namespace DRGNational
                             oVizita.Descriere = String.Format("Vizita {0}", oVizita.DataInceputVizita);
 
                             oVizita.AvizComisie = false;
-                            oVizita.IdStareRecord = 1;
+                            oVizita.IdStareRecord = (byte)Enums.StareRecord.Normala;
 
                             if (xElementChild.areAtribut("service"))
                             {
