@@ -126,7 +126,7 @@ namespace DRGNational
                 {
                     // The value is parsed as short before widening, so a birth weight above 32767
                     // is logged as an error even though the property is an int.
-                    GreutateNastere = (int)short.Parse(double.Parse(weightOnBirth).ToString());
+                    GreutateNastere = short.Parse(double.Parse(weightOnBirth).ToString());
                 }
                 catch (Exception e)
                 {
