@@ -54,19 +54,19 @@ namespace DRGNational
             
             string sPathFolderExportDestinationFull = string.Empty, sFullNameFileDestination=string.Empty;
            
-            DialogResult sDResult = fbDialog.ShowDialog(this);
-            if (sDResult == DialogResult.Cancel) return;
+            DialogResult dlgResult = fbDialog.ShowDialog(this);
+            if (dlgResult == DialogResult.Cancel) return;
 
             int nSelectedIdSpital = int.Parse(cboSpital.SelectedValue.ToString());
             // Find returns null when the selected id is missing from the cache, and reading
             // CodSpitalCNAS then throws.
-            string _CodSpitalCNAS = Cache.Instance._listaSpitale.Find(s => s.IdSpital == nSelectedIdSpital).CodSpitalCNAS;
+            string sCodSpitalCNAS = Cache.Instance._listaSpitale.Find(s => s.IdSpital == nSelectedIdSpital).CodSpitalCNAS;
 
             sPathFolderExportDestinationFull = fbDialog.SelectedPath;
 
             // The timestamp down to the second keeps repeated exports for the same hospital from
             // colliding, since File.Copy below fails when the target already exists.
-            sFullNameFileDestination = sPathFolderExportDestinationFull + @"\ExportInternSZ_" + _CodSpitalCNAS + "_" + DateTime.Now.ToString("ddMMyyyy_HHmmss") + ".mdb";
+            sFullNameFileDestination = sPathFolderExportDestinationFull + @"\ExportInternSZ_" + sCodSpitalCNAS + "_" + DateTime.Now.ToString("ddMMyyyy_HHmmss") + ".mdb";
 
             string pathFileTemplateMdb = Application.StartupPath + @"\Export\Templates\FisierExportInternSZ_Template.mdb";
             // The procedure output is written into a copy of the template, so the template file
@@ -155,11 +155,11 @@ namespace DRGNational
         {
             cboSpital.DataSource = Cache.Instance._listaSpitale;
 
-            var ls_IdStareValidare = _oDC.ListaStareValidares.OrderBy(sv => sv.DenStareValidare).ToList();
+            var lstStariValidare = _oDC.ListaStareValidares.OrderBy(sv => sv.DenStareValidare).ToList();
             // Id 99 with "Toate" is put first so the list opens on "all states"; it must match the
             // value the procedure treats as no filter.
-            ls_IdStareValidare.Insert(0, new DBModel.ListaStareValidare() { IdStareValidare=99, DenStareValidare="Toate"});
-            cboStareValidare.DataSource = ls_IdStareValidare;
+            lstStariValidare.Insert(0, new DBModel.ListaStareValidare() { IdStareValidare=99, DenStareValidare="Toate"});
+            cboStareValidare.DataSource = lstStariValidare;
         }
 
         private void frmExport_Load(object sender, EventArgs e)
@@ -200,7 +200,7 @@ namespace DRGNational
         private void cboSpital_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cboSpital.SelectedIndex == -1) return;
-            int _nIdSpital = int.Parse(cboSpital.SelectedValue.ToString());
+            int nIdSpital = int.Parse(cboSpital.SelectedValue.ToString());
         }
 
 
