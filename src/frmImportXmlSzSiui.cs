@@ -798,8 +798,8 @@ namespace DRGNational
                 //Insert automat Sectii noi daca sunt
                 if (xElement.areAtribut("deptCode"))
                 {
-                    String Mystring = xElement.Attributes("deptCode").First().Value;
-                    codSectie = GetCodSectie(Mystring, ref nrSectie);
+                    String codSectieXML = xElement.Attributes("deptCode").First().Value;
+                    codSectie = GetCodSectie(codSectieXML, ref nrSectie);
 
                     if (!String.IsNullOrEmpty(codSectie))
                     {
