@@ -748,8 +748,8 @@ namespace DRGNational
         }
         private String CriptareCodParafa(String sir)
         {
-            CriptareDate.CriptareInformatii myObject = (CriptareDate.CriptareInformatii)Activator.CreateInstance(Type.GetTypeFromCLSID(Guid.Parse("8BA807B2-DC3D-47ED-A5CD-36D29174FD42")));
-            return myObject.CriptareCodParafa(sir);
+            CriptareDate.CriptareInformatii oCriptare = (CriptareDate.CriptareInformatii)Activator.CreateInstance(Type.GetTypeFromCLSID(Guid.Parse("8BA807B2-DC3D-47ED-A5CD-36D29174FD42")));
+            return oCriptare.CriptareCodParafa(sir);
         }
         /// <summary>
         /// Returns the absolute number of hours as a decimal fraction, e.g. 5400 seconds gives 1.5.
@@ -764,8 +764,8 @@ namespace DRGNational
         /// </summary>
         private decimal GetMinutesFromSeconds(decimal seconds)
         {
-            decimal aux = Math.Abs(seconds / 3600);
-            return Math.Abs((seconds - (aux * 3600)) / 60);
+            decimal hours = Math.Abs(seconds / 3600);
+            return Math.Abs((seconds - (hours * 3600)) / 60);
         }
         
         /// Sectii /////
