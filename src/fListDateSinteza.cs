@@ -136,9 +136,9 @@ namespace DRGNational
             // The aggregation byte is derived from the displayed text matching the enum name; text
             // matching neither leaves 0.
             if (cboTipAgregare.Text == enumTipAgregare.Spital.ToString())
-                byteTipAgregare = 1;
+                byteTipAgregare = (byte)enumTipAgregare.Spital;
             if (cboTipAgregare.Text == enumTipAgregare.Sectie.ToString())
-                byteTipAgregare = 2;
+                byteTipAgregare = (byte)enumTipAgregare.Sectie;
 
             var cmd = new System.Data.SqlClient.SqlCommand(sProcedura, _sqlConn);
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
@@ -201,7 +201,7 @@ namespace DRGNational
             grdRaport.DataSource = null;
         }
 
-        private void fListPersoane_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void fListDateSinteza_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             _oDC.Dispose();
             _sqlConn.Dispose();
@@ -221,7 +221,7 @@ namespace DRGNational
 
             byte nIdRaport = byte.Parse(cboRaport.SelectedValue.ToString());
 
-            string DenRaport = FisierExportat(nIdRaport);
+            string fisierExportat = FisierExportat(nIdRaport);
 
             DialogResult dr;
             String nume_fisier, folder, tipagregare;
@@ -234,7 +234,7 @@ namespace DRGNational
             tipagregare = cboTipAgregare.Text;
             // Example: aggregation "Spital", FisierExportat "R1", run at 14:05 on 3 March 2024
             // gives "Spital_R103032024_1405.xls" in the chosen folder.
-            nume_fisier = folder + @"\" + tipagregare + "_" + DenRaport + DateTime.Now.ToString("ddMMyyyy_HHmm") + ".xls";
+            nume_fisier = folder + @"\" + tipagregare + "_" + fisierExportat + DateTime.Now.ToString("ddMMyyyy_HHmm") + ".xls";
 
             // The query is rerun just before export so the file reflects the current filters, not
             // what the grid last showed; a failed query leaves the grid unbound and nothing is
@@ -513,7 +513,7 @@ namespace DRGNational
             this.Name = "fListDateSinteza";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Date de sinteza/Rapoarte";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fListPersoane_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fListDateSinteza_FormClosing);
             this.Load += new System.EventHandler(this.Rapoarte_Load);
             ((System.ComponentModel.ISupportInitialize)(this.grdRaport)).EndInit();
             this.GroupBox1.ResumeLayout(false);

@@ -73,7 +73,7 @@ namespace DRGNational
         /// <summary>
         /// The parameter is not used; the path is read from the text box.
         /// </summary>
-        private void ExecutaImportCoduriDRG(string destMDBFileName)
+        private void ExecutaImportCoduriDRG(string sourceXMLFileName)
         {
             ImportFromXML();
 
@@ -83,7 +83,7 @@ namespace DRGNational
         {
         }
 
-        private void frmImportCoduriDRG_SC_Load(object sender, EventArgs e)
+        private void frmImportCoduriDRG_SZ_Load(object sender, EventArgs e)
         {           
             InitializareControale();
         }

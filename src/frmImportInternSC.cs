@@ -34,8 +34,8 @@ namespace DRGNational
         {
             string strMesaj = string.Empty;
 
-            string sMdbFileName = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
-            string sMdbConString = string.Format(sMdbFileName, sourceMDBFileName);
+            string sMDBTemplateConnString = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
+            string sMdbConString = string.Format(sMDBTemplateConnString, sourceMDBFileName);
             if (string.IsNullOrWhiteSpace(txtFisierImp.Text))
                 strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Fisier");
             if (cboSpital.SelectedIndex == -1)
@@ -124,8 +124,8 @@ namespace DRGNational
         private void ExecutaImportIntern(string sourceMDBFileName, string codSpital, DateTime dStart, DateTime dStop, int idSpital,
             out int nSuccesses, out int nErrors)
         {
-            string sMdbFileName = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
-            string sMdbConString = string.Format(sMdbFileName, sourceMDBFileName);
+            string sMDBTemplateConnString = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
+            string sMdbConString = string.Format(sMDBTemplateConnString, sourceMDBFileName);
             string sSqlConString = ConfigurationManager.ConnectionStrings["conDRGNational"].ConnectionString;
             List<string> lstSuccesses = new List<string>();
             List<string> lstErrors = new List<string>();
@@ -204,15 +204,13 @@ namespace DRGNational
                 _currentAutoImport = dtImport;
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -241,15 +239,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -274,15 +270,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -310,15 +304,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }

@@ -40,8 +40,8 @@ namespace DRGNational
         {
             string strMesaj = string.Empty;
 
-            string sMdbFileName = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
-            string sMdbConString = string.Format(sMdbFileName, sourceMDBFileName);
+            string sMDBTemplateConnString = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
+            string sMdbConString = string.Format(sMDBTemplateConnString, sourceMDBFileName);
             if (string.IsNullOrWhiteSpace(txtFisierImp.Text))
                 strMesaj += (!string.IsNullOrEmpty(strMesaj) ? Environment.NewLine : string.Empty) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Fisier");
             if (cboSpital.SelectedIndex == -1)
@@ -137,8 +137,8 @@ namespace DRGNational
         private void ExecutaImportIntern(string sourceMDBFileName, string codSpital, DateTime dStart, DateTime dStop, int idSpital,
             out int nSuccesses, out int nErrors)
         {
-            string sMdbFileName = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
-            string sMdbConString = string.Format(sMdbFileName, sourceMDBFileName);
+            string sMDBTemplateConnString = ConfigurationManager.ConnectionStrings["MDBTemplateConnString"].ConnectionString;
+            string sMdbConString = string.Format(sMDBTemplateConnString, sourceMDBFileName);
             string sSqlConString = ConfigurationManager.ConnectionStrings["conDRGNational"].ConnectionString;
             List<string> lstSuccesses = new List<string>();
             List<string> lstErrors = new List<string>();
@@ -228,15 +228,13 @@ namespace DRGNational
 
                 // Keys are lower-cased and kept only once. A case reported by several tables is
                 // counted once in the totals shown to the user.
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -267,15 +265,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -301,15 +297,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -338,15 +332,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -371,15 +363,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -405,15 +395,13 @@ namespace DRGNational
 
                 dtImport.ImportMdb2Sql();
 
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -442,15 +430,13 @@ namespace DRGNational
                 dtImport.Suprascriere = false;
 
                 dtImport.ImportMdb2Sql();
-                foreach (string sSC in dtImport.LstSuccesses)
+                foreach (string s in dtImport.LstSuccesses)
                 {
-                    string s = sSC;
                     if (!lstSuccesses.Contains(s.ToLower()))
                         lstSuccesses.Add(s.ToLower());
                 }
-                foreach (string sPS in dtImport.LstErrors)
+                foreach (string s in dtImport.LstErrors)
                 {
-                    string s = sPS;
                     if (!lstErrors.Contains(s.ToLower()))
                         lstErrors.Add(s.ToLower());
                 }
@@ -480,10 +466,8 @@ namespace DRGNational
         /// </summary>
         private string CriptareCodParafa(string sir)
         {
-            Type ty = System.Type.GetTypeFromCLSID(new Guid("8BA807B2-DC3D-47ED-A5CD-36D29174FD42"));
-            Object neObj = Activator.CreateInstance(ty);
-            CriptareDate.CriptareInformatii neClase = (CriptareDate.CriptareInformatii)neObj;
-            return neClase.CriptareCodParafa(sir);
+            CriptareDate.CriptareInformatii oCriptare = (CriptareDate.CriptareInformatii)Activator.CreateInstance(System.Type.GetTypeFromCLSID(new Guid("8BA807B2-DC3D-47ED-A5CD-36D29174FD42")));
+            return oCriptare.CriptareCodParafa(sir);
         }
 
         private void InitializareControale()

@@ -158,8 +158,8 @@ namespace DRGNational
                         }
                         else
                         {
-                            oInternshipSZ.IdStatutAsigurat = 1; //A
-                            oInternshipSZ.IdTipAsigurareCNAS = 1; //DA
+                            oInternshipSZ.IdStatutAsigurat = (byte)STATUT_ASIGURAT.asigurat; //A
+                            oInternshipSZ.IdTipAsigurareCNAS = (byte)TIP_ASIGURARE_CNAS.asigurat; //DA
                         }
                         
                         if (xElement.areAtribut("releasedDate") && ok)
@@ -213,7 +213,7 @@ namespace DRGNational
                         if (xElement.areAtribut("citizenship"))
                             oInternshipSZ.Set_IdTipCetatenie(String.IsNullOrWhiteSpace(xElement.Attributes("citizenship").First().Value) ? null : xElement.Attributes("citizenship").First().Value);
                         else
-                            oInternshipSZ.IdTipCetatenie = 1; //ROMANA
+                            oInternshipSZ.IdTipCetatenie = (byte)TIP_CETATENIE.roman; //ROMANA
 
                         if (xElement.areAtribut("serialCodeBi"))
                             oInternshipSZ.SerieBilet = (String.IsNullOrWhiteSpace(xElement.Attributes("serialCodeBi").First().Value) ? null : xElement.Attributes("serialCodeBi").First().Value);
@@ -223,13 +223,12 @@ namespace DRGNational
                         // Every imported case gets these fixed locality, record-state and user
                         // values, since the file does not supply them.
                         oInternshipSZ.IdLocalitate = 999999;
-                        oInternshipSZ.IdStareRecord = 1;
+                        oInternshipSZ.IdStareRecord = (byte)Enums.StareRecord.Normala;
                         oInternshipSZ.IdUtilizator = Program.idUtilizator;
 
                         ///Diagnostice Secundare
-                        foreach (XElement xElement2 in xElement.Descendants(xmlDocument.Root.GetDefaultNamespace() + "secondaryDiagnostics"))
+                        foreach (XElement xElementChild in xElement.Descendants(xmlDocument.Root.GetDefaultNamespace() + "secondaryDiagnostics"))
                         {
-                            XElement xElementChild = xElement2;
                             DiagSecSZ oDiagSecSZ = new DiagSecSZ();
 
                             if (xElementChild.areAtribut("secondaryDiagnostic"))
@@ -238,9 +237,8 @@ namespace DRGNational
                         }
 
                         /// Vizite
-                        foreach (XElement xElement2 in xElement.Descendants(xmlDocument.Root.GetDefaultNamespace() + "Services"))
+                        foreach (XElement xElementChild in xElement.Descendants(xmlDocument.Root.GetDefaultNamespace() + "Services"))
                         {
-                            XElement xElementChild = xElement2;
                             VizitaSZ oVizita = new VizitaSZ();
 
                             if (xElementChild.areAtribut("visitId"))
@@ -259,7 +257,7 @@ namespace DRGNational
                             oVizita.Descriere = String.Format("Vizita {0}", oVizita.DataInceputVizita);
 
                             oVizita.AvizComisie = false;
-                            oVizita.IdStareRecord = 1;
+                            oVizita.IdStareRecord = (byte)Enums.StareRecord.Normala;
 
                             if (xElementChild.areAtribut("service"))
                             {
@@ -750,8 +748,8 @@ namespace DRGNational
         }
         private String CriptareCodParafa(String sir)
         {
-            CriptareDate.CriptareInformatii myObject = (CriptareDate.CriptareInformatii)Activator.CreateInstance(Type.GetTypeFromCLSID(Guid.Parse("8BA807B2-DC3D-47ED-A5CD-36D29174FD42")));
-            return myObject.CriptareCodParafa(sir);
+            CriptareDate.CriptareInformatii oCriptare = (CriptareDate.CriptareInformatii)Activator.CreateInstance(Type.GetTypeFromCLSID(Guid.Parse("8BA807B2-DC3D-47ED-A5CD-36D29174FD42")));
+            return oCriptare.CriptareCodParafa(sir);
         }
         /// <summary>
         /// Returns the absolute number of hours as a decimal fraction, e.g. 5400 seconds gives 1.5.
@@ -766,8 +764,8 @@ namespace DRGNational
         /// </summary>
         private decimal GetMinutesFromSeconds(decimal seconds)
         {
-            decimal aux = Math.Abs(seconds / 3600);
-            return Math.Abs((seconds - (aux * 3600)) / 60);
+            decimal hours = Math.Abs(seconds / 3600);
+            return Math.Abs((seconds - (hours * 3600)) / 60);
         }
         
         /// Sectii /////
@@ -800,8 +798,8 @@ namespace DRGNational
                 //Insert automat Sectii noi daca sunt
                 if (xElement.areAtribut("deptCode"))
                 {
-                    String Mystring = xElement.Attributes("deptCode").First().Value;
-                    codSectie = GetCodSectie(Mystring, ref nrSectie);
+                    String codSectieXML = xElement.Attributes("deptCode").First().Value;
+                    codSectie = GetCodSectie(codSectieXML, ref nrSectie);
 
                     if (!String.IsNullOrEmpty(codSectie))
                     {
