@@ -16,10 +16,12 @@ namespace DRGNational
 
         /// <summary>
         /// These three predicates are identical; each matches the department stored on the record.
+        /// They follow the ward lookups of IsValidForm in order: the validity check against the
+        /// opening date, the one against the closing date, and the selected ward.
         /// </summary>
-        private bool MatchesFisaSectieSecond(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
+        private bool MatchesFisaSectieExpirareInchidere(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
 
-        private bool MatchesFisaSectieThird(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
+        private bool MatchesFisaSectieSelectata(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
 
         private bool MatchesFisaSpital(DRGNational.DBModel.ListaSpitaleFiltrat sp) => sp.IdSpital == this._oPFSZ.IdSpital;
 
@@ -172,38 +174,38 @@ namespace DRGNational
             UmpleGridVizite(false);
         }
 
-        private sealed class VizitaContext
+        private sealed class VizitaAreServiciiB31Context
         {
             public PacientViziteSZ v;
 
-            public VizitaContext()
+            public VizitaAreServiciiB31Context()
             {
             }
         }
 
-        private sealed class VizitaContext2
+        private sealed class VizitaAreServiciiB32Context
         {
             public PacientViziteSZ v;
 
-            public VizitaContext2()
+            public VizitaAreServiciiB32Context()
             {
             }
         }
 
-        private sealed class VizitaContext3
+        private sealed class VizitaAreServiciiB32MultipleContext
         {
             public PacientViziteSZ v;
 
-            public VizitaContext3()
+            public VizitaAreServiciiB32MultipleContext()
             {
             }
         }
 
-        private sealed class VizitaContext4
+        private sealed class FisaAreServiciiContext
         {
             public PacientViziteSZ v;
 
-            public VizitaContext4()
+            public FisaAreServiciiContext()
             {
             }
         }
