@@ -951,8 +951,8 @@ namespace DRGNational
             this.cboMedic.Size = new System.Drawing.Size(250, 21);
             this.cboMedic.TabIndex = 12;
             this.cboMedic.ValueMember = "IdMedic";
-            this.cboMedic.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cboMedicCurant_KeyUp);
-            this.cboMedic.SelectedIndexChanged += new System.EventHandler(this.cboMedicCurant_SelectedIndexChanged);
+            this.cboMedic.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cboMedic_KeyUp);
+            this.cboMedic.SelectedIndexChanged += new System.EventHandler(this.cboMedic_SelectedIndexChanged);
             // 
             // label63
             // 
@@ -1785,7 +1785,7 @@ namespace DRGNational
             this.Name = "fEditSZ";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Fisa spitalizare de zi";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fEditInternariZ_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fEditSZ_FormClosing);
             this.Load += new System.EventHandler(this.fEditSZ_Load);
             this.tabEditIntZ.ResumeLayout(false);
             this.tabPageDatePersonale.ResumeLayout(false);

@@ -165,7 +165,7 @@ namespace DRGNational
             return strTitle;
         }
 
-        private void fEditInternariZ_FormClosing(object sender, FormClosingEventArgs e)
+        private void fEditSZ_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The form owns the data context and disposes it on close; nothing may use _oDC after
             // this. A form shown with ShowDialog is left to its caller: Mono's modal loop never
@@ -485,7 +485,7 @@ namespace DRGNational
 
         }
 
-        private void cboMedicCurant_KeyUp(object sender, KeyEventArgs e)
+        private void cboMedic_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 oUtils.ResetCombo((ComboBox)sender, e.KeyCode);
@@ -510,10 +510,10 @@ namespace DRGNational
         }
         #endregion
 
-        private void cboMedicCurant_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboMedic_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Tests cboMedic, not the combo named in the handler; the specialty is taken from
-            // _oPFSZ.IdMedic, so it relies on the binding having written the selection back first.
+            // The specialty is taken from _oPFSZ.IdMedic, so it relies on the binding having
+            // written the selection back first.
             if (cboMedic.SelectedIndex == -1)
             {
                 txtSpecialitateMedicCurant.Text = string.Empty;

@@ -264,7 +264,7 @@ namespace DRGNational.Tests
                     // The user clears the doctor with the Delete key.
                     var cboMedic = Ctl<ComboBox>(f, "cboMedic");
                     ShowPage(f, cboMedic);
-                    Invoke(f, "cboMedicCurant_KeyUp", cboMedic, new KeyEventArgs(Keys.Delete));
+                    Invoke(f, "cboMedic_KeyUp", cboMedic, new KeyEventArgs(Keys.Delete));
                     Assert.Equal(-1, cboMedic.SelectedIndex);
                     // And the citizenship type.
                     var cboTipCetatenie = Ctl<ComboBox>(f, "cboTipCetatenie");
