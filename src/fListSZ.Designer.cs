@@ -61,7 +61,7 @@ namespace DRGNational
             this.colDenSpital = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colNume = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colPrenume = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.CNP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCNP = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colNFO = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDenSectie = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDataDeschidereFisa = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -410,7 +410,7 @@ namespace DRGNational
             this.colDenSpital,
             this.colNume,
             this.colPrenume,
-            this.CNP,
+            this.colCNP,
             this.colNFO,
             this.colDenSectie,
             this.colDataDeschidereFisa,
@@ -472,13 +472,13 @@ namespace DRGNational
             this.colPrenume.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.colPrenume.Width = 130;
             // 
-            // CNP
+            // colCNP
             // 
-            this.CNP.DataPropertyName = "CNP";
-            this.CNP.HeaderText = "CNP";
-            this.CNP.Name = "CNP";
-            this.CNP.ReadOnly = true;
-            this.CNP.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.colCNP.DataPropertyName = "CNP";
+            this.colCNP.HeaderText = "CNP";
+            this.colCNP.Name = "colCNP";
+            this.colCNP.ReadOnly = true;
+            this.colCNP.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // colNFO
             // 
@@ -588,8 +588,8 @@ namespace DRGNational
             this.Controls.Add(this.groupBox1);
             this.Name = "fListSZ";
             this.Text = "Lista internari in regim de spitalizare de zi";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fListInternariZ_FormClosing);
-            this.Load += new System.EventHandler(this.fListInternariZ_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fListSZ_FormClosing);
+            this.Load += new System.EventHandler(this.fListSZ_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdInternariZ)).EndInit();
@@ -620,7 +620,7 @@ namespace DRGNational
         private System.Windows.Forms.DataGridViewTextBoxColumn colDenSpital;
         private System.Windows.Forms.DataGridViewTextBoxColumn colNume;
         private System.Windows.Forms.DataGridViewTextBoxColumn colPrenume;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CNP;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCNP;
         private System.Windows.Forms.DataGridViewTextBoxColumn colNFO;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDenSectie;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDataDeschidereFisa;

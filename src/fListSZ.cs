@@ -205,7 +205,7 @@ namespace DRGNational
         #endregion
 
         #region EVENTS
-        private void fListInternariZ_Load(object sender, EventArgs e)
+        private void fListSZ_Load(object sender, EventArgs e)
         {
             UmpleGridInternariZ();
         }
@@ -309,7 +309,7 @@ namespace DRGNational
             UmpleGridInternariZ();
         }
 
-        private void fListInternariZ_FormClosing(object sender, FormClosingEventArgs e)
+        private void fListSZ_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The form disposes the context when it closes, so _oDC must not be used after this
             // point; Close disposes the form itself once this event has run.
