@@ -28,7 +28,7 @@ namespace DRGNational
             this.cboProc = new System.Windows.Forms.ComboBox();
             this.label25 = new System.Windows.Forms.Label();
             this.grdProc = new System.Windows.Forms.DataGridView();
-            this.dataGridViewButtonColumn1 = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.colBtnSterge = new System.Windows.Forms.DataGridViewButtonColumn();
             this.colIdPacientProcedura = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colIdPacientVizita = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colIdProcedura = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -38,7 +38,7 @@ namespace DRGNational
             this.tabVizitaAnalize = new System.Windows.Forms.TabPage();
             this.label1 = new System.Windows.Forms.Label();
             this.mtxtNrAnalize = new System.Windows.Forms.MaskedTextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnAdaugaAnaliza = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.cboAnaliza = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
@@ -217,7 +217,7 @@ namespace DRGNational
             this.grdProc.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.grdProc.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdProc.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.dataGridViewButtonColumn1,
+            this.colBtnSterge,
             this.colIdPacientProcedura,
             this.colIdPacientVizita,
             this.colIdProcedura,
@@ -232,14 +232,14 @@ namespace DRGNational
             this.grdProc.TabIndex = 4;
             this.grdProc.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdProc_CellClick);
             // 
-            // dataGridViewButtonColumn1
+            // colBtnSterge
             // 
-            this.dataGridViewButtonColumn1.HeaderText = "";
-            this.dataGridViewButtonColumn1.Name = "dataGridViewButtonColumn1";
-            this.dataGridViewButtonColumn1.ReadOnly = true;
-            this.dataGridViewButtonColumn1.Text = "Sterge";
-            this.dataGridViewButtonColumn1.UseColumnTextForButtonValue = true;
-            this.dataGridViewButtonColumn1.Width = 50;
+            this.colBtnSterge.HeaderText = "";
+            this.colBtnSterge.Name = "colBtnSterge";
+            this.colBtnSterge.ReadOnly = true;
+            this.colBtnSterge.Text = "Sterge";
+            this.colBtnSterge.UseColumnTextForButtonValue = true;
+            this.colBtnSterge.Width = 50;
             // 
             // colIdPacientProcedura
             // 
@@ -293,7 +293,7 @@ namespace DRGNational
             this.tabVizitaAnalize.BackColor = System.Drawing.Color.PowderBlue;
             this.tabVizitaAnalize.Controls.Add(this.label1);
             this.tabVizitaAnalize.Controls.Add(this.mtxtNrAnalize);
-            this.tabVizitaAnalize.Controls.Add(this.button1);
+            this.tabVizitaAnalize.Controls.Add(this.btnAdaugaAnaliza);
             this.tabVizitaAnalize.Controls.Add(this.label2);
             this.tabVizitaAnalize.Controls.Add(this.cboAnaliza);
             this.tabVizitaAnalize.Controls.Add(this.label3);
@@ -323,18 +323,18 @@ namespace DRGNational
             this.mtxtNrAnalize.Size = new System.Drawing.Size(41, 20);
             this.mtxtNrAnalize.TabIndex = 2;
             // 
-            // button1
+            // btnAdaugaAnaliza
             // 
-            this.button1.BackColor = System.Drawing.Color.LightCyan;
-            this.button1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.ForeColor = System.Drawing.Color.RoyalBlue;
-            this.button1.Location = new System.Drawing.Point(636, 52);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(100, 24);
-            this.button1.TabIndex = 3;
-            this.button1.Text = "Adauga";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.btnAdaugaAnaliza_Click);
+            this.btnAdaugaAnaliza.BackColor = System.Drawing.Color.LightCyan;
+            this.btnAdaugaAnaliza.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAdaugaAnaliza.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.btnAdaugaAnaliza.Location = new System.Drawing.Point(636, 52);
+            this.btnAdaugaAnaliza.Name = "btnAdaugaAnaliza";
+            this.btnAdaugaAnaliza.Size = new System.Drawing.Size(100, 24);
+            this.btnAdaugaAnaliza.TabIndex = 3;
+            this.btnAdaugaAnaliza.Text = "Adauga";
+            this.btnAdaugaAnaliza.UseVisualStyleBackColor = false;
+            this.btnAdaugaAnaliza.Click += new System.EventHandler(this.btnAdaugaAnaliza_Click);
             // 
             // label2
             // 
@@ -1006,7 +1006,7 @@ namespace DRGNational
         private System.Windows.Forms.Button btnSalveazaVizita;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.MaskedTextBox mtxtNrAnalize;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnAdaugaAnaliza;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ComboBox cboAnaliza;
         private System.Windows.Forms.Label label3;
@@ -1030,7 +1030,7 @@ namespace DRGNational
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.DataGridViewButtonColumn dataGridViewButtonColumn1;
+        private System.Windows.Forms.DataGridViewButtonColumn colBtnSterge;
         private System.Windows.Forms.DataGridViewTextBoxColumn colIdPacientProcedura;
         private System.Windows.Forms.DataGridViewTextBoxColumn colIdPacientVizita;
         private System.Windows.Forms.DataGridViewTextBoxColumn colIdProcedura;

@@ -328,7 +328,7 @@ namespace DRGNational.Tests
                 Click(dlg, "btnAdaugaProc");
                 SelectValue(Ctl<ComboBox>(dlg, "cboAnaliza"), 2);
                 Ctl<MaskedTextBox>(dlg, "mtxtNrAnalize").Text = "3";
-                Click(dlg, "button1");
+                Click(dlg, "btnAdaugaAnaliza");
                 SelectValue(Ctl<ComboBox>(dlg, "cboTipServiciu"), 2);
                 Click(dlg, "btnAdaugaServiciu");
                 Click(dlg, "btnSalveazaVizita");
