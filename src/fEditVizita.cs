@@ -25,16 +25,16 @@ namespace DRGNational
         /// </summary>
         public fEditVizita(int nIdPacientVizita, PacientFisaSZ _currentPFSZ)
         {
-            _formStatus = (byte)0;
+            _formStatus = FormStatus.Add;
             oUtils = new Utils();
             _oPFSZ = _currentPFSZ;
             if (nIdPacientVizita == -1)
             {
-                _formStatus = 0;
+                _formStatus = FormStatus.Add;
             }
             else
             {
-                _formStatus = 1;
+                _formStatus = FormStatus.Edit;
                 _IDPacientVizita = nIdPacientVizita;
             }
 
@@ -42,18 +42,18 @@ namespace DRGNational
             InitializeComponent();
             _oDC = new DRGNationalDBEntities();
 
-            if (_formStatus == 0) //adaugare vizita
+            if (_formStatus == FormStatus.Add) //adaugare vizita
             {
                 // Prepopulare date.
                 _oV = new PacientViziteSZ();
-                // A new visit starts with record state 1. It belongs to the case file it is opened
-                // from and is added to the context, so the save inserts it with its rows.
-                _oV.IdStareRecord = 1;
+                // A new visit starts in the normal record state. It belongs to the case file it is
+                // opened from and is added to the context, so the save inserts it with its rows.
+                _oV.IdStareRecord = (byte)Enums.StareRecord.Normala;
                 _oV.IdPacientFisa = _oPFSZ.IdPacientFisa;
                 _oDC.PacientViziteSZs.Add(_oV);
             }
 
-            if (_formStatus == 1)
+            if (_formStatus == FormStatus.Edit)
             {
                 PacientViziteSZ oV = _oDC.PacientViziteSZs.FirstOrDefault(v => v.IdPacientVizita == nIdPacientVizita);
                 if (oV != null) _oV = oV;
@@ -130,7 +130,7 @@ namespace DRGNational
         private string GetFormTitle()
         {
             string local = string.Empty;
-            if (_formStatus == 0)
+            if (_formStatus == FormStatus.Add)
                 local = "Vizita noua";
             else
                 local = string.Format("Editare vizita: {0}",  _oV.Descriere);
@@ -163,8 +163,8 @@ namespace DRGNational
         {
             string sMsgEroare = string.Empty;
 
-            // Services are allowed only when the file's IdTipFinantare is 1.
-            if (_oPFSZ.IdTipFinantare != 1 && _oDC.PacientTipServiciiSZs.Local.Count != 0)
+            // Services are allowed only when the file's IdTipFinantare is serviciu.
+            if (_oPFSZ.IdTipFinantare != (short)TIP_INTERNARE.serviciu && _oDC.PacientTipServiciiSZs.Local.Count != 0)
                 sMsgEroare += ((!string.IsNullOrEmpty(sMsgEroare)) ? Environment.NewLine : string.Empty) + oUtils.GetResxValue("sFisaTipNeServiciuCuServicii");
              
             // A file marked UPU may not carry services either.
@@ -243,7 +243,7 @@ namespace DRGNational
                 _oDC.SaveChanges();
 
                 // After the first save the form behaves as an edit form.
-                _formStatus = 1;
+                _formStatus = FormStatus.Edit;
 
                 Utils.SuccessMessage(oUtils.GetResxValue("sMsgSalvareEditOK"));
 
@@ -300,7 +300,7 @@ namespace DRGNational
         /// </summary>
         private void grdProc_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdVizitaProc.colBtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -391,7 +391,7 @@ namespace DRGNational
         }
         private void grdAnalize_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdVizitaAnalize.colABtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -570,7 +570,7 @@ namespace DRGNational
         private void grdTipServicii_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdVizitaServicii.colSBtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -641,9 +641,9 @@ namespace DRGNational
             {
                 int lastRowIndex = grdTipServicii.RowCount - 1;
                 grdTipServicii.Rows[lastRowIndex].Selected = true;
-                // Cell 5 is the visible name column; the first column is the delete button and the
+                // The name column is the visible one; the first column is the delete button and the
                 // next four are hidden, and a hidden cell cannot become the current cell.
-                grdTipServicii.CurrentCell = grdTipServicii.Rows[lastRowIndex].Cells[5];
+                grdTipServicii.CurrentCell = grdTipServicii.Rows[lastRowIndex].Cells[(int)colgrdVizitaServicii.colSDenTipServiciu];
                 // RowEnter is called by hand because changing the selection from code is not
                 // relied on to raise it.
                 grdTipServicii_RowEnter(grdTipServicii, new DataGridViewCellEventArgs(0, lastRowIndex));
@@ -774,7 +774,7 @@ namespace DRGNational
         private void grdTipServiciiCerinte_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdVizitaServiciiCerinte.colSCBtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
