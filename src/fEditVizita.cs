@@ -129,13 +129,13 @@ namespace DRGNational
 
         private string GetFormTitle()
         {
-            string local = string.Empty;
+            string strTitle = string.Empty;
             if (_formStatus == FormStatus.Add)
-                local = "Vizita noua";
+                strTitle = "Vizita noua";
             else
-                local = string.Format("Editare vizita: {0}",  _oV.Descriere);
+                strTitle = string.Format("Editare vizita: {0}",  _oV.Descriere);
 
-            return local;
+            return strTitle;
         }
 
         /// <summary>
@@ -438,7 +438,7 @@ namespace DRGNational
         private bool IsServiciuValid()
         {
             string msgEroare = string.Empty;
-            string oldId = string.Empty;
+            string normaExistenta = string.Empty;
             bool gasitB32 = false;
             bool gasitB31 = false;
 
@@ -463,13 +463,13 @@ namespace DRGNational
             foreach (var tipServiciu in _oDC.PacientTipServiciiSZs.Local)
             {
                 if (tipServiciu.ListaTipServicii != null)
-                    oldId = tipServiciu.ListaTipServicii.ListaNorme;
+                    normaExistenta = tipServiciu.ListaTipServicii.ListaNorme;
                 else
-                    oldId = _oDC.ListaTipServiciis.First(s => s.IdTipServiciu == tipServiciu.IdTipServiciu).ListaNorme;
+                    normaExistenta = _oDC.ListaTipServiciis.First(s => s.IdTipServiciu == tipServiciu.IdTipServiciu).ListaNorme;
 
-                if (oldId == "B.3.2")
+                if (normaExistenta == "B.3.2")
                     gasitB32 = true;
-                if (oldId == "B.3.1")
+                if (normaExistenta == "B.3.1")
                     gasitB31 = true;
             }
 
@@ -579,28 +579,26 @@ namespace DRGNational
                 int nIdTipServiciu = int.Parse(grdTipServicii.CurrentRow.Cells[columnIndex].Value.ToString());
 
 
-                PacientTipServiciiSZ a = _oDC.PacientTipServiciiSZs.Local.FirstOrDefault(pts => pts.IdTipServiciu == nIdTipServiciu);
-                if (a != null)
+                PacientTipServiciiSZ oServiciu = _oDC.PacientTipServiciiSZs.Local.FirstOrDefault(pts => pts.IdTipServiciu == nIdTipServiciu);
+                if (oServiciu != null)
                 {
                     // The requirements are copied to a separate list first because removing them
                     // while enumerating the service's own collection would change that collection
                     // during the loop.
                     List<PacientTipServiciiCerinteSZ> lstToBeDeleted = new List<PacientTipServiciiCerinteSZ>();
-                    foreach (var serviciuCerinte in a.PacientTipServiciiCerinteSZs)
+                    foreach (var serviciuCerinte in oServiciu.PacientTipServiciiCerinteSZs)
                     {
-                        var pScToDelete = serviciuCerinte;
-                        lstToBeDeleted.Add(pScToDelete);
+                        lstToBeDeleted.Add(serviciuCerinte);
                     }
 
                     foreach (var serviciuCerinte in lstToBeDeleted)
                     {
-                        var pScToDelete = serviciuCerinte;
-                        _oDC.PacientTipServiciiCerinteSZs.Local.Remove(pScToDelete);
+                        _oDC.PacientTipServiciiCerinteSZs.Local.Remove(serviciuCerinte);
                     }
 
                     // The service row is removed only after its requirements, so none is left
                     // pointing to it.
-                    _oDC.PacientTipServiciiSZs.Local.Remove(a);
+                    _oDC.PacientTipServiciiSZs.Local.Remove(oServiciu);
                 }
 
                 UmpleGridTipServicii(false);
@@ -783,9 +781,9 @@ namespace DRGNational
                 int nIdTipServiciuCerinta = int.Parse(grdTipServiciiCerinte.CurrentRow.Cells[columnIndex].Value.ToString());
                 int nIdPacientTipServiciu = int.Parse(grdTipServiciiCerinte.CurrentRow.Cells[GetColumnIndexByName(grdTipServiciiCerinte, colgrdVizitaServiciiCerinte.colSCIdPacientTipServiciu.ToString())].Value.ToString());
              
-                PacientTipServiciiCerinteSZ a = _oDC.PacientTipServiciiCerinteSZs.Local.FirstOrDefault(ptsc => ptsc.IdTipServiciuCerinta == nIdTipServiciuCerinta && ptsc.IdPacientTipServiciu == nIdPacientTipServiciu);
-                if (a != null)
-                    _oDC.PacientTipServiciiCerinteSZs.Remove(a);
+                PacientTipServiciiCerinteSZ oCerinta = _oDC.PacientTipServiciiCerinteSZs.Local.FirstOrDefault(ptsc => ptsc.IdTipServiciuCerinta == nIdTipServiciuCerinta && ptsc.IdPacientTipServiciu == nIdPacientTipServiciu);
+                if (oCerinta != null)
+                    _oDC.PacientTipServiciiCerinteSZs.Remove(oCerinta);
 
                 UmpleGridTipServiciiCerinte(false);
 
