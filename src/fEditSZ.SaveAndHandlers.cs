@@ -206,8 +206,8 @@ namespace DRGNational
 
         private void grdDiagSec_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 0 holds the delete button; a header click (row -1) deletes nothing.
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            // The first column holds the delete button; a header click (row -1) deletes nothing.
+            if (e.ColumnIndex == (int)colgrdDS.colBtnSterge && e.RowIndex >= 0)
             {
 
                 if (Utils.DeleteConfirm() == DialogResult.No)
@@ -299,7 +299,7 @@ namespace DRGNational
             // cell throws here.
             int nIdPacientVizita = int.Parse(grdVizite.CurrentRow.Cells[colIndex].Value.ToString());
 
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == (int)colgrdVizite.colVBtnSterge)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -311,7 +311,7 @@ namespace DRGNational
                     _oDC.PacientViziteSZs.Remove(oV);
                 UmpleGridVizite(false);
             }
-            else if (e.ColumnIndex == 1)
+            else if (e.ColumnIndex == (int)colgrdVizite.colVBtnDetalii)
             {
                 // A visit that was not saved has ID 0 and cannot be opened in the details form,
                 // which works on the database row.
@@ -336,19 +336,19 @@ namespace DRGNational
 
         private void SetColumnsGridVizite()
         {
-            // Columns are placed by index: the delete button must stay at 0 and details at 1,
-            // since the click handlers test those indexes.
-            grdVizite.Columns.Insert(0, new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = "Sterge", Name = colgrdVizite.colVBtnSterge.ToString(),
+            // Columns are placed at their colgrdVizite indexes, since the click handlers test
+            // those indexes.
+            grdVizite.Columns.Insert((int)colgrdVizite.colVBtnSterge, new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = "Sterge", Name = colgrdVizite.colVBtnSterge.ToString(),
                 DataPropertyName = "", HeaderText="", Width=50 });
-            grdVizite.Columns.Insert(1, new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = "Detalii", Name = colgrdVizite.colVBtnDetalii.ToString(),
+            grdVizite.Columns.Insert((int)colgrdVizite.colVBtnDetalii, new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = "Detalii", Name = colgrdVizite.colVBtnDetalii.ToString(),
                 DataPropertyName = "", HeaderText = "", Width = 50 });
-            grdVizite.Columns.Insert(2, new DataGridViewTextBoxColumn { HeaderText ="IdPacientVizita",Name=colgrdVizite.colVIdPacientVizita.ToString(), DataPropertyName="IdPacientVizita", Visible=false});
-            grdVizite.Columns.Insert(3, new DataGridViewTextBoxColumn { HeaderText ="VizID",Name=colgrdVizite.colVVizID.ToString(), DataPropertyName="VizID", Visible=false});
-            grdVizite.Columns.Insert(4, new DataGridViewTextBoxColumn { HeaderText ="IdPacientFisa",Name=colgrdVizite.colVIdPacientFisa.ToString(), DataPropertyName="IdPacientFisa", Visible=false});
-            grdVizite.Columns.Insert(5, new DataGridViewTextBoxColumn { HeaderText ="Descriere",Name=colgrdVizite.colVDescriere.ToString(), DataPropertyName="Descriere", Width=300});
-            grdVizite.Columns.Insert(6, new DataGridViewTextBoxColumn { HeaderText ="Data Inceput Vizita",Name=colgrdVizite.colVDataInceputVizita.ToString(), DataPropertyName="DataInceputVizita", Width = 120});
-            grdVizite.Columns.Insert(7, new DataGridViewTextBoxColumn { HeaderText ="Data sfarsit Vizita",Name=colgrdVizite.colVDataSfarsitVizita.ToString(), DataPropertyName="DataSfarsitVizita", Width = 120});
-            grdVizite.Columns.Insert(8, new DataGridViewTextBoxColumn { HeaderText ="NrOrdine",Name=colgrdVizite.colNrOrdine.ToString(), DataPropertyName="NrOrdine", Visible=false});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVIdPacientVizita, new DataGridViewTextBoxColumn { HeaderText ="IdPacientVizita",Name=colgrdVizite.colVIdPacientVizita.ToString(), DataPropertyName="IdPacientVizita", Visible=false});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVVizID, new DataGridViewTextBoxColumn { HeaderText ="VizID",Name=colgrdVizite.colVVizID.ToString(), DataPropertyName="VizID", Visible=false});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVIdPacientFisa, new DataGridViewTextBoxColumn { HeaderText ="IdPacientFisa",Name=colgrdVizite.colVIdPacientFisa.ToString(), DataPropertyName="IdPacientFisa", Visible=false});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVDescriere, new DataGridViewTextBoxColumn { HeaderText ="Descriere",Name=colgrdVizite.colVDescriere.ToString(), DataPropertyName="Descriere", Width=300});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVDataInceputVizita, new DataGridViewTextBoxColumn { HeaderText ="Data Inceput Vizita",Name=colgrdVizite.colVDataInceputVizita.ToString(), DataPropertyName="DataInceputVizita", Width = 120});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVDataSfarsitVizita, new DataGridViewTextBoxColumn { HeaderText ="Data sfarsit Vizita",Name=colgrdVizite.colVDataSfarsitVizita.ToString(), DataPropertyName="DataSfarsitVizita", Width = 120});
+            grdVizite.Columns.Insert((int)colgrdVizite.colNrOrdine, new DataGridViewTextBoxColumn { HeaderText ="NrOrdine",Name=colgrdVizite.colNrOrdine.ToString(), DataPropertyName="NrOrdine", Visible=false});
         }
 
         private void UmpleGridVizite(bool bFirstTime)
@@ -648,9 +648,9 @@ namespace DRGNational
         {
             if (cboTipFinantare.SelectedIndex != -1)
             {
-                // Financing type 1 turns off the solved-case fields; the UPU service stays
+                // Service funding turns off the solved-case fields; the UPU service stays
                 // enabled, and is cleared, only when UPU is checked.
-                if (cboTipFinantare.SelectedValue.ToString() == 1.ToString())
+                if (cboTipFinantare.SelectedValue.ToString() == ((short)TIP_INTERNARE.serviciu).ToString())
                 {
                     cboTipCazRezolvat.SelectedIndex = -1;
                     cboCazRezolvatAfectiuni.SelectedIndex = -1;
@@ -671,7 +671,7 @@ namespace DRGNational
                         cboTipServiciuUPU.Enabled = true;
                     }
                 }
-                else if (cboTipFinantare.SelectedValue.ToString() == 2.ToString())
+                else if (cboTipFinantare.SelectedValue.ToString() == ((short)TIP_INTERNARE.cazRezolvat).ToString())
                 {
                     cboTipCazRezolvat.SelectedIndex = -1;
                     cboCazRezolvatAfectiuni.SelectedIndex = -1;
@@ -699,9 +699,9 @@ namespace DRGNational
             }
             else
             {
-                // Solved-case type 2 enables the conditions combo and clears the IC combo; type 1
-                // does the opposite. Other values leave both as they are.
-                if (int.Parse(cboTipCazRezolvat.SelectedValue.ToString()) == 2)
+                // The medical solved-case type enables the conditions combo and clears the IC combo;
+                // the surgical type does the opposite. Other values leave both as they are.
+                if (int.Parse(cboTipCazRezolvat.SelectedValue.ToString()) == (int)TIP_CAZ_REZOLVAT.medical)
                 {
                     cboCazRezolvatIC.SelectedIndex = -1;
                     cboCazRezolvatIC.Enabled = false;
@@ -709,7 +709,7 @@ namespace DRGNational
                 }
             
 
-                if (int.Parse(cboTipCazRezolvat.SelectedValue.ToString()) == 1)
+                if (int.Parse(cboTipCazRezolvat.SelectedValue.ToString()) == (int)TIP_CAZ_REZOLVAT.chirurgical)
                 {
                     cboCazRezolvatAfectiuni.SelectedIndex = -1;
                     cboCazRezolvatAfectiuni.Enabled = false;

@@ -289,11 +289,11 @@ namespace DRGNational
 
             if (grdVizite.Rows.Count > 0)
             {
-                // Cell 6 of the first grid row is parsed as en-GB (day/month/year) text. It must
-                // hold the first visit's start date, and the grid must be sorted so that visit
+                // The start cell of the first grid row is parsed as en-GB (day/month/year) text. It
+                // must hold the first visit's start date, and the grid must be sorted so that visit
                 // comes first. Only the date parts are compared, for example 05/03 10:00 against
                 // 05/03 08:00 passes.
-                var dataInceput = DateTime.Parse(grdVizite.Rows[0].Cells[6].Value.ToString(), new CultureInfo("en-GB"));
+                var dataInceput = DateTime.Parse(grdVizite.Rows[0].Cells[(int)colgrdVizite.colVDataInceputVizita].Value.ToString(), new CultureInfo("en-GB"));
 
                 if (dataInceput.Date != _oPFSZ.DataDeschidereFisa.Date)
                     sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + string.Format(oUtils.GetResxValue("s2DateNecesarEgale"), "Data deschidere fisa", "Data de inceput a primei vizite");

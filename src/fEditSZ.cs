@@ -13,7 +13,7 @@ namespace DRGNational
 {
     public partial class fEditSZ : Form
     {
-        private byte _formStatus = 0; // 0 - new, 1 - edit
+        private byte _formStatus = FormStatus.Add; // 0 - new, 1 - edit
         private int _IDPF;
         private int _IDPersoana;
 
@@ -171,10 +171,10 @@ namespace DRGNational
         public fEditSZ(int nIdPacientFisa, int nIdPersoana)
         {
             if (nIdPacientFisa == -1)
-                _formStatus = 0;
+                _formStatus = FormStatus.Add;
             else
             {
-                _formStatus = 1;
+                _formStatus = FormStatus.Edit;
                 _IDPF = nIdPacientFisa;
             }
 
@@ -186,7 +186,7 @@ namespace DRGNational
 
             _oDC = new DRGNationalDBEntities();
 
-            if (_formStatus == 0)
+            if (_formStatus == FormStatus.Add)
             {
                 // This blank record is replaced in InitializarePersoana when the person is found,
                 // so defaults set here before that call are lost; IdStareRecord and the opening
@@ -199,11 +199,11 @@ namespace DRGNational
                 if (oP != null)
                     InitializarePersoana(oP);
 
-                _oPFSZ.IdStareRecord = 1;
+                _oPFSZ.IdStareRecord = (byte)Enums.StareRecord.Normala;
                 _oPFSZ.DataDeschidereFisa = DateTime.Now;
             }
 
-            if (_formStatus == 1)
+            if (_formStatus == FormStatus.Edit)
             {
                 // ToList()[0] throws if no record has this id, so the constructor fails instead of
                 // opening an empty form.
@@ -225,13 +225,13 @@ namespace DRGNational
             lblTitlu.Text = GetFormTitle();
 
             // For a new record the hospital and section come from the last default section of type
-            // 2 or 3 in the cached list; if several match, the later one wins, and if none match
-            // the fields keep their earlier values.
-            if (_formStatus == 0)
+            // ATI or day hospitalization in the cached list; if several match, the later one wins,
+            // and if none match the fields keep their earlier values.
+            if (_formStatus == FormStatus.Add)
             {
                 foreach (ListaSectiiFiltrat oS in Cache.Instance._listaSectiiFiltrate)
                 {
-                    if (oS.Implicit==true && (oS.IdTipSectie==2 || oS.IdTipSectie==3))
+                    if (oS.Implicit==true && (oS.IdTipSectie==(byte)G.TipSectieSpital.ATI || oS.IdTipSectie==(byte)G.TipSectieSpital.Spitalizare_de_zi))
                     {
                         _oPFSZ.IdSpital = oS.IdSpital;
                         _oPFSZ.IdSectie = oS.IdSectie;
@@ -368,7 +368,7 @@ namespace DRGNational
                 UmpleGridDS(true);
                 UmpleGridVizite(true);
 
-                if (_formStatus == 0)
+                if (_formStatus == FormStatus.Add)
                 {
                     // The opening date is also written to the record directly because a binding
                     // set up with OnPropertyChanged is not guaranteed to have pushed the picker
