@@ -37,8 +37,8 @@ namespace DRGNational
             {
                 IdPacientDiagnosticSecundar = lookup.oDS.IdPacientDiagnosticSecundar,
                 IdDiagnosticSecundar = lookup.oDS.IdDiagnosticSecundar,
-                CodDiagnostic = lookup.oDS.ListaDiagnostice != null ? lookup.oDS.ListaDiagnostice.CodDiagnostic : Cache.Instance._listaDiagnostice.Find(new Predicate<DRGNational.DBModel.ListaDiagnostice>(lookup.MatchesForCod)).CodDiagnostic,
-                DenDiagnostic = lookup.oDS.ListaDiagnostice != null ? lookup.oDS.ListaDiagnostice.DenDiagnostic : Cache.Instance._listaDiagnostice.Find(new Predicate<DRGNational.DBModel.ListaDiagnostice>(lookup.MatchesForDen)).DenDiagnostic
+                CodDiagnostic = lookup.oDS.ListaDiagnostice != null ? lookup.oDS.ListaDiagnostice.CodDiagnostic : Cache.Instance._listaDiagnostice.Find(lookup.MatchesForCod).CodDiagnostic,
+                DenDiagnostic = lookup.oDS.ListaDiagnostice != null ? lookup.oDS.ListaDiagnostice.DenDiagnostic : Cache.Instance._listaDiagnostice.Find(lookup.MatchesForDen).DenDiagnostic
             };
         }
 
@@ -302,39 +302,16 @@ namespace DRGNational
             /// </summary>
             public bool IsSpitalSectie(DRGNational.DBModel.ListaSectiiFiltrat l)
             {
-                int num;
-                if (l.IdSpital == this.idSpital)
-                {
-                    byte? idTipSectie = l.IdTipSectie;
-                    // Both 2 and 3 count as a department type for this hospital; a null type makes
-                    // the check fail. Example: 2 gives true, 3 gives true, 1 or null gives false.
-                    int num1 = idTipSectie.GetValueOrDefault() != 2 || !idTipSectie.HasValue ? 1 : 0;
-                    if (num1 != 0)
-                    {
-                        idTipSectie = l.IdTipSectie;
-                        num = idTipSectie.GetValueOrDefault() == 3 & idTipSectie.HasValue ? 1 : 0;
-                    }
-                    else
-                    {
-                        num = 1;
-                    }
-                }
-                else
-                {
-                    num = 0;
-                }
-                return num != 0;
+                // Both 2 and 3 count as a department type for this hospital; a null type makes
+                // the check fail. Example: 2 gives true, 3 gives true, 1 or null gives false.
+                return l.IdSpital == this.idSpital
+                    && (l.IdTipSectie == (byte)G.TipSectieSpital.ATI || l.IdTipSectie == (byte)G.TipSectieSpital.Spitalizare_de_zi);
             }
 
             public bool IsSpitalMedic(DRGNational.DBModel.ListaMedici m)
             {
-                int? idSpital = m.IdSpital;
-                int num = this.idSpital;
-                // A doctor with no hospital set never matches, even when idSpital is 0, because
-                // HasValue must also hold.
-                return idSpital.GetValueOrDefault() == num
-                    ? idSpital.HasValue
-                    : false;
+                // A doctor with no hospital set never matches, even when idSpital is 0.
+                return m.IdSpital == this.idSpital;
             }
         }
 
@@ -352,24 +329,16 @@ namespace DRGNational
             /// </summary>
             public bool IsCurrent(DRGNational.DBModel.PacientViziteSZ s)
             {
-                int? nrOrdine = s.NrOrdine;
-                int num = this.nrOrdineCurent;
                 // Visits with no order number never match, including when nrOrdineCurent is 0.
-                return nrOrdine.GetValueOrDefault() == num
-                    ? nrOrdine.HasValue
-                    : false;
+                return s.NrOrdine == this.nrOrdineCurent;
             }
 
             public bool IsPrevious(DRGNational.DBModel.PacientViziteSZ s)
             {
-                int? nrOrdine = s.NrOrdine;
                 // The previous visit is the one whose order number is one lower. Example: current
                 // 3 looks for 2. A current value of 1 looks for 0, so a list numbered from 1 finds
                 // no previous visit.
-                int num = this.nrOrdineCurent - 1;
-                return nrOrdine.GetValueOrDefault() == num
-                    ? nrOrdine.HasValue
-                    : false;
+                return s.NrOrdine == this.nrOrdineCurent - 1;
             }
         }
 
@@ -387,22 +356,14 @@ namespace DRGNational
             /// </summary>
             public bool IsCurrent(DRGNational.DBModel.PacientViziteSZ s)
             {
-                int? nrOrdine = s.NrOrdine;
-                int num = this.nrOrdineCurent;
-                return nrOrdine.GetValueOrDefault() == num
-                    ? nrOrdine.HasValue
-                    : false;
+                return s.NrOrdine == this.nrOrdineCurent;
             }
 
             public bool IsNext(DRGNational.DBModel.PacientViziteSZ s)
             {
-                int? nrOrdine = s.NrOrdine;
                 // The next visit is the one whose order number is one higher. Example: current 3
                 // looks for 4. On the last visit nothing matches.
-                int num = this.nrOrdineCurent + 1;
-                return nrOrdine.GetValueOrDefault() == num
-                    ? nrOrdine.HasValue
-                    : false;
+                return s.NrOrdine == this.nrOrdineCurent + 1;
             }
         }
 
