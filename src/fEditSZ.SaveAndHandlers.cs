@@ -60,8 +60,7 @@ namespace DRGNational
                     var strParams = "{}";
                     // CreateCazID takes the parameter string by reference and may rewrite it; it
                     // starts as an empty JSON object.
-                    var strID = oGenID.CreateCazID(ref strParams);
-                    _oPFSZ.CazID = strID;
+                    _oPFSZ.CazID = oGenID.CreateCazID(ref strParams);
                 }
 
                 // The patient hash follows the CNP: it is computed from the CNP on every save, so a
@@ -80,7 +79,7 @@ namespace DRGNational
                 _oPFSZ.IdLocalitate = int.Parse(cboLocalitate.SelectedValue.ToString());
                 // The locality ID is kept aside and written back after Add, so the value chosen in
                 // the combo is the one that reaches SaveChanges.
-                int nTmp = _oPFSZ.IdLocalitate;
+                int nIdLocalitate = _oPFSZ.IdLocalitate;
 
                 _oPFSZ.IdUtilizator = Program.idUtilizator;
                 // Only a new record is added to the context; an existing one is already tracked
@@ -88,7 +87,7 @@ namespace DRGNational
                 if (_formStatus == Utils.FormActionStatus.New)
                     _oDC.PacientFisaSZs.Add(_oPFSZ);
 
-                _oPFSZ.IdLocalitate = nTmp;
+                _oPFSZ.IdLocalitate = nIdLocalitate;
 
                 _oDC.SaveChanges();
                 // After SaveChanges the generated key is known; storing it in _IDPF lets the visit
@@ -236,7 +235,7 @@ namespace DRGNational
 
             // A newly added diagnosis has no navigation property loaded yet, so its code and name
             // come from the cached list; Find returning null there would throw.
-            List<CustomDS> lst1 = _oDC.PacientDiagnosticeSecundareSZs.Local.Select(oDS => new CustomDS
+            List<CustomDS> lstDS = _oDC.PacientDiagnosticeSecundareSZs.Local.Select(oDS => new CustomDS
                                        {
                                            IdPacientDiagnosticSecundar = oDS.IdPacientDiagnosticSecundar,
                                            IdDiagnosticSecundar = oDS.IdDiagnosticSecundar,
@@ -253,7 +252,7 @@ namespace DRGNational
                                           : Cache.Instance._listaDiagnostice.Find(ld => ld.IdDiagnostic == oDS.IdDiagnosticSecundar).DenDiagnostic
                                        }).ToList<CustomDS>();
 
-            grdDiagSec.DataSource = lst1;
+            grdDiagSec.DataSource = lstDS;
         }
         #endregion
 
@@ -276,12 +275,13 @@ namespace DRGNational
             if (dtpDataSfarsitVizita.Checked)
                 pacVizita.DataSfarsitVizita = dtpDataSfarsitVizita.Value;
 
-            // Max over an empty Local gives null; the next line also treats a maximum of 0 as 0.
-            var maxIdPV = _oDC.PacientViziteSZs.Local.Max(s => s.NrOrdine);
-            maxIdPV = Convert.ToInt32(maxIdPV)==0 ? (short)0 : maxIdPV;
+            // Max over an empty Local gives null; the next line turns it into 0, as it does a
+            // maximum of 0.
+            var maxNrOrdine = _oDC.PacientViziteSZs.Local.Max(s => s.NrOrdine);
+            maxNrOrdine = Convert.ToInt32(maxNrOrdine)==0 ? (short)0 : maxNrOrdine;
             // Example: with visits numbered 0, 1 and 2 the new one gets 3. With no visits it gets
-            // 0, and a single visit numbered 0 also leads to 1.
-            pacVizita.NrOrdine = !maxIdPV.HasValue ? (short)0 : (short)(maxIdPV.Value + 1);
+            // 1, as it does after a single visit numbered 0.
+            pacVizita.NrOrdine = !maxNrOrdine.HasValue ? (short)0 : (short)(maxNrOrdine.Value + 1);
 
 
             _oDC.PacientViziteSZs.Add(pacVizita);
@@ -612,9 +612,6 @@ namespace DRGNational
 
         private double GetZileSp()
         {
-            DateTime dDataIntrare = dtpDataDeschidereFisa.Value;
-            DateTime dDataIesire = dtpDataInchidereFisa.Value;
-
             // A closing date that is not checked means the stay is still open, so 0 days.
             if (!dtpDataInchidereFisa.Checked)
                 return 0;
