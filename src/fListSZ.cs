@@ -16,7 +16,7 @@ namespace DRGNational
         /// <summary>
         /// The first load is sorted by closing date (column 9), descending.
         /// </summary>
-        private int sortColIndex = 9;
+        private int sortColIndex = (int)colgrdLIZ.colDataInchidereFisa;
         /// <summary>
         /// The value 0 means ascending and 1 means descending. Only these two values are ever
         /// assigned.
@@ -140,47 +140,47 @@ namespace DRGNational
                 // sort mode.
                 switch (sortColIndex)
                 {
-                    case 2:
+                    case (int)colgrdLIZ.colDenSpital:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.DenSpital).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.DenSpital).ToList();
                         break;
-                    case 3:
+                    case (int)colgrdLIZ.colNume:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.Nume).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.Nume).ToList();
                         break;
-                    case 4:
+                    case (int)colgrdLIZ.colPrenume:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.Prenume).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.Prenume).ToList();
                         break;
-                    case 5:
+                    case (int)colgrdLIZ.colCNP:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.CNP).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.CNP).ToList();
                         break;
-                    case 6:
+                    case (int)colgrdLIZ.colNFO:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.NFO).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.NFO).ToList();
                         break;
-                    case 7:
+                    case (int)colgrdLIZ.colDenSectie:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.DenNrSectie).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.DenNrSectie).ToList();
                         break;
-                    case 8:
+                    case (int)colgrdLIZ.colDataDeschidereFisa:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.DataDeschidereFisa).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.DataDeschidereFisa).ToList();
                         break;
-                    case 9:
+                    case (int)colgrdLIZ.colDataInchidereFisa:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.DataInchidereFisa).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.DataInchidereFisa).ToList();
                         break;
-                    case 10:
+                    case (int)colgrdLIZ.colCID:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.CID).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.CID).ToList();
                         break;
-                    case 11:
+                    case (int)colgrdLIZ.colConfirmare:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.DenStareValidare).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.DenStareValidare).ToList();
                         break;
-                    case 12:
+                    case (int)colgrdLIZ.colSelectieExport:
                         if (sortColOrder == 0) grdInternariZ.DataSource = oListInternariZ.OrderBy(oIZ => oIZ.SelectieExport).ToList();
                         else grdInternariZ.DataSource = oListInternariZ.OrderByDescending(oIZ => oIZ.SelectieExport).ToList();
                         break;
@@ -260,8 +260,8 @@ namespace DRGNational
 
             // Cells 1 and 0 are the hidden IdPacientFisa and IdPersoana columns. Reordering the
             // grid columns would break this lookup.
-            int nIdPF = int.Parse(grdInternariZ.CurrentRow.Cells[1].Value.ToString());
-            int nIdPersoana = int.Parse(grdInternariZ.CurrentRow.Cells[0].Value.ToString());
+            int nIdPF = int.Parse(grdInternariZ.CurrentRow.Cells[(int)colgrdLIZ.colIdPacientFisa].Value.ToString());
+            int nIdPersoana = int.Parse(grdInternariZ.CurrentRow.Cells[(int)colgrdLIZ.colIdPersoana].Value.ToString());
             fEditSZ fEditSZ = new fEditSZ(nIdPF, nIdPersoana);
             fEditSZ.StartPosition = FormStartPosition.CenterScreen;
             fEditSZ.ShowDialog(this);
@@ -300,8 +300,8 @@ namespace DRGNational
             if (grdInternariZ.CurrentRow == null)
                 return;
 
-            int nIdPF = int.Parse(grdInternariZ.CurrentRow.Cells[1].Value.ToString());
-            int nIdPersoana = int.Parse(grdInternariZ.CurrentRow.Cells[0].Value.ToString());
+            int nIdPF = int.Parse(grdInternariZ.CurrentRow.Cells[(int)colgrdLIZ.colIdPacientFisa].Value.ToString());
+            int nIdPersoana = int.Parse(grdInternariZ.CurrentRow.Cells[(int)colgrdLIZ.colIdPersoana].Value.ToString());
             fEditSZ fEditSZ = new fEditSZ(nIdPF, nIdPersoana);
             fEditSZ.StartPosition = FormStartPosition.CenterScreen;
             fEditSZ.ShowDialog(this);
@@ -340,7 +340,7 @@ namespace DRGNational
 
             try
             {
-                int nIdPF = int.Parse(grdInternariZ.CurrentRow.Cells[1].Value.ToString());
+                int nIdPF = int.Parse(grdInternariZ.CurrentRow.Cells[(int)colgrdLIZ.colIdPacientFisa].Value.ToString());
                 // If the record is already gone, for example deleted elsewhere in the shared
                 // database, nothing is removed and the grid is simply refreshed.
                 PacientFisaSZ oIZ = _oDC.PacientFisaSZs.FirstOrDefault(pf => pf.IdPacientFisa == nIdPF);
