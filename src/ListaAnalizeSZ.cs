@@ -52,11 +52,11 @@ namespace DRGNational
         private void grdAnalSZ_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Column 0 is the delete button column; header clicks (row -1) delete nothing.
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdVizitaAnalize.colABtnSterge && e.RowIndex >= 0)
             {
-                // Cells[1] is taken by position to be the IdPacientAnaliza column; reordering the
-                // designer columns changes which value is parsed.
-                int idPacientAnaliza = int.Parse(grdAnalSZ.CurrentRow.Cells[1].Value.ToString());
+                // The IdPacientAnaliza cell is taken by position; reordering the designer columns
+                // changes which value is parsed.
+                int idPacientAnaliza = int.Parse(grdAnalSZ.CurrentRow.Cells[(int)colgrdVizitaAnalize.colAIdPacientAnaliza].Value.ToString());
                 var OAnalizaSZ = _oDC.PacientAnalizeLaboratorSZs.FirstOrDefault(oSZ => oSZ.IdPacientAnaliza == idPacientAnaliza);
                 // When no row matches, this helper is given the failure message before Remove runs
                 // on a missing entity.
@@ -124,7 +124,7 @@ namespace DRGNational
         {
             // A double-click on the delete column or on a header is excluded so it does not open
             // the edit dialog.
-            if (e.ColumnIndex != 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex != (int)colgrdVizitaAnalize.colABtnSterge && e.RowIndex >= 0)
                 btnModifica_Click(sender, e);
         }
     }

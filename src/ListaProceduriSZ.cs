@@ -49,11 +49,11 @@ namespace DRGNational
         private void grPocSZ_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Column 0 is the delete column; header clicks (row -1) delete nothing.
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdVizitaProc.colBtnSterge && e.RowIndex >= 0)
             {
-                // The id is read from Cells[1] by position, while btnModifica_Click finds it by
+                // The id is read from its cell by position, while btnModifica_Click finds it by
                 // name; both must point at IdPacientProcedura.
-                int IdPacientProcedura = int.Parse(grPocSZ.CurrentRow.Cells[1].Value.ToString());
+                int IdPacientProcedura = int.Parse(grPocSZ.CurrentRow.Cells[(int)colgrdVizitaProc.colIdPacientProcedura].Value.ToString());
                 var OPacientProcSZ = _oDC.PacientProceduriSZs.FirstOrDefault(oPP => oPP.IdPacientProcedura == IdPacientProcedura);
                 // When no row matches, this helper is given the motive-13 message before Remove is
                 // reached.
@@ -113,7 +113,7 @@ namespace DRGNational
         {
             // Double-clicks on the delete column or on a header are ignored so one gesture does not
             // both delete and edit.
-            if (e.ColumnIndex != 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex != (int)colgrdVizitaProc.colBtnSterge && e.RowIndex >= 0)
                 btnModifica_Click(sender, e);
         }
     }
