@@ -13,7 +13,7 @@ namespace DRGNational
     /// </summary>
     public partial class fEditAnalizaSZ : Form
     {
-        private byte _formStatus = 0; // 0 - new, 1 - edit
+        private byte _formStatus = FormStatus.Add; // 0 - new, 1 - edit
         private int _IDPacientAnaliza;
         private PacientAnalizeLaboratorSZ _oA;
         private DRGNationalDBEntities _oDC;
@@ -25,19 +25,19 @@ namespace DRGNational
         public fEditAnalizaSZ(int idPacientAnaliza)
         {
             _IDPacientAnaliza = idPacientAnaliza;
-            _formStatus = (byte)(idPacientAnaliza == -1 ? 0 : 1);
+            _formStatus = idPacientAnaliza == -1 ? FormStatus.Add : FormStatus.Edit;
 
             InitializeComponent();
 
             _oDC = new DRGNationalDBEntities();
 
-            if (_formStatus == 1)
+            if (_formStatus == FormStatus.Edit)
                 _oA = _oDC.PacientAnalizeLaboratorSZs.FirstOrDefault(a => a.IdPacientAnaliza == _IDPacientAnaliza);
 
             // A row deleted meanwhile is treated as a new one, so the form still opens.
             if (_oA == null)
             {
-                _formStatus = 0;
+                _formStatus = FormStatus.Add;
                 _oA = new PacientAnalizeLaboratorSZ();
                 _oA.Cantitate = 1;
             }
@@ -46,7 +46,7 @@ namespace DRGNational
         private void fEditAnalizaSZ_Load(object sender, EventArgs e)
         {
             InitializareControale();
-            lblTitlu.Text = _formStatus == 0 ? "Analiza noua" : "Editare analiza";
+            lblTitlu.Text = _formStatus == FormStatus.Add ? "Analiza noua" : "Editare analiza";
         }
 
         private void InitializareControale()
@@ -56,7 +56,7 @@ namespace DRGNational
                 cboVizita.DataSource = GetListaVizite(_oDC);
                 cboAnaliza.DataSource = Cache.Instance._listaAnalize;
 
-                if (_formStatus == 1)
+                if (_formStatus == FormStatus.Edit)
                 {
                     cboVizita.SelectedValue = _oA.IdPacientVizita;
                     cboAnaliza.SelectedValue = _oA.IdAnaliza;
@@ -135,11 +135,11 @@ namespace DRGNational
                 _oA.Cantitate = string.IsNullOrWhiteSpace(mtxtCantitate.Text) ? (short)1 : Int16.Parse(mtxtCantitate.Text.Trim());
                 _oA.VizID = _oDC.PacientViziteSZs.First(v => v.IdPacientVizita == nIdVizita).VizID;
 
-                if (_formStatus == 0)
+                if (_formStatus == FormStatus.Add)
                     _oDC.PacientAnalizeLaboratorSZs.Add(_oA);
 
                 _oDC.SaveChanges();
-                _formStatus = 1;
+                _formStatus = FormStatus.Edit;
                 _IDPacientAnaliza = _oA.IdPacientAnaliza;
 
                 Utils.SuccessMessage(oUtils.GetResxValue("sMsgSalvareEditOK"));

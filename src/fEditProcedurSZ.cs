@@ -13,7 +13,7 @@ namespace DRGNational
     /// </summary>
     public partial class fEditProcedurSZ : Form
     {
-        private byte _formStatus = 0; // 0 - new, 1 - edit
+        private byte _formStatus = FormStatus.Add; // 0 - new, 1 - edit
         private int _IDPacientProcedura;
         private PacientProceduriSZ _oP;
         private DRGNationalDBEntities _oDC;
@@ -25,19 +25,19 @@ namespace DRGNational
         public fEditProcedurSZ(int idPacientProcedura)
         {
             _IDPacientProcedura = idPacientProcedura;
-            _formStatus = (byte)(idPacientProcedura == -1 ? 0 : 1);
+            _formStatus = idPacientProcedura == -1 ? FormStatus.Add : FormStatus.Edit;
 
             InitializeComponent();
 
             _oDC = new DRGNationalDBEntities();
 
-            if (_formStatus == 1)
+            if (_formStatus == FormStatus.Edit)
                 _oP = _oDC.PacientProceduriSZs.FirstOrDefault(p => p.IdPacientProcedura == _IDPacientProcedura);
 
             // A row deleted meanwhile is treated as a new one, so the form still opens.
             if (_oP == null)
             {
-                _formStatus = 0;
+                _formStatus = FormStatus.Add;
                 _oP = new PacientProceduriSZ();
                 _oP.Cantitate = 1;
             }
@@ -46,7 +46,7 @@ namespace DRGNational
         private void fEditProcedurSZ_Load(object sender, EventArgs e)
         {
             InitializareControale();
-            lblTitlu.Text = _formStatus == 0 ? "Procedura noua" : "Editare procedura";
+            lblTitlu.Text = _formStatus == FormStatus.Add ? "Procedura noua" : "Editare procedura";
         }
 
         private void InitializareControale()
@@ -56,7 +56,7 @@ namespace DRGNational
                 cboVizita.DataSource = fEditAnalizaSZ.GetListaVizite(_oDC);
                 cboProcedura.DataSource = Cache.Instance._listaProceduriSec;
 
-                if (_formStatus == 1)
+                if (_formStatus == FormStatus.Edit)
                 {
                     cboVizita.SelectedValue = _oP.IdPacientVizita;
                     cboProcedura.SelectedValue = _oP.IdProcedura;
@@ -117,11 +117,11 @@ namespace DRGNational
                 _oP.Cantitate = string.IsNullOrWhiteSpace(mtxtCantitate.Text) ? (short)1 : Int16.Parse(mtxtCantitate.Text.Trim());
                 _oP.VizID = _oDC.PacientViziteSZs.First(v => v.IdPacientVizita == nIdVizita).VizID;
 
-                if (_formStatus == 0)
+                if (_formStatus == FormStatus.Add)
                     _oDC.PacientProceduriSZs.Add(_oP);
 
                 _oDC.SaveChanges();
-                _formStatus = 1;
+                _formStatus = FormStatus.Edit;
                 _IDPacientProcedura = _oP.IdPacientProcedura;
 
                 Utils.SuccessMessage(oUtils.GetResxValue("sMsgSalvareEditOK"));
