@@ -31,7 +31,7 @@ namespace DRGNational
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.lblTitlu = new System.Windows.Forms.Label();
-            this.grPocSZ = new System.Windows.Forms.DataGridView();
+            this.grdProcSZ = new System.Windows.Forms.DataGridView();
             this.colBtnSterge = new System.Windows.Forms.DataGridViewButtonColumn();
             this.colIdPacientProcedura = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colIdPacientVizita = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -43,7 +43,7 @@ namespace DRGNational
             this.btnAdaugaProcSZ = new System.Windows.Forms.Button();
             this.btnModifica = new System.Windows.Forms.Button();
             this.btnIesire = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.grPocSZ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdProcSZ)).BeginInit();
             this.SuspendLayout();
             // 
             // lblTitlu
@@ -57,12 +57,12 @@ namespace DRGNational
             this.lblTitlu.TabIndex = 0;
             this.lblTitlu.Text = "Proceduri - spitalizare de zi";
             // 
-            // grPocSZ
+            // grdProcSZ
             // 
-            this.grPocSZ.AllowUserToAddRows = false;
-            this.grPocSZ.AllowUserToDeleteRows = false;
+            this.grdProcSZ.AllowUserToAddRows = false;
+            this.grdProcSZ.AllowUserToDeleteRows = false;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.LightYellow;
-            this.grPocSZ.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.grdProcSZ.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.SteelBlue;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.92F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -70,9 +70,9 @@ namespace DRGNational
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.grPocSZ.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
-            this.grPocSZ.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.grPocSZ.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.grdProcSZ.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.grdProcSZ.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdProcSZ.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colBtnSterge,
             this.colIdPacientProcedura,
             this.colIdPacientVizita,
@@ -81,16 +81,16 @@ namespace DRGNational
             this.colDenProcedura,
             this.colCantitate,
             this.colVizID});
-            this.grPocSZ.EnableHeadersVisualStyles = false;
-            this.grPocSZ.Location = new System.Drawing.Point(30, 50);
-            this.grPocSZ.MultiSelect = false;
-            this.grPocSZ.Name = "grPocSZ";
-            this.grPocSZ.ReadOnly = true;
-            this.grPocSZ.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.grPocSZ.Size = new System.Drawing.Size(760, 400);
-            this.grPocSZ.TabIndex = 1;
-            this.grPocSZ.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grPocSZ_CellClick);
-            this.grPocSZ.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grPocSZ_CellDoubleClick);
+            this.grdProcSZ.EnableHeadersVisualStyles = false;
+            this.grdProcSZ.Location = new System.Drawing.Point(30, 50);
+            this.grdProcSZ.MultiSelect = false;
+            this.grdProcSZ.Name = "grdProcSZ";
+            this.grdProcSZ.ReadOnly = true;
+            this.grdProcSZ.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdProcSZ.Size = new System.Drawing.Size(760, 400);
+            this.grdProcSZ.TabIndex = 1;
+            this.grdProcSZ.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdProcSZ_CellClick);
+            this.grdProcSZ.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdProcSZ_CellDoubleClick);
             // 
             // colBtnSterge
             // 
@@ -205,13 +205,13 @@ namespace DRGNational
             this.Controls.Add(this.btnIesire);
             this.Controls.Add(this.btnModifica);
             this.Controls.Add(this.btnAdaugaProcSZ);
-            this.Controls.Add(this.grPocSZ);
+            this.Controls.Add(this.grdProcSZ);
             this.Controls.Add(this.lblTitlu);
             this.Name = "fListaProceduriSZ";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Lista proceduri SZ";
             this.Load += new System.EventHandler(this.fListaProceduriSZ_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.grPocSZ)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdProcSZ)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -220,7 +220,7 @@ namespace DRGNational
         #endregion
 
         private System.Windows.Forms.Label lblTitlu;
-        private System.Windows.Forms.DataGridView grPocSZ;
+        private System.Windows.Forms.DataGridView grdProcSZ;
         private System.Windows.Forms.DataGridViewButtonColumn colBtnSterge;
         private System.Windows.Forms.DataGridViewTextBoxColumn colIdPacientProcedura;
         private System.Windows.Forms.DataGridViewTextBoxColumn colIdPacientVizita;

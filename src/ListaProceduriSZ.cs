@@ -22,7 +22,7 @@ namespace DRGNational
         }
         private void UmpleGridProceduriSZ()
         {
-            grPocSZ.AutoGenerateColumns = false;
+            grdProcSZ.AutoGenerateColumns = false;
             // CodProcedura and DenProcedura become "" when no ListaProceduri row is linked, so
             // those cells show blank instead of failing.
             List<CustomProcSZ> lProcSZ = _oDC.PacientProceduriSZs.Select(c => new CustomProcSZ()
@@ -38,7 +38,7 @@ namespace DRGNational
 
             // With AutoGenerateColumns off, only designer columns whose DataPropertyName matches a
             // CustomProcSZ property are filled.
-            grPocSZ.DataSource = lProcSZ;
+            grdProcSZ.DataSource = lProcSZ;
         }
 
         private void fListaProceduriSZ_Load(object sender, EventArgs e)
@@ -46,14 +46,14 @@ namespace DRGNational
             InitializareControale();
         }
 
-        private void grPocSZ_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void grdProcSZ_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Column 0 is the delete column; header clicks (row -1) delete nothing.
             if (e.ColumnIndex == (int)colgrdVizitaProc.colBtnSterge && e.RowIndex >= 0)
             {
                 // The id is read from its cell by position, while btnModifica_Click finds it by
                 // name; both must point at IdPacientProcedura.
-                int IdPacientProcedura = int.Parse(grPocSZ.CurrentRow.Cells[(int)colgrdVizitaProc.colIdPacientProcedura].Value.ToString());
+                int IdPacientProcedura = int.Parse(grdProcSZ.CurrentRow.Cells[(int)colgrdVizitaProc.colIdPacientProcedura].Value.ToString());
                 var OPacientProcSZ = _oDC.PacientProceduriSZs.FirstOrDefault(oPP => oPP.IdPacientProcedura == IdPacientProcedura);
                 // When no row matches, this helper is given the motive-13 message before Remove is
                 // reached.
@@ -72,11 +72,11 @@ namespace DRGNational
 
         private void btnModifica_Click(object sender, EventArgs e)
         {
-            if (grPocSZ.CurrentRow == null) return;
+            if (grdProcSZ.CurrentRow == null) return;
 
             // If no column has this name the lookup returns -1, and the Cells indexer then throws.
-            int nIdColAux = GetColumnIndexByName(grPocSZ, colgrdVizitaProc.colIdPacientProcedura.ToString());
-            int IdPacientProcedura = int.Parse(grPocSZ.CurrentRow.Cells[nIdColAux].Value.ToString());
+            int nIdColAux = GetColumnIndexByName(grdProcSZ, colgrdVizitaProc.colIdPacientProcedura.ToString());
+            int IdPacientProcedura = int.Parse(grdProcSZ.CurrentRow.Cells[nIdColAux].Value.ToString());
 
             fEditProcedurSZ OProcedura = new fEditProcedurSZ(IdPacientProcedura);
             OProcedura.StartPosition = FormStartPosition.CenterScreen;
@@ -109,7 +109,7 @@ namespace DRGNational
                 UmpleGridProceduriSZ();
         }
 
-        private void grPocSZ_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void grdProcSZ_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Double-clicks on the delete column or on a header are ignored so one gesture does not
             // both delete and edit.

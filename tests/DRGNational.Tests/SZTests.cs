@@ -101,7 +101,7 @@ namespace DRGNational.Tests
 
             Ui.Run(() =>
             {
-                foreach (var (f, grila) in new (Form, string)[] { (new fListaAnalizeSZ(), "grdAnalSZ"), (new fListaProceduriSZ(), "grPocSZ") })
+                foreach (var (f, grila) in new (Form, string)[] { (new fListaAnalizeSZ(), "grdAnalSZ"), (new fListaProceduriSZ(), "grdProcSZ") })
                 {
                     f.Show();
                     Ui.Pump();
