@@ -118,13 +118,13 @@ namespace DRGNational
 
         private bool FisaAreServiciiB32()
         {
-            // The flag name says multiple, but any single B.3.2 service on any visit sets it.
-            bool AreB32Multiple = false;
+            // Any single B.3.2 service on any visit sets the flag.
+            bool AreB32 = false;
             foreach (PacientViziteSZ v in _oPFSZ.PacientViziteSZs)
             {
-                if (VizitaAreServicii_B32(v)) AreB32Multiple = true;
+                if (VizitaAreServicii_B32(v)) AreB32 = true;
             }
-            return AreB32Multiple;
+            return AreB32;
         }
 
         private bool FisaAreViziteDeschise()
