@@ -25,16 +25,16 @@ namespace DRGNational
         /// </summary>
         public fEditVizita(int nIdPacientVizita, PacientFisaSZ _currentPFSZ)
         {
-            _formStatus = (byte)0;
+            _formStatus = FormStatus.Add;
             oUtils = new Utils();
             _oPFSZ = _currentPFSZ;
             if (nIdPacientVizita == -1)
             {
-                _formStatus = 0;
+                _formStatus = FormStatus.Add;
             }
             else
             {
-                _formStatus = 1;
+                _formStatus = FormStatus.Edit;
                 _IDPacientVizita = nIdPacientVizita;
             }
 
@@ -42,18 +42,18 @@ namespace DRGNational
             InitializeComponent();
             _oDC = new DRGNationalDBEntities();
 
-            if (_formStatus == 0) //adaugare vizita
+            if (_formStatus == FormStatus.Add) //adaugare vizita
             {
                 // Prepopulare date.
                 _oV = new PacientViziteSZ();
-                // A new visit starts with record state 1. It belongs to the case file it is opened
-                // from and is added to the context, so the save inserts it with its rows.
-                _oV.IdStareRecord = 1;
+                // A new visit starts in the normal record state. It belongs to the case file it is
+                // opened from and is added to the context, so the save inserts it with its rows.
+                _oV.IdStareRecord = (byte)Enums.StareRecord.Normala;
                 _oV.IdPacientFisa = _oPFSZ.IdPacientFisa;
                 _oDC.PacientViziteSZs.Add(_oV);
             }
 
-            if (_formStatus == 1)
+            if (_formStatus == FormStatus.Edit)
             {
                 PacientViziteSZ oV = _oDC.PacientViziteSZs.FirstOrDefault(v => v.IdPacientVizita == nIdPacientVizita);
                 if (oV != null) _oV = oV;
@@ -129,13 +129,13 @@ namespace DRGNational
 
         private string GetFormTitle()
         {
-            string local = string.Empty;
-            if (_formStatus == 0)
-                local = "Vizita noua";
+            string strTitle = string.Empty;
+            if (_formStatus == FormStatus.Add)
+                strTitle = "Vizita noua";
             else
-                local = string.Format("Editare vizita: {0}",  _oV.Descriere);
+                strTitle = string.Format("Editare vizita: {0}",  _oV.Descriere);
 
-            return local;
+            return strTitle;
         }
 
         /// <summary>
@@ -163,8 +163,8 @@ namespace DRGNational
         {
             string sMsgEroare = string.Empty;
 
-            // Services are allowed only when the file's IdTipFinantare is 1.
-            if (_oPFSZ.IdTipFinantare != 1 && _oDC.PacientTipServiciiSZs.Local.Count != 0)
+            // Services are allowed only when the file's IdTipFinantare is serviciu.
+            if (_oPFSZ.IdTipFinantare != (short)TIP_INTERNARE.serviciu && _oDC.PacientTipServiciiSZs.Local.Count != 0)
                 sMsgEroare += ((!string.IsNullOrEmpty(sMsgEroare)) ? Environment.NewLine : string.Empty) + oUtils.GetResxValue("sFisaTipNeServiciuCuServicii");
              
             // A file marked UPU may not carry services either.
@@ -243,7 +243,7 @@ namespace DRGNational
                 _oDC.SaveChanges();
 
                 // After the first save the form behaves as an edit form.
-                _formStatus = 1;
+                _formStatus = FormStatus.Edit;
 
                 Utils.SuccessMessage(oUtils.GetResxValue("sMsgSalvareEditOK"));
 
@@ -300,7 +300,7 @@ namespace DRGNational
         /// </summary>
         private void grdProc_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdVizitaProc.colBtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -391,7 +391,7 @@ namespace DRGNational
         }
         private void grdAnalize_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdVizitaAnalize.colABtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -438,7 +438,7 @@ namespace DRGNational
         private bool IsServiciuValid()
         {
             string msgEroare = string.Empty;
-            string oldId = string.Empty;
+            string normaExistenta = string.Empty;
             bool gasitB32 = false;
             bool gasitB31 = false;
 
@@ -463,13 +463,13 @@ namespace DRGNational
             foreach (var tipServiciu in _oDC.PacientTipServiciiSZs.Local)
             {
                 if (tipServiciu.ListaTipServicii != null)
-                    oldId = tipServiciu.ListaTipServicii.ListaNorme;
+                    normaExistenta = tipServiciu.ListaTipServicii.ListaNorme;
                 else
-                    oldId = _oDC.ListaTipServiciis.First(s => s.IdTipServiciu == tipServiciu.IdTipServiciu).ListaNorme;
+                    normaExistenta = _oDC.ListaTipServiciis.First(s => s.IdTipServiciu == tipServiciu.IdTipServiciu).ListaNorme;
 
-                if (oldId == "B.3.2")
+                if (normaExistenta == "B.3.2")
                     gasitB32 = true;
-                if (oldId == "B.3.1")
+                if (normaExistenta == "B.3.1")
                     gasitB31 = true;
             }
 
@@ -570,7 +570,7 @@ namespace DRGNational
         private void grdTipServicii_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdVizitaServicii.colSBtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -579,28 +579,26 @@ namespace DRGNational
                 int nIdTipServiciu = int.Parse(grdTipServicii.CurrentRow.Cells[columnIndex].Value.ToString());
 
 
-                PacientTipServiciiSZ a = _oDC.PacientTipServiciiSZs.Local.FirstOrDefault(pts => pts.IdTipServiciu == nIdTipServiciu);
-                if (a != null)
+                PacientTipServiciiSZ oServiciu = _oDC.PacientTipServiciiSZs.Local.FirstOrDefault(pts => pts.IdTipServiciu == nIdTipServiciu);
+                if (oServiciu != null)
                 {
                     // The requirements are copied to a separate list first because removing them
                     // while enumerating the service's own collection would change that collection
                     // during the loop.
                     List<PacientTipServiciiCerinteSZ> lstToBeDeleted = new List<PacientTipServiciiCerinteSZ>();
-                    foreach (var serviciuCerinte in a.PacientTipServiciiCerinteSZs)
+                    foreach (var serviciuCerinte in oServiciu.PacientTipServiciiCerinteSZs)
                     {
-                        var pScToDelete = serviciuCerinte;
-                        lstToBeDeleted.Add(pScToDelete);
+                        lstToBeDeleted.Add(serviciuCerinte);
                     }
 
                     foreach (var serviciuCerinte in lstToBeDeleted)
                     {
-                        var pScToDelete = serviciuCerinte;
-                        _oDC.PacientTipServiciiCerinteSZs.Local.Remove(pScToDelete);
+                        _oDC.PacientTipServiciiCerinteSZs.Local.Remove(serviciuCerinte);
                     }
 
                     // The service row is removed only after its requirements, so none is left
                     // pointing to it.
-                    _oDC.PacientTipServiciiSZs.Local.Remove(a);
+                    _oDC.PacientTipServiciiSZs.Local.Remove(oServiciu);
                 }
 
                 UmpleGridTipServicii(false);
@@ -641,9 +639,9 @@ namespace DRGNational
             {
                 int lastRowIndex = grdTipServicii.RowCount - 1;
                 grdTipServicii.Rows[lastRowIndex].Selected = true;
-                // Cell 5 is the visible name column; the first column is the delete button and the
+                // The name column is the visible one; the first column is the delete button and the
                 // next four are hidden, and a hidden cell cannot become the current cell.
-                grdTipServicii.CurrentCell = grdTipServicii.Rows[lastRowIndex].Cells[5];
+                grdTipServicii.CurrentCell = grdTipServicii.Rows[lastRowIndex].Cells[(int)colgrdVizitaServicii.colSDenTipServiciu];
                 // RowEnter is called by hand because changing the selection from code is not
                 // relied on to raise it.
                 grdTipServicii_RowEnter(grdTipServicii, new DataGridViewCellEventArgs(0, lastRowIndex));
@@ -774,7 +772,7 @@ namespace DRGNational
         private void grdTipServiciiCerinte_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdVizitaServiciiCerinte.colSCBtnSterge && e.RowIndex >= 0)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -783,9 +781,9 @@ namespace DRGNational
                 int nIdTipServiciuCerinta = int.Parse(grdTipServiciiCerinte.CurrentRow.Cells[columnIndex].Value.ToString());
                 int nIdPacientTipServiciu = int.Parse(grdTipServiciiCerinte.CurrentRow.Cells[GetColumnIndexByName(grdTipServiciiCerinte, colgrdVizitaServiciiCerinte.colSCIdPacientTipServiciu.ToString())].Value.ToString());
              
-                PacientTipServiciiCerinteSZ a = _oDC.PacientTipServiciiCerinteSZs.Local.FirstOrDefault(ptsc => ptsc.IdTipServiciuCerinta == nIdTipServiciuCerinta && ptsc.IdPacientTipServiciu == nIdPacientTipServiciu);
-                if (a != null)
-                    _oDC.PacientTipServiciiCerinteSZs.Remove(a);
+                PacientTipServiciiCerinteSZ oCerinta = _oDC.PacientTipServiciiCerinteSZs.Local.FirstOrDefault(ptsc => ptsc.IdTipServiciuCerinta == nIdTipServiciuCerinta && ptsc.IdPacientTipServiciu == nIdPacientTipServiciu);
+                if (oCerinta != null)
+                    _oDC.PacientTipServiciiCerinteSZs.Remove(oCerinta);
 
                 UmpleGridTipServiciiCerinte(false);
 

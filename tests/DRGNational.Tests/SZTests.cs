@@ -101,7 +101,7 @@ namespace DRGNational.Tests
 
             Ui.Run(() =>
             {
-                foreach (var (f, grila) in new (Form, string)[] { (new fListaAnalizeSZ(), "grdAnalSZ"), (new fListaProceduriSZ(), "grPocSZ") })
+                foreach (var (f, grila) in new (Form, string)[] { (new fListaAnalizeSZ(), "grdAnalSZ"), (new fListaProceduriSZ(), "grdProcSZ") })
                 {
                     f.Show();
                     Ui.Pump();
@@ -264,7 +264,7 @@ namespace DRGNational.Tests
                     // The user clears the doctor with the Delete key.
                     var cboMedic = Ctl<ComboBox>(f, "cboMedic");
                     ShowPage(f, cboMedic);
-                    Invoke(f, "cboMedicCurant_KeyUp", cboMedic, new KeyEventArgs(Keys.Delete));
+                    Invoke(f, "cboMedic_KeyUp", cboMedic, new KeyEventArgs(Keys.Delete));
                     Assert.Equal(-1, cboMedic.SelectedIndex);
                     // And the citizenship type.
                     var cboTipCetatenie = Ctl<ComboBox>(f, "cboTipCetatenie");
@@ -328,7 +328,7 @@ namespace DRGNational.Tests
                 Click(dlg, "btnAdaugaProc");
                 SelectValue(Ctl<ComboBox>(dlg, "cboAnaliza"), 2);
                 Ctl<MaskedTextBox>(dlg, "mtxtNrAnalize").Text = "3";
-                Click(dlg, "button1");
+                Click(dlg, "btnAdaugaAnaliza");
                 SelectValue(Ctl<ComboBox>(dlg, "cboTipServiciu"), 2);
                 Click(dlg, "btnAdaugaServiciu");
                 Click(dlg, "btnSalveazaVizita");

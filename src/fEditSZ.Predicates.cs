@@ -16,10 +16,12 @@ namespace DRGNational
 
         /// <summary>
         /// These three predicates are identical; each matches the department stored on the record.
+        /// They follow the ward lookups of IsValidForm in order: the validity check against the
+        /// opening date, the one against the closing date, and the selected ward.
         /// </summary>
-        private bool MatchesFisaSectieSecond(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
+        private bool MatchesFisaSectieExpirareInchidere(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
 
-        private bool MatchesFisaSectieThird(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
+        private bool MatchesFisaSectieSelectata(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
 
         private bool MatchesFisaSpital(DRGNational.DBModel.ListaSpitaleFiltrat sp) => sp.IdSpital == this._oPFSZ.IdSpital;
 
@@ -35,8 +37,8 @@ namespace DRGNational
             {
                 IdPacientDiagnosticSecundar = lookup.oDS.IdPacientDiagnosticSecundar,
                 IdDiagnosticSecundar = lookup.oDS.IdDiagnosticSecundar,
-                CodDiagnostic = lookup.oDS.ListaDiagnostice != null ? lookup.oDS.ListaDiagnostice.CodDiagnostic : Cache.Instance._listaDiagnostice.Find(new Predicate<DRGNational.DBModel.ListaDiagnostice>(lookup.MatchesForCod)).CodDiagnostic,
-                DenDiagnostic = lookup.oDS.ListaDiagnostice != null ? lookup.oDS.ListaDiagnostice.DenDiagnostic : Cache.Instance._listaDiagnostice.Find(new Predicate<DRGNational.DBModel.ListaDiagnostice>(lookup.MatchesForDen)).DenDiagnostic
+                CodDiagnostic = lookup.oDS.ListaDiagnostice != null ? lookup.oDS.ListaDiagnostice.CodDiagnostic : Cache.Instance._listaDiagnostice.Find(lookup.MatchesForCod).CodDiagnostic,
+                DenDiagnostic = lookup.oDS.ListaDiagnostice != null ? lookup.oDS.ListaDiagnostice.DenDiagnostic : Cache.Instance._listaDiagnostice.Find(lookup.MatchesForDen).DenDiagnostic
             };
         }
 
@@ -82,7 +84,7 @@ namespace DRGNational
 
             // For a new record the lists would otherwise preselect their first item; clearing the
             // selections leaves the ward and doctor to be chosen.
-            if (_formStatus == 0)
+            if (_formStatus == FormStatus.Add)
             {
                 cboSectie.SelectedIndex = -1;
                 cboMedic.SelectedIndex = -1;
@@ -172,38 +174,38 @@ namespace DRGNational
             UmpleGridVizite(false);
         }
 
-        private sealed class VizitaContext
+        private sealed class VizitaAreServiciiB31Context
         {
             public PacientViziteSZ v;
 
-            public VizitaContext()
+            public VizitaAreServiciiB31Context()
             {
             }
         }
 
-        private sealed class VizitaContext2
+        private sealed class VizitaAreServiciiB32Context
         {
             public PacientViziteSZ v;
 
-            public VizitaContext2()
+            public VizitaAreServiciiB32Context()
             {
             }
         }
 
-        private sealed class VizitaContext3
+        private sealed class VizitaAreServiciiB32MultipleContext
         {
             public PacientViziteSZ v;
 
-            public VizitaContext3()
+            public VizitaAreServiciiB32MultipleContext()
             {
             }
         }
 
-        private sealed class VizitaContext4
+        private sealed class FisaAreServiciiContext
         {
             public PacientViziteSZ v;
 
-            public VizitaContext4()
+            public FisaAreServiciiContext()
             {
             }
         }
@@ -300,39 +302,16 @@ namespace DRGNational
             /// </summary>
             public bool IsSpitalSectie(DRGNational.DBModel.ListaSectiiFiltrat l)
             {
-                int num;
-                if (l.IdSpital == this.idSpital)
-                {
-                    byte? idTipSectie = l.IdTipSectie;
-                    // Both 2 and 3 count as a department type for this hospital; a null type makes
-                    // the check fail. Example: 2 gives true, 3 gives true, 1 or null gives false.
-                    int num1 = idTipSectie.GetValueOrDefault() != 2 || !idTipSectie.HasValue ? 1 : 0;
-                    if (num1 != 0)
-                    {
-                        idTipSectie = l.IdTipSectie;
-                        num = idTipSectie.GetValueOrDefault() == 3 & idTipSectie.HasValue ? 1 : 0;
-                    }
-                    else
-                    {
-                        num = 1;
-                    }
-                }
-                else
-                {
-                    num = 0;
-                }
-                return num != 0;
+                // Both 2 and 3 count as a department type for this hospital; a null type makes
+                // the check fail. Example: 2 gives true, 3 gives true, 1 or null gives false.
+                return l.IdSpital == this.idSpital
+                    && (l.IdTipSectie == (byte)Nomenclatoare.TipSectieSpital.ATI || l.IdTipSectie == (byte)Nomenclatoare.TipSectieSpital.Spitalizare_de_zi);
             }
 
             public bool IsSpitalMedic(DRGNational.DBModel.ListaMedici m)
             {
-                int? idSpital = m.IdSpital;
-                int num = this.idSpital;
-                // A doctor with no hospital set never matches, even when idSpital is 0, because
-                // HasValue must also hold.
-                return idSpital.GetValueOrDefault() == num
-                    ? idSpital.HasValue
-                    : false;
+                // A doctor with no hospital set never matches, even when idSpital is 0.
+                return m.IdSpital == this.idSpital;
             }
         }
 
@@ -350,24 +329,16 @@ namespace DRGNational
             /// </summary>
             public bool IsCurrent(DRGNational.DBModel.PacientViziteSZ s)
             {
-                int? nrOrdine = s.NrOrdine;
-                int num = this.nrOrdineCurent;
                 // Visits with no order number never match, including when nrOrdineCurent is 0.
-                return nrOrdine.GetValueOrDefault() == num
-                    ? nrOrdine.HasValue
-                    : false;
+                return s.NrOrdine == this.nrOrdineCurent;
             }
 
             public bool IsPrevious(DRGNational.DBModel.PacientViziteSZ s)
             {
-                int? nrOrdine = s.NrOrdine;
                 // The previous visit is the one whose order number is one lower. Example: current
                 // 3 looks for 2. A current value of 1 looks for 0, so a list numbered from 1 finds
                 // no previous visit.
-                int num = this.nrOrdineCurent - 1;
-                return nrOrdine.GetValueOrDefault() == num
-                    ? nrOrdine.HasValue
-                    : false;
+                return s.NrOrdine == this.nrOrdineCurent - 1;
             }
         }
 
@@ -385,22 +356,14 @@ namespace DRGNational
             /// </summary>
             public bool IsCurrent(DRGNational.DBModel.PacientViziteSZ s)
             {
-                int? nrOrdine = s.NrOrdine;
-                int num = this.nrOrdineCurent;
-                return nrOrdine.GetValueOrDefault() == num
-                    ? nrOrdine.HasValue
-                    : false;
+                return s.NrOrdine == this.nrOrdineCurent;
             }
 
             public bool IsNext(DRGNational.DBModel.PacientViziteSZ s)
             {
-                int? nrOrdine = s.NrOrdine;
                 // The next visit is the one whose order number is one higher. Example: current 3
                 // looks for 4. On the last visit nothing matches.
-                int num = this.nrOrdineCurent + 1;
-                return nrOrdine.GetValueOrDefault() == num
-                    ? nrOrdine.HasValue
-                    : false;
+                return s.NrOrdine == this.nrOrdineCurent + 1;
             }
         }
 

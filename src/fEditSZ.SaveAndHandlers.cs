@@ -60,8 +60,7 @@ namespace DRGNational
                     var strParams = "{}";
                     // CreateCazID takes the parameter string by reference and may rewrite it; it
                     // starts as an empty JSON object.
-                    var strID = oGenID.CreateCazID(ref strParams);
-                    _oPFSZ.CazID = strID;
+                    _oPFSZ.CazID = oGenID.CreateCazID(ref strParams);
                 }
 
                 // The patient hash follows the CNP: it is computed from the CNP on every save, so a
@@ -80,7 +79,7 @@ namespace DRGNational
                 _oPFSZ.IdLocalitate = int.Parse(cboLocalitate.SelectedValue.ToString());
                 // The locality ID is kept aside and written back after Add, so the value chosen in
                 // the combo is the one that reaches SaveChanges.
-                int nTmp = _oPFSZ.IdLocalitate;
+                int nIdLocalitate = _oPFSZ.IdLocalitate;
 
                 _oPFSZ.IdUtilizator = Program.idUtilizator;
                 // Only a new record is added to the context; an existing one is already tracked
@@ -88,7 +87,7 @@ namespace DRGNational
                 if (_formStatus == Utils.FormActionStatus.New)
                     _oDC.PacientFisaSZs.Add(_oPFSZ);
 
-                _oPFSZ.IdLocalitate = nTmp;
+                _oPFSZ.IdLocalitate = nIdLocalitate;
 
                 _oDC.SaveChanges();
                 // After SaveChanges the generated key is known; storing it in _IDPF lets the visit
@@ -165,7 +164,7 @@ namespace DRGNational
             return strTitle;
         }
 
-        private void fEditInternariZ_FormClosing(object sender, FormClosingEventArgs e)
+        private void fEditSZ_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The form owns the data context and disposes it on close; nothing may use _oDC after
             // this. A form shown with ShowDialog is left to its caller: Mono's modal loop never
@@ -206,8 +205,8 @@ namespace DRGNational
 
         private void grdDiagSec_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 0 holds the delete button; a header click (row -1) deletes nothing.
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            // The first column holds the delete button; a header click (row -1) deletes nothing.
+            if (e.ColumnIndex == (int)colgrdDS.colBtnSterge && e.RowIndex >= 0)
             {
 
                 if (Utils.DeleteConfirm() == DialogResult.No)
@@ -236,7 +235,7 @@ namespace DRGNational
 
             // A newly added diagnosis has no navigation property loaded yet, so its code and name
             // come from the cached list; Find returning null there would throw.
-            List<CustomDS> lst1 = _oDC.PacientDiagnosticeSecundareSZs.Local.Select(oDS => new CustomDS
+            List<CustomDS> lstDS = _oDC.PacientDiagnosticeSecundareSZs.Local.Select(oDS => new CustomDS
                                        {
                                            IdPacientDiagnosticSecundar = oDS.IdPacientDiagnosticSecundar,
                                            IdDiagnosticSecundar = oDS.IdDiagnosticSecundar,
@@ -253,7 +252,7 @@ namespace DRGNational
                                           : Cache.Instance._listaDiagnostice.Find(ld => ld.IdDiagnostic == oDS.IdDiagnosticSecundar).DenDiagnostic
                                        }).ToList<CustomDS>();
 
-            grdDiagSec.DataSource = lst1;
+            grdDiagSec.DataSource = lstDS;
         }
         #endregion
 
@@ -276,12 +275,13 @@ namespace DRGNational
             if (dtpDataSfarsitVizita.Checked)
                 pacVizita.DataSfarsitVizita = dtpDataSfarsitVizita.Value;
 
-            // Max over an empty Local gives null; the next line also treats a maximum of 0 as 0.
-            var maxIdPV = _oDC.PacientViziteSZs.Local.Max(s => s.NrOrdine);
-            maxIdPV = Convert.ToInt32(maxIdPV)==0 ? (short)0 : maxIdPV;
+            // Max over an empty Local gives null; the next line turns it into 0, as it does a
+            // maximum of 0.
+            var maxNrOrdine = _oDC.PacientViziteSZs.Local.Max(s => s.NrOrdine);
+            maxNrOrdine = Convert.ToInt32(maxNrOrdine)==0 ? (short)0 : maxNrOrdine;
             // Example: with visits numbered 0, 1 and 2 the new one gets 3. With no visits it gets
-            // 0, and a single visit numbered 0 also leads to 1.
-            pacVizita.NrOrdine = !maxIdPV.HasValue ? (short)0 : (short)(maxIdPV.Value + 1);
+            // 1, as it does after a single visit numbered 0.
+            pacVizita.NrOrdine = !maxNrOrdine.HasValue ? (short)0 : (short)(maxNrOrdine.Value + 1);
 
 
             _oDC.PacientViziteSZs.Add(pacVizita);
@@ -299,7 +299,7 @@ namespace DRGNational
             // cell throws here.
             int nIdPacientVizita = int.Parse(grdVizite.CurrentRow.Cells[colIndex].Value.ToString());
 
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == (int)colgrdVizite.colVBtnSterge)
             {
                 if (Utils.DeleteConfirm() == DialogResult.No)
                     return;
@@ -311,7 +311,7 @@ namespace DRGNational
                     _oDC.PacientViziteSZs.Remove(oV);
                 UmpleGridVizite(false);
             }
-            else if (e.ColumnIndex == 1)
+            else if (e.ColumnIndex == (int)colgrdVizite.colVBtnDetalii)
             {
                 // A visit that was not saved has ID 0 and cannot be opened in the details form,
                 // which works on the database row.
@@ -336,19 +336,19 @@ namespace DRGNational
 
         private void SetColumnsGridVizite()
         {
-            // Columns are placed by index: the delete button must stay at 0 and details at 1,
-            // since the click handlers test those indexes.
-            grdVizite.Columns.Insert(0, new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = "Sterge", Name = colgrdVizite.colVBtnSterge.ToString(),
+            // Columns are placed at their colgrdVizite indexes, since the click handlers test
+            // those indexes.
+            grdVizite.Columns.Insert((int)colgrdVizite.colVBtnSterge, new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = "Sterge", Name = colgrdVizite.colVBtnSterge.ToString(),
                 DataPropertyName = "", HeaderText="", Width=50 });
-            grdVizite.Columns.Insert(1, new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = "Detalii", Name = colgrdVizite.colVBtnDetalii.ToString(),
+            grdVizite.Columns.Insert((int)colgrdVizite.colVBtnDetalii, new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = "Detalii", Name = colgrdVizite.colVBtnDetalii.ToString(),
                 DataPropertyName = "", HeaderText = "", Width = 50 });
-            grdVizite.Columns.Insert(2, new DataGridViewTextBoxColumn { HeaderText ="IdPacientVizita",Name=colgrdVizite.colVIdPacientVizita.ToString(), DataPropertyName="IdPacientVizita", Visible=false});
-            grdVizite.Columns.Insert(3, new DataGridViewTextBoxColumn { HeaderText ="VizID",Name=colgrdVizite.colVVizID.ToString(), DataPropertyName="VizID", Visible=false});
-            grdVizite.Columns.Insert(4, new DataGridViewTextBoxColumn { HeaderText ="IdPacientFisa",Name=colgrdVizite.colVIdPacientFisa.ToString(), DataPropertyName="IdPacientFisa", Visible=false});
-            grdVizite.Columns.Insert(5, new DataGridViewTextBoxColumn { HeaderText ="Descriere",Name=colgrdVizite.colVDescriere.ToString(), DataPropertyName="Descriere", Width=300});
-            grdVizite.Columns.Insert(6, new DataGridViewTextBoxColumn { HeaderText ="Data Inceput Vizita",Name=colgrdVizite.colVDataInceputVizita.ToString(), DataPropertyName="DataInceputVizita", Width = 120});
-            grdVizite.Columns.Insert(7, new DataGridViewTextBoxColumn { HeaderText ="Data sfarsit Vizita",Name=colgrdVizite.colVDataSfarsitVizita.ToString(), DataPropertyName="DataSfarsitVizita", Width = 120});
-            grdVizite.Columns.Insert(8, new DataGridViewTextBoxColumn { HeaderText ="NrOrdine",Name=colgrdVizite.colNrOrdine.ToString(), DataPropertyName="NrOrdine", Visible=false});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVIdPacientVizita, new DataGridViewTextBoxColumn { HeaderText ="IdPacientVizita",Name=colgrdVizite.colVIdPacientVizita.ToString(), DataPropertyName="IdPacientVizita", Visible=false});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVVizID, new DataGridViewTextBoxColumn { HeaderText ="VizID",Name=colgrdVizite.colVVizID.ToString(), DataPropertyName="VizID", Visible=false});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVIdPacientFisa, new DataGridViewTextBoxColumn { HeaderText ="IdPacientFisa",Name=colgrdVizite.colVIdPacientFisa.ToString(), DataPropertyName="IdPacientFisa", Visible=false});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVDescriere, new DataGridViewTextBoxColumn { HeaderText ="Descriere",Name=colgrdVizite.colVDescriere.ToString(), DataPropertyName="Descriere", Width=300});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVDataInceputVizita, new DataGridViewTextBoxColumn { HeaderText ="Data Inceput Vizita",Name=colgrdVizite.colVDataInceputVizita.ToString(), DataPropertyName="DataInceputVizita", Width = 120});
+            grdVizite.Columns.Insert((int)colgrdVizite.colVDataSfarsitVizita, new DataGridViewTextBoxColumn { HeaderText ="Data sfarsit Vizita",Name=colgrdVizite.colVDataSfarsitVizita.ToString(), DataPropertyName="DataSfarsitVizita", Width = 120});
+            grdVizite.Columns.Insert((int)colgrdVizite.colNrOrdine, new DataGridViewTextBoxColumn { HeaderText ="NrOrdine",Name=colgrdVizite.colNrOrdine.ToString(), DataPropertyName="NrOrdine", Visible=false});
         }
 
         private void UmpleGridVizite(bool bFirstTime)
@@ -485,7 +485,7 @@ namespace DRGNational
 
         }
 
-        private void cboMedicCurant_KeyUp(object sender, KeyEventArgs e)
+        private void cboMedic_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
                 oUtils.ResetCombo((ComboBox)sender, e.KeyCode);
@@ -510,10 +510,10 @@ namespace DRGNational
         }
         #endregion
 
-        private void cboMedicCurant_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboMedic_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Tests cboMedic, not the combo named in the handler; the specialty is taken from
-            // _oPFSZ.IdMedic, so it relies on the binding having written the selection back first.
+            // The specialty is taken from _oPFSZ.IdMedic, so it relies on the binding having
+            // written the selection back first.
             if (cboMedic.SelectedIndex == -1)
             {
                 txtSpecialitateMedicCurant.Text = string.Empty;
@@ -612,9 +612,6 @@ namespace DRGNational
 
         private double GetZileSp()
         {
-            DateTime dDataIntrare = dtpDataDeschidereFisa.Value;
-            DateTime dDataIesire = dtpDataInchidereFisa.Value;
-
             // A closing date that is not checked means the stay is still open, so 0 days.
             if (!dtpDataInchidereFisa.Checked)
                 return 0;
@@ -648,9 +645,9 @@ namespace DRGNational
         {
             if (cboTipFinantare.SelectedIndex != -1)
             {
-                // Financing type 1 turns off the solved-case fields; the UPU service stays
+                // Service funding turns off the solved-case fields; the UPU service stays
                 // enabled, and is cleared, only when UPU is checked.
-                if (cboTipFinantare.SelectedValue.ToString() == 1.ToString())
+                if (cboTipFinantare.SelectedValue.ToString() == ((short)TIP_INTERNARE.serviciu).ToString())
                 {
                     cboTipCazRezolvat.SelectedIndex = -1;
                     cboCazRezolvatAfectiuni.SelectedIndex = -1;
@@ -671,7 +668,7 @@ namespace DRGNational
                         cboTipServiciuUPU.Enabled = true;
                     }
                 }
-                else if (cboTipFinantare.SelectedValue.ToString() == 2.ToString())
+                else if (cboTipFinantare.SelectedValue.ToString() == ((short)TIP_INTERNARE.cazRezolvat).ToString())
                 {
                     cboTipCazRezolvat.SelectedIndex = -1;
                     cboCazRezolvatAfectiuni.SelectedIndex = -1;
@@ -699,9 +696,9 @@ namespace DRGNational
             }
             else
             {
-                // Solved-case type 2 enables the conditions combo and clears the IC combo; type 1
-                // does the opposite. Other values leave both as they are.
-                if (int.Parse(cboTipCazRezolvat.SelectedValue.ToString()) == 2)
+                // The medical solved-case type enables the conditions combo and clears the IC combo;
+                // the surgical type does the opposite. Other values leave both as they are.
+                if (int.Parse(cboTipCazRezolvat.SelectedValue.ToString()) == (int)TIP_CAZ_REZOLVAT.medical)
                 {
                     cboCazRezolvatIC.SelectedIndex = -1;
                     cboCazRezolvatIC.Enabled = false;
@@ -709,7 +706,7 @@ namespace DRGNational
                 }
             
 
-                if (int.Parse(cboTipCazRezolvat.SelectedValue.ToString()) == 1)
+                if (int.Parse(cboTipCazRezolvat.SelectedValue.ToString()) == (int)TIP_CAZ_REZOLVAT.chirurgical)
                 {
                     cboCazRezolvatAfectiuni.SelectedIndex = -1;
                     cboCazRezolvatAfectiuni.Enabled = false;
