@@ -46,7 +46,7 @@ namespace DRGNational
             grdSpFiltrat.DataSource = lSpFiltrat;
         }
 
-        private void fListSectiiFiltrat_Load(object sender, EventArgs e)
+        private void fListSpitaleFiltrat_Load(object sender, EventArgs e)
         {
             InitializareControale();
         }
@@ -115,7 +115,7 @@ namespace DRGNational
             return -1;
         }
 
-        private void btnAdaugaSectie_Click(object sender, EventArgs e)
+        private void btnAdaugaSpital_Click(object sender, EventArgs e)
         {
             fEditSpitalFiltrat oSpitalFiltrat = new fEditSpitalFiltrat(-1);
             // Unlike the edit path, this dialog is owned by the list form and not centered, and
@@ -179,7 +179,7 @@ namespace DRGNational
             this.btnAdaugaSpital.TabIndex = 3;
             this.btnAdaugaSpital.Text = "Adauga spital";
             this.btnAdaugaSpital.UseVisualStyleBackColor = false;
-            this.btnAdaugaSpital.Click += new EventHandler(this.btnAdaugaSectie_Click);
+            this.btnAdaugaSpital.Click += new EventHandler(this.btnAdaugaSpital_Click);
             // 
             // label25
             // 
@@ -332,7 +332,7 @@ namespace DRGNational
             this.Controls.Add(this.grdSpFiltrat);
             this.Name = "fListSpitaleFiltrat";
             this.Text = "Lista spitale selectate";
-            this.Load += new EventHandler(this.fListSectiiFiltrat_Load);
+            this.Load += new EventHandler(this.fListSpitaleFiltrat_Load);
             ((System.ComponentModel.ISupportInitialize)(this.grdSpFiltrat)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
