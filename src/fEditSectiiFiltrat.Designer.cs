@@ -238,8 +238,8 @@ namespace DRGNational
             this.Name = "fEditSectiiFiltrat";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Editare date sectie";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fEditMedic_FormClosing);
-            this.Load += new System.EventHandler(this.fEditMedic_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fEditSectiiFiltrat_FormClosing);
+            this.Load += new System.EventHandler(this.fEditSectiiFiltrat_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

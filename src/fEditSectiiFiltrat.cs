@@ -42,7 +42,7 @@ namespace DRGNational
             }
         }
 
-        private void fEditMedic_Load(object sender, EventArgs e)
+        private void fEditSectiiFiltrat_Load(object sender, EventArgs e)
         {
             InitializareControale();
         }
@@ -163,7 +163,7 @@ namespace DRGNational
             { if (oUtils.GetResxValue("sMsgEroareSalvareEdit") != string.Empty) Utils.ErrorMessage(string.Format(oUtils.GetResxValue("sMsgEroareSalvareEdit"), error.Message, error.Source)); }
         }
 
-        private void fEditMedic_FormClosing(object sender, FormClosingEventArgs e)
+        private void fEditSectiiFiltrat_FormClosing(object sender, FormClosingEventArgs e)
         {
             // curatam memoria
             _oDC.Dispose();
