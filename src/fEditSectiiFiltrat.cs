@@ -21,20 +21,20 @@ namespace DRGNational
         {
             if (IdSectie == -1)
             {
-                _formStatus = 0;
+                _formStatus = FormStatus.AddingNew;
                 _IDSectie = -1;
             }
             else
             {
-                _formStatus = 1;
+                _formStatus = FormStatus.Edit;
                 _IDSectie = IdSectie;
             }
 
             InitializeComponent();
             _oDC = new DRGNational.DBModel.DRGNationalDBEntities();
-            if (_formStatus == 0)
+            if (_formStatus == FormStatus.AddingNew)
                 _oSectie = new DRGNational.DBModel.ListaSectiiFiltrat();
-            if (_formStatus == 1)
+            if (_formStatus == FormStatus.Edit)
             {
                 // Taking element [0] throws if no row has this id, so the caller must pass an
                 // existing IdSectie or -1.
@@ -128,7 +128,7 @@ namespace DRGNational
                 
                 // adaugam sau editam o sectie
                 _oSectie.DenSectie = cboSectie.Text;
-                if (_formStatus == 0)
+                if (_formStatus == FormStatus.AddingNew)
                     _oDC.ListaSectiiFiltrats.Add(_oSectie);
                 
                 // The first save gives a new row its database IdSectie, which the loop below
