@@ -38,7 +38,7 @@ namespace DRGNational
             {
                 // Taking element [0] throws if no row has this id, so the caller must pass an
                 // existing IdSectie or -1.
-                _oSectie = _oDC.ListaSectiiFiltrats.Where(oS => oS.IdSectie == _IDSectie).Select(oS => oS).ToList()[0];
+                _oSectie = _oDC.ListaSectiiFiltrats.Where(oS => oS.IdSectie == _IDSectie).ToList()[0];
             }
         }
 
@@ -122,7 +122,6 @@ namespace DRGNational
             // verificam daca avem date complete
             if (!IsValideForm())
                 return;
-            Utils oUtils = new Utils();
             try
             {
                 
