@@ -237,7 +237,7 @@ namespace DRGNational
 
     private void grdPersoane_CellClick(object sender, DataGridViewCellEventArgs e)
     {
-      string sDataNastere = string.Empty;
+      string sCNP = string.Empty;
 
       if (grdPersoane.CurrentRow == null || e.RowIndex < 0)
         return;
@@ -251,9 +251,9 @@ namespace DRGNational
         nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[2].Value.ToString());
 
         if (grdPersoane.CurrentRow.Cells[5].Value != null)
-          sDataNastere = grdPersoane.CurrentRow.Cells[5].Value.ToString();
+          sCNP = grdPersoane.CurrentRow.Cells[5].Value.ToString();
 
-        fListSC oF = new fListSC(nIdPersoana, sDataNastere); 
+        fListSC oF = new fListSC(nIdPersoana, sCNP); 
            oF.StartPosition = FormStartPosition.CenterScreen;
            oF.Show();
       }
@@ -263,9 +263,9 @@ namespace DRGNational
         nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[2].Value.ToString());
 
         if (grdPersoane.CurrentRow.Cells[5].Value != null)
-          sDataNastere = grdPersoane.CurrentRow.Cells[5].Value.ToString();
+          sCNP = grdPersoane.CurrentRow.Cells[5].Value.ToString();
 
-        fListSZ oF = new fListSZ(nIdPersoana, sDataNastere);
+        fListSZ oF = new fListSZ(nIdPersoana, sCNP);
         oF.StartPosition = FormStartPosition.CenterScreen;
         oF.Show();
       }
