@@ -41,7 +41,7 @@ namespace DRGNational
    
     #region Grid persoane
 
-    int sortColIndex = 3;
+    int sortColIndex = (int)colgrdLP.colNume;
     int sortColOrder = 0; //0-asc, 1-desc
 
     public void UmpleGridPersoane()
@@ -66,55 +66,55 @@ namespace DRGNational
           // The case numbers are grid column positions: 0 and 1 are the button columns, 2 is the
           // hidden id, and 3 to 12 follow the designer order. Sorting is done in the query because
           // these columns use Programmatic sort mode, so the grid never sorts by itself.
-          // Reordering the designer columns requires renumbering these cases.
+          // Reordering the designer columns requires renumbering colgrdLP.
           switch(sortColIndex) {
               //nume
-              case 3 : grdPersoane.DataSource = (sortColOrder == 0) ?
+              case (int)colgrdLP.colNume: grdPersoane.DataSource = (sortColOrder == 0) ?
                                     iqPersons.OrderBy(oP => oP.Nume).ToList() :
                                     iqPersons.OrderByDescending(oP => oP.Nume).ToList();
                         break;
               //prenume
-              case 4 : grdPersoane.DataSource = (sortColOrder == 0) ?
+              case (int)colgrdLP.colPrenume: grdPersoane.DataSource = (sortColOrder == 0) ?
                                     iqPersons.OrderBy(oP => oP.Prenume).ToList() :
                                     iqPersons.OrderByDescending(oP => oP.Prenume).ToList();
                         break;
               //cnp
-              case 5 : grdPersoane.DataSource = (sortColOrder == 0) ?
+              case (int)colgrdLP.colCNP: grdPersoane.DataSource = (sortColOrder == 0) ?
                                     iqPersons.OrderBy(oP => oP.CNP).ToList() :
                                     iqPersons.OrderByDescending(oP => oP.CNP).ToList();
                         break;
               //sex
-              case 6 : grdPersoane.DataSource = (sortColOrder == 0) ?
+              case (int)colgrdLP.colSex: grdPersoane.DataSource = (sortColOrder == 0) ?
                                     iqPersons.OrderBy(oP => oP.Sex).ToList() :
                                     iqPersons.OrderByDescending(oP => oP.Sex).ToList();
                         break;
               //data nastere
-              case 7 : grdPersoane.DataSource = (sortColOrder == 0) ?
+              case (int)colgrdLP.colDataNastere: grdPersoane.DataSource = (sortColOrder == 0) ?
                                     iqPersons.OrderBy(oP => oP.DataNastere).ToList() :
                                     iqPersons.OrderByDescending(oP => oP.DataNastere).ToList();
                         break;
               //Denumire localitate
-              case 8 : grdPersoane.DataSource = (sortColOrder == 0) ?
+              case (int)colgrdLP.colLocalitate: grdPersoane.DataSource = (sortColOrder == 0) ?
                                     iqPersons.OrderBy(oP => oP.DenLocalitateSIRUTA).ToList() :
                                     iqPersons.OrderByDescending(oP => oP.DenLocalitateSIRUTA).ToList();
                         break;
               //statut asigurat
-              case 9 : grdPersoane.DataSource = (sortColOrder == 0) ?
+              case (int)colgrdLP.colStatutAsigurat: grdPersoane.DataSource = (sortColOrder == 0) ?
                                     iqPersons.OrderBy(oP => oP.DenStatutAsigurat).ToList() :
                                     iqPersons.OrderByDescending(oP => oP.DenStatutAsigurat).ToList();
                         break;
               //tip asigurare
-              case 10 : grdPersoane.DataSource = (sortColOrder == 0) ?
+              case (int)colgrdLP.colTipAsigurare: grdPersoane.DataSource = (sortColOrder == 0) ?
                                     iqPersons.OrderBy(oP => oP.DenTipAsigurareCNAS).ToList() :
                                     iqPersons.OrderByDescending(oP => oP.DenTipAsigurareCNAS).ToList();
                         break;
               //strada
-              case 11 : grdPersoane.DataSource = (sortColOrder == 0) ?
+              case (int)colgrdLP.colStrada: grdPersoane.DataSource = (sortColOrder == 0) ?
                                     iqPersons.OrderBy(oP => oP.Strada).ToList() :
                                     iqPersons.OrderByDescending(oP => oP.Strada).ToList();
                         break;
               //nrstrada
-              case 12: grdPersoane.DataSource = (sortColOrder == 0) ?
+              case (int)colgrdLP.colNrStrada: grdPersoane.DataSource = (sortColOrder == 0) ?
                                     iqPersons.OrderBy(oP => oP.NrStrada).ToList() :
                                     iqPersons.OrderByDescending(oP => oP.NrStrada).ToList();
                         break;
@@ -200,7 +200,7 @@ namespace DRGNational
         return;
 
       // Cell 2 is the hidden colIdPersoana column, which is the only place the row's key is kept.
-      int nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[2].Value.ToString());
+      int nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[(int)colgrdLP.colIdPersoana].Value.ToString());
 
       fEditPersoane oFEditPersoane = new fEditPersoane(nIdPersoana);
       oFEditPersoane.Owner = this;
@@ -227,7 +227,7 @@ namespace DRGNational
       if (grdPersoane.CurrentRow == null)
         return;
 
-      int nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[2].Value.ToString());
+      int nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[(int)colgrdLP.colIdPersoana].Value.ToString());
 
       fEditPersoane oFEditPersoane = new fEditPersoane(nIdPersoana);
       oFEditPersoane.Owner = this;
@@ -246,24 +246,24 @@ namespace DRGNational
 
       // Columns 0 and 1 are the "Int. C" and "Int. Z" button columns. The list forms open with
       // Show, which does not block, so this grid is not refreshed when they close.
-      if (e.ColumnIndex == 0)//buton internari C
+      if (e.ColumnIndex == (int)colgrdLP.colBtnIntC)//buton internari C
       {
-        nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[2].Value.ToString());
+        nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[(int)colgrdLP.colIdPersoana].Value.ToString());
 
-        if (grdPersoane.CurrentRow.Cells[5].Value != null)
-          sCNP = grdPersoane.CurrentRow.Cells[5].Value.ToString();
+        if (grdPersoane.CurrentRow.Cells[(int)colgrdLP.colCNP].Value != null)
+          sCNP = grdPersoane.CurrentRow.Cells[(int)colgrdLP.colCNP].Value.ToString();
 
         fListSC oF = new fListSC(nIdPersoana, sCNP); 
            oF.StartPosition = FormStartPosition.CenterScreen;
            oF.Show();
       }
 
-      if (e.ColumnIndex == 1)//buton internari Z
+      if (e.ColumnIndex == (int)colgrdLP.colBtnIntZ)//buton internari Z
       {
-        nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[2].Value.ToString());
+        nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[(int)colgrdLP.colIdPersoana].Value.ToString());
 
-        if (grdPersoane.CurrentRow.Cells[5].Value != null)
-          sCNP = grdPersoane.CurrentRow.Cells[5].Value.ToString();
+        if (grdPersoane.CurrentRow.Cells[(int)colgrdLP.colCNP].Value != null)
+          sCNP = grdPersoane.CurrentRow.Cells[(int)colgrdLP.colCNP].Value.ToString();
 
         fListSZ oF = new fListSZ(nIdPersoana, sCNP);
         oF.StartPosition = FormStartPosition.CenterScreen;
@@ -292,7 +292,7 @@ namespace DRGNational
             return;
         if (Utils.DeleteConfirm() == System.Windows.Forms.DialogResult.No)
             return;
-        int nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[2].Value.ToString());
+        int nIdPersoana = int.Parse(grdPersoane.CurrentRow.Cells[(int)colgrdLP.colIdPersoana].Value.ToString());
         // The person is removed only when no record in PacientFisas or PacientFisaSZs refers to
         // them. Otherwise the "in use" message is shown and nothing is deleted.
         if (_oDC.PacientFisas.FirstOrDefault(oIC => oIC.IdPersoana == nIdPersoana) == null &&
