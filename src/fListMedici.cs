@@ -78,9 +78,9 @@ namespace DRGNational
             if (grdMedici.CurrentRow == null)
                 return;
 
-            // Cells[1] is the hidden IdMedic column; reordering the grid columns in the designer
+            // colIdMedic is the hidden IdMedic column; reordering the grid columns in the designer
             // would make this read the wrong value.
-            int nIdMedic = int.Parse(grdMedici.CurrentRow.Cells[1].Value.ToString());
+            int nIdMedic = int.Parse(grdMedici.CurrentRow.Cells[(int)colgrdMedici.colIdMedic].Value.ToString());
 
 
             fEditMedici _fEMD = new fEditMedici(nIdMedic);
@@ -93,11 +93,11 @@ namespace DRGNational
         private void grdMedici_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdMedici.colBtnStergeMedic && e.RowIndex >= 0)
             {
                 // Column 0 is the "Sterge" button column, so this click deletes; the id is read
                 // from hidden column 1 (IdMedic), and header clicks (row -1) are ignored.
-                int nIdMedic = int.Parse(grdMedici.CurrentRow.Cells[1].Value.ToString());
+                int nIdMedic = int.Parse(grdMedici.CurrentRow.Cells[(int)colgrdMedici.colIdMedic].Value.ToString());
                 //verificare daca exista medic in
                 //pacienti / pacienti sectii sau operatii
                
