@@ -71,11 +71,11 @@ namespace DRGNational
         {
             // Column 0 is the "Sterge" button column; RowIndex -1 is the header row, which must
             // not trigger a delete.
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0 && grdScFiltrat.CurrentRow != null)
+            if (e.ColumnIndex == (int)colgrdScFiltrat.colBtnSterge && e.RowIndex >= 0 && grdScFiltrat.CurrentRow != null)
             {
-                // Cells[2] is the hidden colIdSectie column, placed after the delete button and
+                // The hidden colIdSectie column is placed after the delete button and
                 // colIdSpital; reordering the designer columns changes which value is read here.
-                int nIdSectie = int.Parse(grdScFiltrat.CurrentRow.Cells[2].Value.ToString());
+                int nIdSectie = int.Parse(grdScFiltrat.CurrentRow.Cells[(int)colgrdScFiltrat.colIdSectie].Value.ToString());
                 // The row is removed only when no admission, discharge, section-stay or SZ record
                 // refers to this department; any single reference blocks deletion and shows the
                 // warning.
