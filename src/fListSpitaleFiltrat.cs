@@ -53,9 +53,9 @@ namespace DRGNational
         private void grdSpFiltrat_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // RowIndex >= 0 skips clicks on the header row, whose cell is not a delete button.
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdSpFiltrat.colBtnSterge && e.RowIndex >= 0)
             {
-                int nIdSpital = int.Parse(grdSpFiltrat.CurrentRow.Cells[1].Value.ToString());
+                int nIdSpital = int.Parse(grdSpFiltrat.CurrentRow.Cells[(int)colgrdSpFiltrat.colIdSpital].Value.ToString());
 
                 var oPacientFisa = _oDC.PacientFisas.FirstOrDefault(oIC => oIC.IdSpital == nIdSpital);
                 var oPacientFisaSZ = _oDC.PacientFisaSZs.FirstOrDefault(oIC => oIC.IdSpital == nIdSpital);
