@@ -7,7 +7,7 @@ namespace DRGNational
     {
         private int _idSpital;
         private string _codSpital;
-        private string _codSPitalCNAS;
+        private string _codSpitalCNAS;
         private string _denSpital;
         private string _denJudet;
         private string _cUI;
@@ -42,9 +42,9 @@ namespace DRGNational
             set { _denSpital = value; }
         }
 
-        public string CodSPitalCNAS {
-            get { return _codSPitalCNAS; }
-            set { _codSPitalCNAS = value; }
+        public string CodSpitalCNAS {
+            get { return _codSpitalCNAS; }
+            set { _codSpitalCNAS = value; }
         }
 
         public string CodSpital {

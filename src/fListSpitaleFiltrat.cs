@@ -35,7 +35,7 @@ namespace DRGNational
             {
                 IdSpital = oLS.IdSpital,
                 CodSpital = oLS.CodSpital,
-                CodSPitalCNAS = oLS.CodSpitalCNAS,
+                CodSpitalCNAS = oLS.CodSpitalCNAS,
                 CUI = oLS.CUI,
                 DenSpital = oLS.DenSpital,
                 Implicit = oLS.Implicit,
