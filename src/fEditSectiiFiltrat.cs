@@ -21,28 +21,28 @@ namespace DRGNational
         {
             if (IdSectie == -1)
             {
-                _formStatus = 0;
+                _formStatus = FormStatus.AddingNew;
                 _IDSectie = -1;
             }
             else
             {
-                _formStatus = 1;
+                _formStatus = FormStatus.Edit;
                 _IDSectie = IdSectie;
             }
 
             InitializeComponent();
             _oDC = new DRGNational.DBModel.DRGNationalDBEntities();
-            if (_formStatus == 0)
+            if (_formStatus == FormStatus.AddingNew)
                 _oSectie = new DRGNational.DBModel.ListaSectiiFiltrat();
-            if (_formStatus == 1)
+            if (_formStatus == FormStatus.Edit)
             {
                 // Taking element [0] throws if no row has this id, so the caller must pass an
                 // existing IdSectie or -1.
-                _oSectie = _oDC.ListaSectiiFiltrats.Where(oS => oS.IdSectie == _IDSectie).Select(oS => oS).ToList()[0];
+                _oSectie = _oDC.ListaSectiiFiltrats.Where(oS => oS.IdSectie == _IDSectie).ToList()[0];
             }
         }
 
-        private void fEditMedic_Load(object sender, EventArgs e)
+        private void fEditSectiiFiltrat_Load(object sender, EventArgs e)
         {
             InitializareControale();
         }
@@ -122,13 +122,12 @@ namespace DRGNational
             // verificam daca avem date complete
             if (!IsValideForm())
                 return;
-            Utils oUtils = new Utils();
             try
             {
                 
                 // adaugam sau editam o sectie
                 _oSectie.DenSectie = cboSectie.Text;
-                if (_formStatus == 0)
+                if (_formStatus == FormStatus.AddingNew)
                     _oDC.ListaSectiiFiltrats.Add(_oSectie);
                 
                 // The first save gives a new row its database IdSectie, which the loop below
@@ -163,7 +162,7 @@ namespace DRGNational
             { if (oUtils.GetResxValue("sMsgEroareSalvareEdit") != string.Empty) Utils.ErrorMessage(string.Format(oUtils.GetResxValue("sMsgEroareSalvareEdit"), error.Message, error.Source)); }
         }
 
-        private void fEditMedic_FormClosing(object sender, FormClosingEventArgs e)
+        private void fEditSectiiFiltrat_FormClosing(object sender, FormClosingEventArgs e)
         {
             // curatam memoria
             _oDC.Dispose();

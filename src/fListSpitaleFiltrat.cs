@@ -35,7 +35,7 @@ namespace DRGNational
             {
                 IdSpital = oLS.IdSpital,
                 CodSpital = oLS.CodSpital,
-                CodSPitalCNAS = oLS.CodSpitalCNAS,
+                CodSpitalCNAS = oLS.CodSpitalCNAS,
                 CUI = oLS.CUI,
                 DenSpital = oLS.DenSpital,
                 Implicit = oLS.Implicit,
@@ -46,16 +46,16 @@ namespace DRGNational
             grdSpFiltrat.DataSource = lSpFiltrat;
         }
 
-        private void fListSectiiFiltrat_Load(object sender, EventArgs e)
+        private void fListSpitaleFiltrat_Load(object sender, EventArgs e)
         {
             InitializareControale();
         }
         private void grdSpFiltrat_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // RowIndex >= 0 skips clicks on the header row, whose cell is not a delete button.
-            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)colgrdSpFiltrat.colBtnSterge && e.RowIndex >= 0)
             {
-                int nIdSpital = int.Parse(grdSpFiltrat.CurrentRow.Cells[1].Value.ToString());
+                int nIdSpital = int.Parse(grdSpFiltrat.CurrentRow.Cells[(int)colgrdSpFiltrat.colIdSpital].Value.ToString());
 
                 var oPacientFisa = _oDC.PacientFisas.FirstOrDefault(oIC => oIC.IdSpital == nIdSpital);
                 var oPacientFisaSZ = _oDC.PacientFisaSZs.FirstOrDefault(oIC => oIC.IdSpital == nIdSpital);
@@ -115,7 +115,7 @@ namespace DRGNational
             return -1;
         }
 
-        private void btnAdaugaSectie_Click(object sender, EventArgs e)
+        private void btnAdaugaSpital_Click(object sender, EventArgs e)
         {
             fEditSpitalFiltrat oSpitalFiltrat = new fEditSpitalFiltrat(-1);
             // Unlike the edit path, this dialog is owned by the list form and not centered, and
@@ -179,7 +179,7 @@ namespace DRGNational
             this.btnAdaugaSpital.TabIndex = 3;
             this.btnAdaugaSpital.Text = "Adauga spital";
             this.btnAdaugaSpital.UseVisualStyleBackColor = false;
-            this.btnAdaugaSpital.Click += new EventHandler(this.btnAdaugaSectie_Click);
+            this.btnAdaugaSpital.Click += new EventHandler(this.btnAdaugaSpital_Click);
             // 
             // label25
             // 
@@ -332,7 +332,7 @@ namespace DRGNational
             this.Controls.Add(this.grdSpFiltrat);
             this.Name = "fListSpitaleFiltrat";
             this.Text = "Lista spitale selectate";
-            this.Load += new EventHandler(this.fListSectiiFiltrat_Load);
+            this.Load += new EventHandler(this.fListSpitaleFiltrat_Load);
             ((System.ComponentModel.ISupportInitialize)(this.grdSpFiltrat)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
