@@ -39,7 +39,7 @@ namespace DRGNational {
     internal enum colgrdSpFiltrat {
         colBtnSterge=0,
         colIdSpital=1,
-        colCodSPital=2,
+        colCodSpital=2,
         colCodSpitalCNAS=3,
         colDenSpital=4,
         colDenJudet=5,
