@@ -2667,8 +2667,8 @@ namespace DRGNational
             this.Name = "fEditSC";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Internare spitalizare continua";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fEditInternariC_FormClosing);
-            this.Load += new System.EventHandler(this.fEditInternariC_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fEditSC_FormClosing);
+            this.Load += new System.EventHandler(this.fEditSC_Load);
             this.tabEditIntC.ResumeLayout(false);
             this.tabPageInt.ResumeLayout(false);
             this.tabPageInt.PerformLayout();

@@ -563,7 +563,7 @@ namespace DRGNational
 			return sRet;
 		}
 
-        private void fEditInternariC_FormClosing(object sender, FormClosingEventArgs e)
+        private void fEditSC_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The context is disposed when the form closes, so any changes that were not saved are
             // thrown away. A form shown with ShowDialog is left to its caller: Mono's modal loop

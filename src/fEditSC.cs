@@ -278,7 +278,7 @@ namespace DRGNational
         /// </summary>
         void TabWarmUp()
         {
-            // Resets the loading flag that fEditInternariC_Load sets, because this method is the
+            // Resets the loading flag that fEditSC_Load sets, because this method is the
             // last step of loading.
             _bLoading = false;
             foreach(TabPage tp in this.tabEditIntC.TabPages)
@@ -303,7 +303,7 @@ namespace DRGNational
 
         }
 
-		private void fEditInternariC_Load(object sender, EventArgs e)
+		private void fEditSC_Load(object sender, EventArgs e)
 		{
             _bLoading = true;
 			this.Cursor = Cursors.WaitCursor;

@@ -606,8 +606,8 @@ namespace DRGNational
             this.Controls.Add(this.groupBox1);
             this.Name = "fListSC";
             this.Text = "Lista internari in regim de spitalizare continua";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fListInternariC_FormClosing);
-            this.Load += new System.EventHandler(this.fListInternariC_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fListSC_FormClosing);
+            this.Load += new System.EventHandler(this.fListSC_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdInternariC)).EndInit();

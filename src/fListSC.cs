@@ -222,7 +222,7 @@ namespace DRGNational
             }
         }
 
-        private void fListInternariC_Load(object sender, EventArgs e)
+        private void fListSC_Load(object sender, EventArgs e)
         {
             UmpleGridInternariC();
         }
@@ -340,7 +340,7 @@ namespace DRGNational
             UmpleGridInternariC();
         }
 
-        private void fListInternariC_FormClosing(object sender, FormClosingEventArgs e)
+        private void fListSC_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The context is disposed with the form, so it must not be used after closing; Close
             // disposes the form itself once this event has run.
