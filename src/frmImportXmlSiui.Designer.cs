@@ -290,7 +290,7 @@ namespace DRGNational
             this.Controls.Add(this.groupBox1);
             this.Name = "frmImportXmlSiui";
             this.Text = "Import Xml Siui";
-            this.Load += new System.EventHandler(this.frmImportIntern_Load);
+            this.Load += new System.EventHandler(this.frmImportXmlSiui_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

@@ -1033,7 +1033,7 @@ namespace DRGNational
             cboSpital.DataSource = Cache.Instance._listaSpitale;
         }
 
-        private void frmImportIntern_Load(object sender, EventArgs e)
+        private void frmImportXmlSiui_Load(object sender, EventArgs e)
         {
             InitializareControale();
         }
