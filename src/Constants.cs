@@ -10,12 +10,11 @@ namespace DRGNational
 
     /// <summary>
     /// Values of a form's byte _formStatus: 0 while a new record is being added, 1 when an
-    /// existing one is edited. Utils.FormActionStatus gives the same values other names.
+    /// existing one is edited.
     /// </summary>
     public static class FormStatus
     {
         public const byte AddingNew = 0;
-        public const byte Add = AddingNew;
         public const byte Edit = 1;
     }
 

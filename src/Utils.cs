@@ -21,15 +21,6 @@ namespace DRGNational
         /// </summary>
         public delegate void InvokeDelegate();
 
-        /// <summary>
-        /// Values of a form's byte _formStatus (the same values as FormStatus).
-        /// </summary>
-        public static class FormActionStatus
-        {
-            public const byte New = FormStatus.AddingNew;
-            public const byte Normal = FormStatus.Edit;
-        }
-
         #endregion
 
         #region Resurse

@@ -13,7 +13,7 @@ namespace DRGNational
     /// </summary>
     public partial class fEditAnalizaSZ : Form
     {
-        private byte _formStatus = FormStatus.Add; // 0 - new, 1 - edit
+        private byte _formStatus = FormStatus.AddingNew; // 0 - new, 1 - edit
         private int _IDPacientAnaliza;
         private PacientAnalizeLaboratorSZ _oA;
         private DRGNationalDBEntities _oDC;
@@ -25,7 +25,7 @@ namespace DRGNational
         public fEditAnalizaSZ(int idPacientAnaliza)
         {
             _IDPacientAnaliza = idPacientAnaliza;
-            _formStatus = idPacientAnaliza == -1 ? FormStatus.Add : FormStatus.Edit;
+            _formStatus = idPacientAnaliza == -1 ? FormStatus.AddingNew : FormStatus.Edit;
 
             InitializeComponent();
 
@@ -37,7 +37,7 @@ namespace DRGNational
             // A row deleted meanwhile is treated as a new one, so the form still opens.
             if (_oA == null)
             {
-                _formStatus = FormStatus.Add;
+                _formStatus = FormStatus.AddingNew;
                 _oA = new PacientAnalizeLaboratorSZ();
                 _oA.Cantitate = 1;
             }
@@ -46,7 +46,7 @@ namespace DRGNational
         private void fEditAnalizaSZ_Load(object sender, EventArgs e)
         {
             InitializareControale();
-            lblTitlu.Text = _formStatus == FormStatus.Add ? "Analiza noua" : "Editare analiza";
+            lblTitlu.Text = _formStatus == FormStatus.AddingNew ? "Analiza noua" : "Editare analiza";
         }
 
         private void InitializareControale()
@@ -135,7 +135,7 @@ namespace DRGNational
                 _oA.Cantitate = string.IsNullOrWhiteSpace(mtxtCantitate.Text) ? (short)1 : Int16.Parse(mtxtCantitate.Text.Trim());
                 _oA.VizID = _oDC.PacientViziteSZs.First(v => v.IdPacientVizita == nIdVizita).VizID;
 
-                if (_formStatus == FormStatus.Add)
+                if (_formStatus == FormStatus.AddingNew)
                     _oDC.PacientAnalizeLaboratorSZs.Add(_oA);
 
                 _oDC.SaveChanges();

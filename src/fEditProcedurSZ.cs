@@ -13,7 +13,7 @@ namespace DRGNational
     /// </summary>
     public partial class fEditProcedurSZ : Form
     {
-        private byte _formStatus = FormStatus.Add; // 0 - new, 1 - edit
+        private byte _formStatus = FormStatus.AddingNew; // 0 - new, 1 - edit
         private int _IDPacientProcedura;
         private PacientProceduriSZ _oP;
         private DRGNationalDBEntities _oDC;
@@ -25,7 +25,7 @@ namespace DRGNational
         public fEditProcedurSZ(int idPacientProcedura)
         {
             _IDPacientProcedura = idPacientProcedura;
-            _formStatus = idPacientProcedura == -1 ? FormStatus.Add : FormStatus.Edit;
+            _formStatus = idPacientProcedura == -1 ? FormStatus.AddingNew : FormStatus.Edit;
 
             InitializeComponent();
 
@@ -37,7 +37,7 @@ namespace DRGNational
             // A row deleted meanwhile is treated as a new one, so the form still opens.
             if (_oP == null)
             {
-                _formStatus = FormStatus.Add;
+                _formStatus = FormStatus.AddingNew;
                 _oP = new PacientProceduriSZ();
                 _oP.Cantitate = 1;
             }
@@ -46,7 +46,7 @@ namespace DRGNational
         private void fEditProcedurSZ_Load(object sender, EventArgs e)
         {
             InitializareControale();
-            lblTitlu.Text = _formStatus == FormStatus.Add ? "Procedura noua" : "Editare procedura";
+            lblTitlu.Text = _formStatus == FormStatus.AddingNew ? "Procedura noua" : "Editare procedura";
         }
 
         private void InitializareControale()
@@ -117,7 +117,7 @@ namespace DRGNational
                 _oP.Cantitate = string.IsNullOrWhiteSpace(mtxtCantitate.Text) ? (short)1 : Int16.Parse(mtxtCantitate.Text.Trim());
                 _oP.VizID = _oDC.PacientViziteSZs.First(v => v.IdPacientVizita == nIdVizita).VizID;
 
-                if (_formStatus == FormStatus.Add)
+                if (_formStatus == FormStatus.AddingNew)
                     _oDC.PacientProceduriSZs.Add(_oP);
 
                 _oDC.SaveChanges();

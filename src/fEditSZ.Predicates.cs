@@ -84,7 +84,7 @@ namespace DRGNational
 
             // For a new record the lists would otherwise preselect their first item; clearing the
             // selections leaves the ward and doctor to be chosen.
-            if (_formStatus == FormStatus.Add)
+            if (_formStatus == FormStatus.AddingNew)
             {
                 cboSectie.SelectedIndex = -1;
                 cboMedic.SelectedIndex = -1;

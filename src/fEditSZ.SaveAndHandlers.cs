@@ -84,7 +84,7 @@ namespace DRGNational
                 _oPFSZ.IdUtilizator = Program.idUtilizator;
                 // Only a new record is added to the context; an existing one is already tracked
                 // and is saved by SaveChanges alone.
-                if (_formStatus == Utils.FormActionStatus.New)
+                if (_formStatus == FormStatus.AddingNew)
                     _oDC.PacientFisaSZs.Add(_oPFSZ);
 
                 _oPFSZ.IdLocalitate = nIdLocalitate;
@@ -95,7 +95,7 @@ namespace DRGNational
                 _IDPF = _oPFSZ.IdPacientFisa;
                 // The form leaves New status, so pressing save again updates this record instead
                 // of adding a second one.
-                _formStatus = Utils.FormActionStatus.Normal;
+                _formStatus = FormStatus.Edit;
                 Utils.SuccessMessage(oUtils.GetResxValue("sMsgSalvareEditOK"));
                 // Reloads visits from the database to pick up the keys they got on save; the
                 // delete and details buttons find rows by IdPacientVizita.

@@ -311,7 +311,7 @@ namespace DRGNational
             if (cboSpital.SelectedValue != null)
             {                
                 var idSpitalSelectat = int.Parse(cboSpital.SelectedValue.ToString());
-                if (_formStatus == FormStatus.Add)
+                if (_formStatus == FormStatus.AddingNew)
                 {
                     var listaNFO = _oDC.PacientFisaSZs.Where(oPFSZ => oPFSZ.NFO.Trim() == this.mtxtNFO.Text && oPFSZ.DataDeschidereFisa.Year == this.dtpDataDeschidereFisa.Value.Year && oPFSZ.UPU == false && oPFSZ.IdSpital == idSpitalSelectat)
                         .Select(oPFSZ => oPFSZ.NFO).ToList();
@@ -326,7 +326,7 @@ namespace DRGNational
                         sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + string.Format(oUtils.GetResxValue("sNFOExistentOrd1782"), mtxtNFO.Text, dtpDataDeschidereFisa.Value.Year);
                 }
 
-                if (_formStatus == FormStatus.Add)
+                if (_formStatus == FormStatus.AddingNew)
                 {
                     var listaNFO = _oDC.PacientFisaSZs.Where(oPFSZ => oPFSZ.NFO.Trim() == this.mtxtNFO.Text && oPFSZ.DataDeschidereFisa.Year == this.dtpDataDeschidereFisa.Value.Year && oPFSZ.UPU == true && oPFSZ.IdSpital == idSpitalSelectat)
                         .Select(oPFSZ => oPFSZ.NFO).ToList();

@@ -13,7 +13,7 @@ namespace DRGNational
 {
     public partial class fEditSZ : Form
     {
-        private byte _formStatus = FormStatus.Add; // 0 - new, 1 - edit
+        private byte _formStatus = FormStatus.AddingNew; // 0 - new, 1 - edit
         private int _IDPF;
         private int _IDPersoana;
 
@@ -171,7 +171,7 @@ namespace DRGNational
         public fEditSZ(int nIdPacientFisa, int nIdPersoana)
         {
             if (nIdPacientFisa == -1)
-                _formStatus = FormStatus.Add;
+                _formStatus = FormStatus.AddingNew;
             else
             {
                 _formStatus = FormStatus.Edit;
@@ -186,7 +186,7 @@ namespace DRGNational
 
             _oDC = new DRGNationalDBEntities();
 
-            if (_formStatus == FormStatus.Add)
+            if (_formStatus == FormStatus.AddingNew)
             {
                 // This blank record is replaced in InitializarePersoana when the person is found,
                 // so defaults set here before that call are lost; IdStareRecord and the opening
@@ -227,7 +227,7 @@ namespace DRGNational
             // For a new record the hospital and section come from the last default section of type
             // ATI or day hospitalization in the cached list; if several match, the later one wins,
             // and if none match the fields keep their earlier values.
-            if (_formStatus == FormStatus.Add)
+            if (_formStatus == FormStatus.AddingNew)
             {
                 foreach (ListaSectiiFiltrat oS in Cache.Instance._listaSectiiFiltrate)
                 {
@@ -368,7 +368,7 @@ namespace DRGNational
                 UmpleGridDS(true);
                 UmpleGridVizite(true);
 
-                if (_formStatus == FormStatus.Add)
+                if (_formStatus == FormStatus.AddingNew)
                 {
                     // The opening date is also written to the record directly because a binding
                     // set up with OnPropertyChanged is not guaranteed to have pushed the picker

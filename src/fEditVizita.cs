@@ -25,12 +25,12 @@ namespace DRGNational
         /// </summary>
         public fEditVizita(int nIdPacientVizita, PacientFisaSZ _currentPFSZ)
         {
-            _formStatus = FormStatus.Add;
+            _formStatus = FormStatus.AddingNew;
             oUtils = new Utils();
             _oPFSZ = _currentPFSZ;
             if (nIdPacientVizita == -1)
             {
-                _formStatus = FormStatus.Add;
+                _formStatus = FormStatus.AddingNew;
             }
             else
             {
@@ -42,7 +42,7 @@ namespace DRGNational
             InitializeComponent();
             _oDC = new DRGNationalDBEntities();
 
-            if (_formStatus == FormStatus.Add) //adaugare vizita
+            if (_formStatus == FormStatus.AddingNew) //adaugare vizita
             {
                 // Prepopulare date.
                 _oV = new PacientViziteSZ();
@@ -130,7 +130,7 @@ namespace DRGNational
         private string GetFormTitle()
         {
             string strTitle = string.Empty;
-            if (_formStatus == FormStatus.Add)
+            if (_formStatus == FormStatus.AddingNew)
                 strTitle = "Vizita noua";
             else
                 strTitle = string.Format("Editare vizita: {0}",  _oV.Descriere);
