@@ -30,8 +30,8 @@ namespace DRGNational
     }
 
     /// <summary>
-    /// IdTipFinantare (serviciu / cazRezolvat) and IdTipInternare (cazRezolvat, cazAccidentat,
-    /// NU_SE_STIE) share these ids.
+    /// IdTipInternare (cazRezolvat, cazAccidentat, NU_SE_STIE). The funding type IdTipFinantare has
+    /// its own names, Enums.TipFinantare.
     /// </summary>
     public enum TIP_INTERNARE
     {

@@ -647,7 +647,7 @@ namespace DRGNational
             {
                 // Service funding turns off the solved-case fields; the UPU service stays
                 // enabled, and is cleared, only when UPU is checked.
-                if (cboTipFinantare.SelectedValue.ToString() == ((short)TIP_INTERNARE.serviciu).ToString())
+                if (cboTipFinantare.SelectedValue.ToString() == ((short)Enums.TipFinantare.Serviciu).ToString())
                 {
                     cboTipCazRezolvat.SelectedIndex = -1;
                     cboCazRezolvatAfectiuni.SelectedIndex = -1;
@@ -668,7 +668,7 @@ namespace DRGNational
                         cboTipServiciuUPU.Enabled = true;
                     }
                 }
-                else if (cboTipFinantare.SelectedValue.ToString() == ((short)TIP_INTERNARE.cazRezolvat).ToString())
+                else if (cboTipFinantare.SelectedValue.ToString() == ((short)Enums.TipFinantare.CazRezolvat).ToString())
                 {
                     cboTipCazRezolvat.SelectedIndex = -1;
                     cboCazRezolvatAfectiuni.SelectedIndex = -1;

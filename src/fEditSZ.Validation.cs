@@ -84,9 +84,9 @@ namespace DRGNational
                 sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + string.Format(oUtils.GetResxValue("sCampNecompletat"), "Tip serviciu UPU");
 
             // SelectedValue is converted with ToString and compared to the enum's numeric text, so
-            // the combo values must be the plain numbers of TIP_INTERNARE.
+            // the combo values must be the plain numbers of Enums.TipFinantare.
             if (cboTipFinantare.SelectedIndex != -1)
-                if (rdbUPU.Checked && cboTipFinantare.SelectedValue.ToString() != ((short)TIP_INTERNARE.serviciu).ToString()) // Fisele UPU au tip finantarea Serviciu
+                if (rdbUPU.Checked && cboTipFinantare.SelectedValue.ToString() != ((short)Enums.TipFinantare.Serviciu).ToString()) // Fisele UPU au tip finantarea Serviciu
                     sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + oUtils.GetResxValue("sTipFinantareUPUGresita");
 
             if (!rdbUPU.Checked && cboTipServiciuUPU.SelectedIndex != -1)
@@ -135,11 +135,11 @@ namespace DRGNational
             // records skip them.
             if (_oPFSZ.Finalizat && rdbOrd1782.Checked)
             {
-                if (_oPFSZ.IdTipFinantare == (short)TIP_INTERNARE.serviciu)                 
+                if (_oPFSZ.IdTipFinantare == (short)Enums.TipFinantare.Serviciu)                 
                     if(!FisaAreServicii())
                     sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + oUtils.GetResxValue("sFisaZiTipServiciuFaraServicii");
 
-                if (_oPFSZ.IdTipFinantare == (short)TIP_INTERNARE.cazRezolvat)
+                if (_oPFSZ.IdTipFinantare == (short)Enums.TipFinantare.CazRezolvat)
                     if (FisaAreServicii())
                         sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + oUtils.GetResxValue("sFisaZiTipCazRezolvatCuServicii");
 
@@ -160,7 +160,7 @@ namespace DRGNational
                     (string.IsNullOrEmpty(_oPFSZ.SerieBilet) || string.IsNullOrEmpty(_oPFSZ.NumarBilet)) && !_oPFSZ.Ord1782)
                     sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + oUtils.GetResxValue("sSerieNrBiletIncomplete");
 
-                if (_oPFSZ.IdTipFinantare == (short)TIP_INTERNARE.cazRezolvat &&
+                if (_oPFSZ.IdTipFinantare == (short)Enums.TipFinantare.CazRezolvat &&
                     _oPFSZ.IdTipCazRezolvat == null)
                     sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + oUtils.GetResxValue("sTipCazRezolvatIncomplet");
 
@@ -355,7 +355,7 @@ namespace DRGNational
 
             if (cboTipFinantare.SelectedValue != null)
             {
-                if(cboTipFinantare.SelectedValue.ToString() == ((int)TIP_INTERNARE.cazRezolvat).ToString() && rdbUPU.Checked)
+                if(cboTipFinantare.SelectedValue.ToString() == ((int)Enums.TipFinantare.CazRezolvat).ToString() && rdbUPU.Checked)
                     sTxtMessage += (string.IsNullOrEmpty(sTxtMessage) ? string.Empty : Environment.NewLine) + "Fisele tip UPU trebuie sa aiba setat Tip Finantare=Serviciu.";
             }
 

@@ -164,7 +164,7 @@ namespace DRGNational
             string sMsgEroare = string.Empty;
 
             // Services are allowed only when the file's IdTipFinantare is serviciu.
-            if (_oPFSZ.IdTipFinantare != (short)TIP_INTERNARE.serviciu && _oDC.PacientTipServiciiSZs.Local.Count != 0)
+            if (_oPFSZ.IdTipFinantare != (short)Enums.TipFinantare.Serviciu && _oDC.PacientTipServiciiSZs.Local.Count != 0)
                 sMsgEroare += ((!string.IsNullOrEmpty(sMsgEroare)) ? Environment.NewLine : string.Empty) + oUtils.GetResxValue("sFisaTipNeServiciuCuServicii");
              
             // A file marked UPU may not carry services either.
