@@ -15,8 +15,8 @@ namespace DRGNational.Tests
     /// <summary>
     /// Persons and settings: fListPersoane with fEditPersoane, fListSpitaleFiltrat with
     /// fEditSpitalFiltrat, fListSectiiFiltrat with fEditSectiiFiltrat, fListMedici with
-    /// fEditMedici, and fUsersList. Every row these tests make is marked "P7" (hospital codes,
-    /// person names, stamp codes) or "p7" (user names) and removed before and after each test.
+    /// fEditMedici, and fUsersList. Every row these tests make is marked "TS" (hospital codes,
+    /// person names, stamp codes) or "ts" (user names) and removed before and after each test.
     /// </summary>
     public class PersoaneSetariTests : IDisposable
     {
@@ -40,7 +40,7 @@ namespace DRGNational.Tests
                 using (var a = Editor<fEditPersoane>(ed =>
                 {
                     Get<MaskedTextBox>(ed, "mtxtCNP").Text = cnp;
-                    Get<TextBox>(ed, "txtNume").Text = "P7Tadd";
+                    Get<TextBox>(ed, "txtNume").Text = "TSTadd";
                     Get<TextBox>(ed, "txtPrenume").Text = "Ion";
                     Get<ComboBox>(ed, "cboJudet").SelectedValue = 1;
                     Get<ComboBox>(ed, "cboLocalitate").SelectedValue = 1020;
@@ -59,7 +59,7 @@ namespace DRGNational.Tests
                 Persoane p;
                 using (var db = new DRGNationalDBEntities())
                     p = db.Persoanes.AsNoTracking().Single(x => x.CNP == cnp);
-                Assert.Equal("P7Tadd", p.Nume);
+                Assert.Equal("TSTadd", p.Nume);
                 Assert.Equal(1020, p.IdLocalitate);
                 Assert.Equal(new DateTime(1977, 7, 7), p.DataNastere);
                 Assert.True(p.Sex);
@@ -100,10 +100,10 @@ namespace DRGNational.Tests
         [Fact]
         public void Persoane_FilterAndSort()
         {
-            Persoana("P7Tflt", "Dan", null);
-            Persoana("P7Tflt", "Ana", null);
-            Persoana("P7Tflt", "Bogdan", null);
-            Persoana("P7Tother", "Ana", null);
+            Persoana("TSTflt", "Dan", null);
+            Persoana("TSTflt", "Ana", null);
+            Persoana("TSTflt", "Bogdan", null);
+            Persoana("TSTother", "Ana", null);
 
             var result = Ui.Run(() =>
             {
@@ -112,7 +112,7 @@ namespace DRGNational.Tests
                 Ui.Pump();
                 var grd = Get<DataGridView>(list, "grdPersoane");
 
-                Get<TextBox>(list, "txtNume").Text = "P7Tflt";
+                Get<TextBox>(list, "txtNume").Text = "TSTflt";
                 Get<Button>(list, "btnFiltru").PerformClick();
                 string numar = Get<Label>(list, "lblNRecords").Text;
 
@@ -133,7 +133,7 @@ namespace DRGNational.Tests
                 }
                 string glife = string.Join(",", grd.Columns.Cast<DataGridViewColumn>().Where(c => c.HeaderCell.SortGlyphDirection != SortOrder.None).Select(c => c.Index));
 
-                Get<TextBox>(list, "txtNume").Text = "P7T";
+                Get<TextBox>(list, "txtNume").Text = "TST";
                 Get<Button>(list, "btnFiltru").PerformClick();
                 int prefix = grd.Rows.Count;
                 list.Close();
@@ -151,8 +151,8 @@ namespace DRGNational.Tests
         [Fact]
         public void Persoane_Delete()
         {
-            int id = Persoana("P7Tdel", "Ion", null);
-            var seen = DeleteFromPersonList("P7Tdel");
+            int id = Persoana("TSTdel", "Ion", null);
+            var seen = DeleteFromPersonList("TSTdel");
             Assert.Contains(seen, s => s.StartsWith("Confirmare stergere"));
             using (var db = new DRGNationalDBEntities())
                 Assert.False(db.Persoanes.Any(p => p.IdPersoana == id));
@@ -172,7 +172,7 @@ namespace DRGNational.Tests
         public void Persoane_OpensThePersonsSCAndSZLists()
         {
             string cnp = Cnp("277070740772");
-            int id = Persoana("P7Tlst", "Ana", cnp);
+            int id = Persoana("TSTlst", "Ana", cnp);
 
             var result = Ui.Run(() =>
             {
@@ -204,21 +204,21 @@ namespace DRGNational.Tests
         {
             string cnp = Cnp("177070740773");
             string gresit = cnp.Substring(0, 12) + ((cnp[12] - '0' + 1) % 10);
-            var seen = SaveNewPerson(gresit, "P7Tcnp");
+            var seen = SaveNewPerson(gresit, "TSTcnp");
             Assert.Contains(seen, s => s.Contains("CNP-ul nu este valid."));
             using (var db = new DRGNationalDBEntities())
-                Assert.False(db.Persoanes.Any(p => p.Nume == "P7Tcnp"));
+                Assert.False(db.Persoanes.Any(p => p.Nume == "TSTcnp"));
         }
 
         [Fact]
         public void EditPersoane_RefusesACNPAlreadyUsed()
         {
             string cnp = Cnp("177070740774");
-            Persoana("P7Tfirst", "Ion", cnp);
-            var seen = SaveNewPerson(cnp, "P7Tsecond");
+            Persoana("TSTfirst", "Ion", cnp);
+            var seen = SaveNewPerson(cnp, "TSTsecond");
             Assert.Contains(seen, s => s.Contains("Exista deja o persoana cu acest CNP."));
             using (var db = new DRGNationalDBEntities())
-                Assert.False(db.Persoanes.Any(p => p.Nume == "P7Tsecond"));
+                Assert.False(db.Persoanes.Any(p => p.Nume == "TSTsecond"));
         }
 
         #endregion
@@ -237,10 +237,10 @@ namespace DRGNational.Tests
 
                 using (var a = Editor<fEditSpitalFiltrat>(ed =>
                 {
-                    Get<TextBox>(ed, "txtCodSpital").Text = "P7H-add";
-                    Get<TextBox>(ed, "txtDenSpital").Text = "P7 Spital adaugat";
-                    Get<TextBox>(ed, "txtCodSpitalCNAS").Text = "P7CNAS";
-                    Get<TextBox>(ed, "txtCUI").Text = "P7CUI";
+                    Get<TextBox>(ed, "txtCodSpital").Text = "TSH-add";
+                    Get<TextBox>(ed, "txtDenSpital").Text = "TS Spital adaugat";
+                    Get<TextBox>(ed, "txtCodSpitalCNAS").Text = "TSCNAS";
+                    Get<TextBox>(ed, "txtCUI").Text = "TSCUI";
                     Get<TextBox>(ed, "txtNumarPaturi").Text = "120";
                     Get<ComboBox>(ed, "cboJudet").SelectedValue = 1;
                     Get<CheckBox>(ed, "chkIsPublic").Checked = true;
@@ -251,8 +251,8 @@ namespace DRGNational.Tests
                 }
                 ListaSpitaleFiltrat h;
                 using (var db = new DRGNationalDBEntities())
-                    h = db.ListaSpitaleFiltrats.AsNoTracking().Single(x => x.CodSpital == "P7H-add");
-                Assert.Equal(new object[] { "P7 Spital adaugat", "P7CNAS", "P7CUI", (short?)120, (int?)1, true, false },
+                    h = db.ListaSpitaleFiltrats.AsNoTracking().Single(x => x.CodSpital == "TSH-add");
+                Assert.Equal(new object[] { "TS Spital adaugat", "TSCNAS", "TSCUI", (short?)120, (int?)1, true, false },
                              new object[] { h.DenSpital, h.CodSpitalCNAS, h.CUI, h.NumarPaturi, h.IdJudet, h.IsPublic, h.Implicit });
                 Assert.Contains(Cache.Instance._listaSpitale, x => x.IdSpital == h.IdSpital);
                 int row = RowOf(grd, 1, h.IdSpital);
@@ -262,16 +262,16 @@ namespace DRGNational.Tests
                 using (var a = Editor<fEditSpitalFiltrat>(ed =>
                 {
                     incarcat = Get<TextBox>(ed, "txtNumarPaturi").Text;
-                    Get<TextBox>(ed, "txtDenSpital").Text = "P7 Spital modificat";
+                    Get<TextBox>(ed, "txtDenSpital").Text = "TS Spital modificat";
                     Get<TextBox>(ed, "txtNumarPaturi").Text = "";
                 }))
                     Get<Button>(list, "btnModifica").PerformClick();
                 Assert.Equal("120", incarcat);
                 using (var db = new DRGNationalDBEntities())
                     h = db.ListaSpitaleFiltrats.AsNoTracking().Single(x => x.IdSpital == h.IdSpital);
-                Assert.Equal("P7 Spital modificat", h.DenSpital);
+                Assert.Equal("TS Spital modificat", h.DenSpital);
                 Assert.Null(h.NumarPaturi);
-                Assert.Equal("P7 Spital modificat", (string)grd.Rows[RowOf(grd, 1, h.IdSpital)].Cells[4].Value);
+                Assert.Equal("TS Spital modificat", (string)grd.Rows[RowOf(grd, 1, h.IdSpital)].Cells[4].Value);
 
                 row = RowOf(grd, 1, h.IdSpital);
                 grd.CurrentCell = grd.Rows[row].Cells[4];
@@ -294,9 +294,9 @@ namespace DRGNational.Tests
                 {
                     using (var a = Editor<fEditSpitalFiltrat>(ed =>
                     {
-                        Get<TextBox>(ed, "txtCodSpital").Text = "P7H-def";
-                        Get<TextBox>(ed, "txtDenSpital").Text = "P7 Spital implicit";
-                        Get<TextBox>(ed, "txtCodSpitalCNAS").Text = "P7CNAS";
+                        Get<TextBox>(ed, "txtCodSpital").Text = "TSH-def";
+                        Get<TextBox>(ed, "txtDenSpital").Text = "TS Spital implicit";
+                        Get<TextBox>(ed, "txtCodSpitalCNAS").Text = "TSCNAS";
                         Get<CheckBox>(ed, "chkImplicit").Checked = true;
                     }))
                     {
@@ -306,7 +306,7 @@ namespace DRGNational.Tests
                 });
                 Assert.Contains(seen, s => s.Contains("Salvarea a fost realizata"));
                 using (var db = new DRGNationalDBEntities())
-                    Assert.Equal(new[] { "P7H-def" }, db.ListaSpitaleFiltrats.Where(x => x.Implicit).Select(x => x.CodSpital).ToArray());
+                    Assert.Equal(new[] { "TSH-def" }, db.ListaSpitaleFiltrats.Where(x => x.Implicit).Select(x => x.CodSpital).ToArray());
             }
             finally
             {
@@ -470,8 +470,8 @@ namespace DRGNational.Tests
                     new fEditSectiiFiltrat(-1).ShowDialog();
                 using (Editor<fEditMedici>(ed =>
                 {
-                    Get<TextBox>(ed, "txtDenMedic").Text = "P7 Medic nou";
-                    Get<TextBox>(ed, "txtCodParafa").Text = "P7NOU";
+                    Get<TextBox>(ed, "txtDenMedic").Text = "TS Medic nou";
+                    Get<TextBox>(ed, "txtCodParafa").Text = "TSNOU";
                     Get<ComboBox>(ed, "cboSpital").SelectedValue = fx.IdSpital;
                 }))
                     new fEditMedici(-1).ShowDialog();
@@ -487,7 +487,7 @@ namespace DRGNational.Tests
                 return new[] { sectii, medici };
             });
             Assert.Contains("1500-2", result[0]);
-            Assert.Contains("P7NOU", result[1]);
+            Assert.Contains("TSNOU", result[1]);
         }
 
         #endregion
@@ -509,8 +509,8 @@ namespace DRGNational.Tests
 
                 using (var a = Editor<fEditMedici>(ed =>
                 {
-                    Get<TextBox>(ed, "txtDenMedic").Text = "P7 Medic adaugat";
-                    Get<TextBox>(ed, "txtCodParafa").Text = "P7ADD";
+                    Get<TextBox>(ed, "txtDenMedic").Text = "TS Medic adaugat";
+                    Get<TextBox>(ed, "txtCodParafa").Text = "TSADD";
                     Get<ComboBox>(ed, "cboSpital").SelectedValue = fx.IdSpital;
                     Get<ComboBox>(ed, "cboSpecialitate").SelectedValue = 2;
                 }))
@@ -520,16 +520,16 @@ namespace DRGNational.Tests
                 }
                 ListaMedici m;
                 using (var db = new DRGNationalDBEntities())
-                    m = db.ListaMedicis.AsNoTracking().Single(x => x.CodParafa == "P7ADD");
-                Assert.Equal(new object[] { "P7 Medic adaugat", (int?)fx.IdSpital, (int?)2 }, new object[] { m.DenMedic, m.IdSpital, m.IdSpecialitate });
+                    m = db.ListaMedicis.AsNoTracking().Single(x => x.CodParafa == "TSADD");
+                Assert.Equal(new object[] { "TS Medic adaugat", (int?)fx.IdSpital, (int?)2 }, new object[] { m.DenMedic, m.IdSpital, m.IdSpecialitate });
                 Assert.Contains(Cache.Instance._listaMedici, x => x.IdMedic == m.IdMedic);
                 int row = RowOf(grd, 1, m.IdMedic);
 
                 grd.CurrentCell = grd.Rows[row].Cells[2];
-                using (var a = Editor<fEditMedici>(ed => Get<TextBox>(ed, "txtDenMedic").Text = "P7 Medic modificat"))
+                using (var a = Editor<fEditMedici>(ed => Get<TextBox>(ed, "txtDenMedic").Text = "TS Medic modificat"))
                     Get<Button>(list, "btnModifica").PerformClick();
                 using (var db = new DRGNationalDBEntities())
-                    Assert.Equal("P7 Medic modificat", db.ListaMedicis.AsNoTracking().Single(x => x.IdMedic == m.IdMedic).DenMedic);
+                    Assert.Equal("TS Medic modificat", db.ListaMedicis.AsNoTracking().Single(x => x.IdMedic == m.IdMedic).DenMedic);
 
                 row = RowOf(grd, 1, m.IdMedic);
                 grd.CurrentCell = grd.Rows[row].Cells[2];
@@ -575,7 +575,7 @@ namespace DRGNational.Tests
                 Cache.Instance.RefreshListaSpitale();
                 using (var a = Editor<fEditMedici>(ed =>
                 {
-                    Get<TextBox>(ed, "txtDenMedic").Text = "P7 Medic dublu";
+                    Get<TextBox>(ed, "txtDenMedic").Text = "TS Medic dublu";
                     Get<TextBox>(ed, "txtCodParafa").Text = fx.CodParafa;
                     Get<ComboBox>(ed, "cboSpital").SelectedValue = fx.IdSpital;
                 }))
@@ -606,7 +606,7 @@ namespace DRGNational.Tests
                 // Add: Adauga gives an empty row to type in, then Salveaza.
                 Get<Button>(form, "btnAdauga").PerformClick();
                 int nou = grd.Rows.Count - 1;
-                Type(grd, nou, 2, "p7user");
+                Type(grd, nou, 2, "tsuser");
                 Type(grd, nou, 3, "secret1");
                 using (var a = new DialogAnswerer())
                 {
@@ -615,7 +615,7 @@ namespace DRGNational.Tests
                 }
                 ListaUtilizatori u;
                 using (var db = new DRGNationalDBEntities())
-                    u = db.ListaUtilizatoris.AsNoTracking().Single(x => x.DenUtilizator == "p7user");
+                    u = db.ListaUtilizatoris.AsNoTracking().Single(x => x.DenUtilizator == "tsuser");
                 Assert.Equal("secret1", u.Parola);
 
                 // Edit: a new password in the user's row.
@@ -798,13 +798,13 @@ namespace DRGNational.Tests
 
         private static void CleanUp()
         {
-            const string spitale = "SELECT IdSpital FROM ListaSpitaleFiltrat WHERE CodSpital LIKE 'P7%'";
-            Sql("DELETE FROM PacientFisa WHERE IdPersoana IN (SELECT IdPersoana FROM Persoane WHERE Nume LIKE 'P7T%') OR IdSpital IN (" + spitale + ")");
-            Sql("DELETE FROM ListaMedici WHERE CodParafa LIKE 'P7%' OR IdSpital IN (" + spitale + ")");
+            const string spitale = "SELECT IdSpital FROM ListaSpitaleFiltrat WHERE CodSpital LIKE 'TS%'";
+            Sql("DELETE FROM PacientFisa WHERE IdPersoana IN (SELECT IdPersoana FROM Persoane WHERE Nume LIKE 'TST%') OR IdSpital IN (" + spitale + ")");
+            Sql("DELETE FROM ListaMedici WHERE CodParafa LIKE 'TS%' OR IdSpital IN (" + spitale + ")");
             Sql("DELETE FROM ListaSectiiFiltrat WHERE IdSpital IN (" + spitale + ")");
-            Sql("DELETE FROM ListaSpitaleFiltrat WHERE CodSpital LIKE 'P7%'");
-            Sql("DELETE FROM Persoane WHERE Nume LIKE 'P7T%'");
-            Sql("DELETE FROM ListaUtilizatori WHERE DenUtilizator LIKE 'p7%'");
+            Sql("DELETE FROM ListaSpitaleFiltrat WHERE CodSpital LIKE 'TS%'");
+            Sql("DELETE FROM Persoane WHERE Nume LIKE 'TST%'");
+            Sql("DELETE FROM ListaUtilizatori WHERE DenUtilizator LIKE 'ts%'");
         }
 
         /// <summary>
@@ -814,23 +814,23 @@ namespace DRGNational.Tests
         private sealed class Fixture
         {
             public int IdSpital, IdSectie, IdMedic, IdPersoana, IdUtilizator;
-            public string Nume = "P7Tfix", CodParafa = "P7FIX";
+            public string Nume = "TSTfix", CodParafa = "TSFIX";
 
             public static Fixture Create(bool cuFisa = true)
             {
                 var fx = new Fixture();
                 fx.IdSpital = Sql("INSERT INTO ListaSpitaleFiltrat (CodSpital, DenSpital, IdJudet, IsPublic, NumarPaturi, Implicit, CUI, CodSpitalCNAS) " +
-                                  "VALUES ('P7H-fix', 'P7 Spital fixture', 1, 1, 10, 0, 'P7CUI', 'P7CNAS')");
+                                  "VALUES ('TSH-fix', 'TS Spital fixture', 1, 1, 10, 0, 'TSCUI', 'TSCNAS')");
                 fx.IdSectie = Sql("INSERT INTO ListaSectiiFiltrat (IdSpital, CodSectie, DenSectie, NumarSectie, IdTipFinantareSectie, Implicit, IdTipSectie) " +
                                   "VALUES (@s, '1010', 'Medicina interna', 9, 1, 0, 1)", ("@s", fx.IdSpital));
-                fx.IdMedic = Sql("INSERT INTO ListaMedici (DenMedic, CodParafa, IdSpecialitate, IdSpital) VALUES ('P7 Medic fixture', @p, 1, @s)",
+                fx.IdMedic = Sql("INSERT INTO ListaMedici (DenMedic, CodParafa, IdSpecialitate, IdSpital) VALUES ('TS Medic fixture', @p, 1, @s)",
                                  ("@p", fx.CodParafa), ("@s", fx.IdSpital));
                 fx.IdPersoana = Persoana(fx.Nume, "Ion", null);
-                fx.IdUtilizator = Sql("INSERT INTO ListaUtilizatori (DenUtilizator, Parola) VALUES ('p7fix', 'p7')");
+                fx.IdUtilizator = Sql("INSERT INTO ListaUtilizatori (DenUtilizator, Parola) VALUES ('tsfix', 'ts')");
                 if (cuFisa)
                     Sql("INSERT INTO PacientFisa (IdSpital, DataInternare, IdTipInternare, IdSectieInternare, IdLocalitate, IdTipCetatenie, IdStatutAsigurat, " +
                         "IdMedicCurant, IdDI, IdStareRecord, Finalizat, IdUtilizator, IdSursaInternare, IdPersoana, NFO, Nume, Prenume) " +
-                        "SELECT @s, NOW(), 1, @sc, 1017, 1, 1, @m, MIN(IdDiagnostic), 1, 0, @u, 1, @p, 'P7NFO', 'P7Tfix', 'Ion' FROM ListaDiagnostice",
+                        "SELECT @s, NOW(), 1, @sc, 1017, 1, 1, @m, MIN(IdDiagnostic), 1, 0, @u, 1, @p, 'TSNFO', 'TSTfix', 'Ion' FROM ListaDiagnostice",
                         ("@s", fx.IdSpital), ("@sc", fx.IdSectie), ("@m", fx.IdMedic), ("@u", fx.IdUtilizator), ("@p", fx.IdPersoana));
                 return fx;
             }
