@@ -24,7 +24,7 @@ namespace DRGNational.Tests
         static readonly DateTime Start = new DateTime(2001, 2, 1);
         static readonly DateTime Stop = new DateTime(2001, 2, 28);
 
-        readonly string marca = "p8exp" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        readonly string marca = "tsexp" + Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly string folder;
         readonly List<int> persoane = new List<int>();
 
@@ -343,7 +343,7 @@ DELETE FROM PacientFisa WHERE CazID LIKE @marca;";
             var fisa = new PacientFisaSZ
             {
                 CazID = cazId, IdSpital = idSpital, IdSectie = idSectie, NFO = cazId, DataDeschidereFisa = inchidere.AddHours(-4),
-                DataInchidereFisa = inchidere, CNP = Cnp(sufix), Nume = "Export", Prenume = "P8", IdLocalitate = 1017,
+                DataInchidereFisa = inchidere, CNP = Cnp(sufix), Nume = "Export", Prenume = "Test", IdLocalitate = 1017,
                 DataNastere = new DateTime(1980, 1, 1), Sex = true, IdTipCetatenie = 1, IdStatutAsigurat = 1, IdMedic = idMedic,
                 IdDP1 = 1, IdStareRecord = 1, SelectieExport = selectie, Finalizat = true, IdUtilizator = 1, SerieBilet = "SB1",
                 NumarBilet = "1", UPU = upu, IdTipServiciuUPU = upu ? (byte?)3 : null, IdStareValidare = stareValidare
@@ -364,7 +364,7 @@ DELETE FROM PacientFisa WHERE CazID LIKE @marca;";
             string cazId = marca + sufix;
             var persoana = new Persoane
             {
-                CNP = Cnp(sufix), Nume = "Export", Prenume = "P8", IdLocalitate = 1017, DataNastere = new DateTime(1980, 1, 1),
+                CNP = Cnp(sufix), Nume = "Export", Prenume = "Test", IdLocalitate = 1017, DataNastere = new DateTime(1980, 1, 1),
                 Sex = true, IdTipCetatenie = 1, IdStatutAsigurat = 1
             };
             int sectie1 = idSpital == 1 ? 1 : 5, sectie2 = idSpital == 1 ? 2 : 5;
@@ -372,7 +372,7 @@ DELETE FROM PacientFisa WHERE CazID LIKE @marca;";
             {
                 CazID = cazId, IdSpital = idSpital, NFO = cazId, DataInternare = externare.AddDays(-3), IdTipInternare = 1,
                 IdSectieInternare = sectie1, DataExternare = externare, IdTipExternare = 1, IdStareExternare = 1,
-                IdSectieExternare = sectie2, CNP = persoana.CNP, Nume = "Export", Prenume = "P8", IdLocalitate = 1017,
+                IdSectieExternare = sectie2, CNP = persoana.CNP, Nume = "Export", Prenume = "Test", IdLocalitate = 1017,
                 DataNastere = persoana.DataNastere, Sex = true, IdTipCetatenie = 1, IdStatutAsigurat = 1,
                 IdMedicCurant = idSpital == 1 ? 1 : 3, IdDI = 1, IdDP1 = 2, IdICP = 2, IdMedicOperator = idSpital == 1 ? 2 : 3,
                 DataICP = externare.AddHours(-30), IdStareRecord = 1, SelectieExport = true, Finalizat = true, IdDRG = 1,

@@ -25,7 +25,7 @@ namespace DRGNational.Tests
         static readonly DateTime Start = new DateTime(2003, 7, 1);
         static readonly DateTime Stop = new DateTime(2003, 7, 31);
 
-        readonly string marca = "p9imp" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        readonly string marca = "tsimp" + Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly string folder;
         readonly Random rnd = new Random();
 
@@ -152,7 +152,7 @@ namespace DRGNational.Tests
             var mesaje = ImportaIntern(sc ? (Form)new frmImportInternSC() : new frmImportInternSZ(), fisier, 1, true, f => Ziua(f, ziua));
             Assert.Contains(mesaje, m => m.Contains("Total: 1, Succes: 1, Erori: 0"));
             var f = Row("SELECT IdPacientFisa, Prenume FROM " + tabel + " WHERE CazID=@c", ("@c", cazId));
-            Assert.Equal("P9", f["Prenume"]);
+            Assert.Equal("Test", f["Prenume"]);
             Assert.NotEqual(idVechi, f["IdPacientFisa"]);
             Assert.Equal(sc ? "1|2|2" : "1|1|1", Copii(sc, cazId));
         }
@@ -571,14 +571,14 @@ namespace DRGNational.Tests
             string cazId = marca + sufix;
             var persoana = new Persoane
             {
-                CNP = Cnp(), Nume = marca, Prenume = "P9", IdLocalitate = 1017, DataNastere = new DateTime(1975, 4, 5),
+                CNP = Cnp(), Nume = marca, Prenume = "Test", IdLocalitate = 1017, DataNastere = new DateTime(1975, 4, 5),
                 Sex = true, IdTipCetatenie = 1, IdStatutAsigurat = 1
             };
             var fisa = new PacientFisa
             {
                 CazID = cazId, IdSpital = 1, NFO = cazId, DataInternare = externare.AddDays(-2), IdTipInternare = 1,
                 IdSectieInternare = idSectie, DataExternare = externare, IdTipExternare = 1, IdStareExternare = 1, IdSectieExternare = 2,
-                CNP = persoana.CNP, Nume = marca, Prenume = "P9", IdLocalitate = 1017, DataNastere = persoana.DataNastere, Sex = true,
+                CNP = persoana.CNP, Nume = marca, Prenume = "Test", IdLocalitate = 1017, DataNastere = persoana.DataNastere, Sex = true,
                 IdTipCetatenie = 1, IdStatutAsigurat = 1, IdCAS = 1, IdMedicCurant = idMedic, IdDI = 1, IdDP1 = 2, IdICP = 2,
                 IdMedicOperator = 2, DataICP = externare.AddHours(-30), IdStareRecord = 1, SelectieExport = true, Finalizat = true,
                 IdDRG = 1, IdUtilizator = 1, IdSursaInternare = 1, IdStareValidare = 2, CNPMama = Cnp(), Persoane = persoana
@@ -602,7 +602,7 @@ namespace DRGNational.Tests
             string cazId = marca + sufix;
             var persoana = new Persoane
             {
-                CNP = Cnp(), Nume = marca, Prenume = "P9", IdLocalitate = 1017, DataNastere = new DateTime(1982, 6, 7),
+                CNP = Cnp(), Nume = marca, Prenume = "Test", IdLocalitate = 1017, DataNastere = new DateTime(1982, 6, 7),
                 Sex = false, IdTipCetatenie = 1, IdStatutAsigurat = 1
             };
             var serviciu = new PacientTipServiciiSZ { IdTipServiciu = 2, VizID = cazId + "-v", IdPacientTipServiciuGuid = cazId + "-g" };
@@ -615,7 +615,7 @@ namespace DRGNational.Tests
             var fisa = new PacientFisaSZ
             {
                 CazID = cazId, IdSpital = 1, IdSectie = idSectie, NFO = cazId, DataDeschidereFisa = inchidere.AddHours(-4),
-                DataInchidereFisa = inchidere, CNP = persoana.CNP, Nume = marca, Prenume = "P9", IdLocalitate = 1017,
+                DataInchidereFisa = inchidere, CNP = persoana.CNP, Nume = marca, Prenume = "Test", IdLocalitate = 1017,
                 DataNastere = persoana.DataNastere, Sex = false, IdTipCetatenie = 1, IdStatutAsigurat = 1, IdMedic = idMedic,
                 IdDP1 = 1, IdStareRecord = 1, SelectieExport = true, Finalizat = true, IdUtilizator = 1, SerieBilet = "SB9",
                 NumarBilet = "9", Ord1782 = true, IdStareValidare = 2, Persoane = persoana

@@ -40,7 +40,7 @@ namespace DRGNational.Tests
         static int[] FiseNoi(string nfo)
         {
             int idPersoana = Convert.ToInt32(Sql("INSERT INTO Persoane (CNP, Nume, Prenume, IdLocalitate, DataNastere, Sex, IdTipCetatenie, IdStatutAsigurat) " +
-                "SELECT @p0, 'P11', 'Test', MIN(IdLocalitate), '1980-01-01', 1, 1, 1 FROM ListaLocalitati; SELECT LAST_INSERT_ID();", "1800101" + nfo));
+                "SELECT @p0, 'Start', 'Test', MIN(IdLocalitate), '1980-01-01', 1, 1, 1 FROM ListaLocalitati; SELECT LAST_INSERT_ID();", "1800101" + nfo));
             int idSC = Convert.ToInt32(Sql("INSERT INTO PacientFisa (IdSpital, NFO, DataInternare, IdTipInternare, IdSectieInternare, IdLocalitate, IdTipCetatenie, IdStatutAsigurat, " +
                 "IdMedicCurant, IdDI, IdStareRecord, SelectieExport, Finalizat, IdUtilizator, IdSursaInternare, IdPersoana) " +
                 "SELECT s.IdSpital, @p0, '2024-01-10', 1, s.IdSectie, 1017, 1, 1, (SELECT MIN(IdMedic) FROM ListaMedici), 1, 1, 1, 0, 1, 1, @p1 FROM ListaSectiiFiltrat s ORDER BY s.IdSectie LIMIT 1; SELECT LAST_INSERT_ID();", nfo, idPersoana));
@@ -107,13 +107,13 @@ namespace DRGNational.Tests
         [Fact]
         public void Autentificare_admin_si_utilizator_simplu()
         {
-            Sql("INSERT INTO ListaUtilizatori (DenUtilizator, Parola) VALUES ('p11_operator', 'p11_Parola')");
+            Sql("INSERT INTO ListaUtilizatori (DenUtilizator, Parola) VALUES ('ts_operator', 'ts_Parola')");
             try
             {
                 var rezultat = Ui.Run(() =>
                 {
                     var r = new List<object>();
-                    foreach (var cont in new[] { new[] { "admin", "admin" }, new[] { "p11_operator", "p11_Parola" } })
+                    foreach (var cont in new[] { new[] { "admin", "admin" }, new[] { "ts_operator", "ts_Parola" } })
                     {
                         var login = Autentificare(cont[0], cont[1]);
                         r.Add(login.Item1.IsDisposed);
@@ -125,12 +125,12 @@ namespace DRGNational.Tests
                     }
                     return r;
                 });
-                int idOperator = Convert.ToInt32(Sql("SELECT IdUtilizator FROM ListaUtilizatori WHERE DenUtilizator = 'p11_operator'"));
-                Assert.Equal(new object[] { true, "admin", 1, true, true, "p11_operator", idOperator, false }, rezultat.ToArray());
+                int idOperator = Convert.ToInt32(Sql("SELECT IdUtilizator FROM ListaUtilizatori WHERE DenUtilizator = 'ts_operator'"));
+                Assert.Equal(new object[] { true, "admin", 1, true, true, "ts_operator", idOperator, false }, rezultat.ToArray());
             }
             finally
             {
-                Sql("DELETE FROM ListaUtilizatori WHERE DenUtilizator = 'p11_operator'");
+                Sql("DELETE FROM ListaUtilizatori WHERE DenUtilizator = 'ts_operator'");
             }
         }
 
@@ -210,7 +210,7 @@ namespace DRGNational.Tests
         [Fact]
         public void Deselectare_SC_si_SZ_goleste_SelectieExport()
         {
-            int[] id = FiseNoi("P11DES");
+            int[] id = FiseNoi("TS_DES");
             try
             {
                 string mesaje = Ui.Run(() =>
@@ -272,8 +272,8 @@ namespace DRGNational.Tests
         [Fact]
         public void Backup_stergere_restaurare_aduce_fisa_inapoi()
         {
-            string fisier = Path.Combine(Path.GetTempPath(), "p11_backup_" + Guid.NewGuid().ToString("N") + ".bak");
-            int[] id = FiseNoi("P11BKP");
+            string fisier = Path.Combine(Path.GetTempPath(), "ts_backup_" + Guid.NewGuid().ToString("N") + ".bak");
+            int[] id = FiseNoi("TS_BKP");
             try
             {
                 DGRNationalMDI.ConStr = conStr;
@@ -290,7 +290,7 @@ namespace DRGNational.Tests
                     }
                 });
                 Assert.Equal("True|null|True|", rezultat);
-                Assert.Equal("P11BKP", Sql("SELECT NFO FROM PacientFisa WHERE IdPacientFisa = @p0", id[1]));
+                Assert.Equal("TS_BKP", Sql("SELECT NFO FROM PacientFisa WHERE IdPacientFisa = @p0", id[1]));
             }
             finally
             {
