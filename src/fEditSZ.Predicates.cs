@@ -16,12 +16,10 @@ namespace DRGNational
 
         /// <summary>
         /// These three predicates are identical; each matches the department stored on the record.
-        /// They follow the ward lookups of IsValidForm in order: the validity check against the
-        /// opening date, the one against the closing date, and the selected ward.
         /// </summary>
-        private bool MatchesFisaSectieExpirareInchidere(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
+        private bool MatchesFisaSectieSecond(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
 
-        private bool MatchesFisaSectieSelectata(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
+        private bool MatchesFisaSectieThird(DRGNational.DBModel.ListaSectiiFiltrat s) => s.IdSectie == this._oPFSZ.IdSectie;
 
         private bool MatchesFisaSpital(DRGNational.DBModel.ListaSpitaleFiltrat sp) => sp.IdSpital == this._oPFSZ.IdSpital;
 
